@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using BRITEZA.CoreManagement;
+
+namespace ToolCenter.IdxManageCenter
+{
+    public partial class ParaInputEditUC : UserControl
+    {
+        private string errmsg;
+
+        public event EventHandler ParasInputChanged;
+
+        public ParaInputEditUC()
+        {
+            InitializeComponent();
+            errmsg = "";
+        }
+
+        /// <summary>
+        /// pos is 1-based (1 to 4). Any other value is ignored.
+        /// </summary>
+        public void SetNum(int pos, int val)
+        {
+            switch (pos)
+            {
+                case 1:
+                    this.paraNum_label1.Text = val.ToString();
+                    break;
+                case 2:
+                    this.paraNum_label2.Text = val.ToString();
+                    break;
+                case 3:
+                    this.paraNum_label3.Text = val.ToString();
+                    break;
+                case 4:
+                    this.paraNum_label4.Text = val.ToString();
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void TextBox_TextChanged(object sender, EventArgs e)
+        {
+            // Every text box's TextChanged is wired here, so Clear and SetSinglePara also raise
+            // this event once for each box whose text actually changes.
+            this.ParasInputChanged(this, e);
+        }
+
+        public string ErrorMsg
+        {
+            get
+            {
+                return errmsg;
+            }
+        }
+
+        /// <summary>
+        /// This leaves errmsg and the number labels as they are.
+        /// </summary>
+        public void Clear()
+        {
+            this.paraName_textbox1.Clear();
+            this.paraName_textbox2.Clear();
+            this.paraName_textbox3.Clear();
+            this.paraName_textbox4.Clear();
+
+            this.defval_textBox1.Clear();
+            this.defval_textBox2.Clear();
+            this.defval_textBox3.Clear();
+            this.defval_textBox4.Clear();
+
+            this.min_textBox1.Clear();
+            this.min_textBox2.Clear();
+            this.min_textBox3.Clear();
+            this.min_textBox4.Clear();
+
+            this.max_textBox1.Clear();
+            this.max_textBox2.Clear();
+            this.max_textBox3.Clear();
+            this.max_textBox4.Clear();
+        }
+
+        public void ClearError()
+        {
+            this.errmsg = "";
+        }
+
+        /// <summary>
+        /// Rows are read in order 1 to 4. Unnamed or invalid rows are dropped, so list positions
+        /// need not match row numbers.
+        /// </summary>
+        public System.Collections.Generic.List<Paras_Def> GetParasDefition()
+        {
+            List<Paras_Def> pL=new List<Paras_Def>();
+            Paras_Def p;
+            p = GetSinglePara(this.paraName_textbox1.Text, this.defval_textBox1.Text,
+                this.min_textBox1.Text, this.max_textBox1.Text);
+            if (p != null)
+                pL.Add(p);
+            p = GetSinglePara(this.paraName_textbox2.Text, this.defval_textBox2.Text,
+                this.min_textBox2.Text, this.max_textBox2.Text);
+            if (p != null)
+                pL.Add(p);
+            p = GetSinglePara(this.paraName_textbox3.Text, this.defval_textBox3.Text,
+                this.min_textBox3.Text, this.max_textBox3.Text);
+            if (p != null)
+                pL.Add(p);
+            p = GetSinglePara(this.paraName_textbox4.Text, this.defval_textBox4.Text,
+                this.min_textBox4.Text, this.max_textBox4.Text);
+            if (p != null)
+                pL.Add(p);
+
+            return pL;
+        }
+
+        private Paras_Def GetSinglePara(string name, string defval, string min, string max)
+        {
+            // Only an exactly empty name skips the row. A name of spaces passes here and is
+            // trimmed to "" before validation.
+            if (name == "")
+                return null;
+            Paras_Def p = new Paras_Def();
+
+            string msg;
+            
+            
+            p.ParasName = name.Trim();
+            float val = 0;
+            
+            // TryParse leaves val at 0 on failure, so empty or unparseable text (for example
+            // "abc") becomes 0 rather than an error. Parsing uses the current culture.
+            float.TryParse(defval, out val);
+            p.DefaultValue = val;
+
+            val = 0;
+            float.TryParse(min, out val);
+            p.MinValue = val;
+
+            val = 0;
+            float.TryParse(max, out val);
+            p.MaxValue = val;
+
+           
+            if (p.Validate(out msg) == false )
+            {
+                // Only the first failure is kept. errmsg is not reset by this call or by
+                // GetParasDefition, so call ClearError before re-reading or an old message stays.
+                if (errmsg == "")
+                    errmsg = msg;
+                return null;
+            }
+            return p;
+        }
+
+
+        /// <summary>
+        /// index is 0-based (0 to 3), unlike SetNum. Any other value is ignored.
+        /// </summary>
+        public void SetSinglePara(Paras_Def p, int index)
+        {
+            switch( index )
+            {
+                case 0:
+                    this.paraName_textbox1.Text = p.ParasName;
+                    this.defval_textBox1.Text = p.DefaultValue.ToString();
+                    this.min_textBox1.Text = p.MinValue.ToString();
+                    this.max_textBox1.Text = p.MaxValue.ToString();
+                    break;
+                case 1:
+                    this.paraName_textbox2.Text = p.ParasName;
+                    this.defval_textBox2.Text = p.DefaultValue.ToString();
+                    this.min_textBox2.Text = p.MinValue.ToString();
+                    this.max_textBox2.Text = p.MaxValue.ToString();
+                    break;
+                case 2:
+                    this.paraName_textbox3.Text = p.ParasName;
+                    this.defval_textBox3.Text = p.DefaultValue.ToString();
+                    this.min_textBox3.Text = p.MinValue.ToString();
+                    this.max_textBox3.Text = p.MaxValue.ToString();
+                    break;
+                case 3:
+                    this.paraName_textbox4.Text = p.ParasName;
+                    this.defval_textBox4.Text = p.DefaultValue.ToString();
+                    this.min_textBox4.Text = p.MinValue.ToString();
+                    this.max_textBox4.Text = p.MaxValue.ToString();
+                    break; 
+            }
+        }
+    }
+}

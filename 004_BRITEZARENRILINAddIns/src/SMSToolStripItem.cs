@@ -1,0 +1,91 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using BRITEZA.RENRILIN.AddIn;
+using BRITEZA.RENRILIN.AddIns.Properties;
+using BRITEZA.RENRILIN.Client.Common;
+using BRITEZA.RENRILIN.IoC;
+using BRITEZA.RENRILIN.MVC.EventBroker;
+using BRITEZA.RENRILIN.Remoting;
+
+namespace BRITEZA.RENRILIN.AddIns
+{
+    [AddInToolStripItem("SMS")]
+    public class SMSToolStripItem : ToolStripButton
+    {
+        IAddInContainer addInContainer;
+        IRemoting remoting;
+        private WebBrowserView smsView = null;
+        private IContainer components = null;
+        public SMSToolStripItem()
+        {
+            InitializeComponent();
+        }
+
+        [Dependency]
+        public IAddInContainer AddInContainer
+        {
+            set
+            {
+                addInContainer = value;
+            }
+        }
+
+        [Dependency]
+        public IRemoting Remoting
+        {
+            set
+            {
+                remoting = value;
+            }
+        }
+
+        [EventSubscription("topic://SMSToolStripItem")]
+        public void OnClick(object sender, System.EventArgs e)
+        {
+            // A message on this topic goes through the same path as a mouse click.
+            this.OnClick(e);
+        }
+        protected override void OnClick(System.EventArgs e)
+        {
+            base.OnClick(e);
+            // Remoting must already be injected.
+            string url = string.Format("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId={0}&&SysID={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
+            Size newSize = new Size(615, 325);
+            // A closed form is disposed and cannot be shown again, so a new popup is created then;
+            // otherwise the open one is brought forward.
+            if (null == smsView || smsView.IsDisposed)
+            {
+                smsView = new WebBrowserView(url, newSize, "主力资金动向揭秘");
+                // Subtracting the popup size from the main window size puts it at the lower right:
+                // 1024x768 minus 615x325 gives (409, 443).
+                smsView.Show(new Point(Size.Subtract(Owner.TopLevelControl.Size, smsView.Size)), Owner.TopLevelControl);
+            }
+            else
+            {
+                smsView.Activate();
+            }
+            
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.AutoSize = false;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.BackgroundImage = Resources.sms;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.ForeColor = System.Drawing.Color.WhiteSmoke;
+            this.Size = new System.Drawing.Size(120, 23);
+            this.Text = "主力资金动向揭秘";
+        }
+    }
+}
