@@ -225,60 +225,29 @@ namespace BRITEZA.IndexCenterCore
             return e;
         }
 
+        /// <summary>Operators by binding, loosest first; each level is left-associative.</summary>
+        static readonly string[][] Levels =
+        {
+            new[] { "OR" }, new[] { "AND" }, new[] { ">", "<", ">=", "<=", "=", "<>" }, new[] { "+", "-" }, new[] { "*", "/" }
+        };
+
         Expr ParseOr()
         {
-            Expr left = ParseAnd();
-            while (IsWord("OR"))
-            {
-                pos++;
-                left = new Binary("OR", left, ParseAnd());
-            }
-            return left;
+            return ParseLevel(0);
         }
 
-        Expr ParseAnd()
+        Expr ParseLevel(int level)
         {
-            Expr left = ParseComparison();
-            while (IsWord("AND"))
+            if (level == Levels.Length)
             {
-                pos++;
-                left = new Binary("AND", left, ParseComparison());
+                return ParseUnary();
             }
-            return left;
-        }
-
-        Expr ParseComparison()
-        {
-            Expr left = ParseSum();
-            while (Is(">") || Is("<") || Is(">=") || Is("<=") || Is("=") || Is("<>"))
+            Expr left = ParseLevel(level + 1);
+            string op;
+            while ((op = Array.Find(Levels[level], o => Is(o) || IsWord(o))) != null)
             {
-                string op = Current.val;
                 pos++;
-                left = new Binary(op, left, ParseSum());
-            }
-            return left;
-        }
-
-        Expr ParseSum()
-        {
-            Expr left = ParseProduct();
-            while (Is("+") || Is("-"))
-            {
-                string op = Current.val;
-                pos++;
-                left = new Binary(op, left, ParseProduct());
-            }
-            return left;
-        }
-
-        Expr ParseProduct()
-        {
-            Expr left = ParseUnary();
-            while (Is("*") || Is("/"))
-            {
-                string op = Current.val;
-                pos++;
-                left = new Binary(op, left, ParseUnary());
+                left = new Binary(op, left, ParseLevel(level + 1));
             }
             return left;
         }
