@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using BRITEZA.CoreManagement;
+
+namespace ToolCenter.StgyManageCenter
+{
+    /// <summary>
+    /// 策略管理: the screening centre's manager. Its first tab lists the stored strategies, system
+    /// and user ones apart.
+    /// </summary>
+    public class StgyTabsManage : UserControl
+    {
+        public event EventHandler<BoardShowEventArgs> ShowInBoard;
+
+        internal readonly TabControl tabControl = new TabControl { Dock = DockStyle.Fill };
+        internal readonly TreeView stgyTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+
+        /// <summary>
+        /// True while a back-test or a screening runs; the window may not close then.
+        /// </summary>
+        internal bool busy;
+
+        public StgyTabsManage()
+        {
+            TabPage listPage = new TabPage("策略");
+            listPage.Controls.Add(stgyTree);
+            tabControl.TabPages.Add(listPage);
+            Controls.Add(tabControl);
+            RefreshList();
+        }
+
+        /// <summary>
+        /// Lists the stored strategies afresh; a leaf's Tag is its Strategy.
+        /// </summary>
+        public void RefreshList()
+        {
+            stgyTree.BeginUpdate();
+            stgyTree.Nodes.Clear();
+            TreeNode systemNode = stgyTree.Nodes.Add("系统策略");
+            TreeNode userNode = stgyTree.Nodes.Add("用户策略");
+            foreach (Strategy strategy in IManagementFactory.GetInstance().GetStrategyManager().Strategys)
+            {
+                (strategy.SystemStrategy ? systemNode : userNode).Nodes.Add(new TreeNode(strategy.StrategyName) { Tag = strategy });
+            }
+            stgyTree.ExpandAll();
+            stgyTree.EndUpdate();
+        }
+
+        public bool CheckIfAllowFormClose()
+        {
+            return !busy;
+        }
+
+        /// <summary>
+        /// Writes the strategies to the store's file.
+        /// </summary>
+        public void save()
+        {
+            IManagementFactory.GetInstance().GetStrategyManager().SaveStrategys();
+        }
+    }
+}

@@ -1,0 +1,98 @@
+// Stand-in for the maker's indicator store (BRITEZA.CoreManagement): formula indicators kept by
+// upper-cased name in Indexes.xml under the data folder.
+using System.Collections.Generic;
+using System.Linq;
+using BRITEZA.IndexCenterCore.Common;
+
+namespace BRITEZA.CoreManagement
+{
+    /// <summary>A stored indicator; it answers the password check of the editor too.</summary>
+    public class IndexInfo : IIndex
+    {
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string Content { get; set; }
+        public string Comment { get; set; }
+        public string ParasDescription { get; set; }
+        public string FastCode { get; set; }
+        /// <summary>The one-way hash of the password, empty when none is set.</summary>
+        public string Password { get; set; }
+        public List<float> Axises { get; set; }
+        public List<DATA_TYPE> ForbidenType { get; set; }
+        public bool MainImage { get; set; }
+        public bool MainImageAddIn { get; set; }
+        public bool NoCoordinateLine { get; set; }
+        public bool SystemIndex { get; set; }
+        public List<Paras_Def> ParasList { get; set; }
+        public IndexType IndexType { get; set; }
+
+        public bool HasPassword()
+        {
+            return !string.IsNullOrEmpty(Password);
+        }
+
+        public bool Decryption(string oneWayHash)
+        {
+            return oneWayHash == Password;
+        }
+    }
+
+    public partial class Paras_Def
+    {
+        public string ParasName { get; set; }
+        public float DefaultValue { get; set; }
+        public float MinValue { get; set; }
+        public float MaxValue { get; set; }
+    }
+
+    public interface IIndex
+    {
+        bool SystemIndex { get; }
+        bool HasPassword();
+        bool Decryption(string oneWayHash);
+    }
+
+    public partial class SimpleIndexManager
+    {
+        const string File = "Indexes.xml";
+        readonly SortedDictionary<string, IndexInfo> table = new SortedDictionary<string, IndexInfo>();
+
+        public SimpleIndexManager()
+        {
+            foreach (IndexInfo info in XmlStore.Load<List<IndexInfo>>(File))
+                table[Key(info.Name)] = info;
+        }
+
+        static string Key(string name)
+        {
+            return (name ?? "").Trim().ToUpper();
+        }
+
+        /// <summary>Every stored indicator, by name.</summary>
+        public IList<IndexInfo> Indexes
+        {
+            get { return table.Values.ToList(); }
+        }
+
+        public bool ContainIndexName(string name)
+        {
+            return table.ContainsKey(Key(name));
+        }
+
+        public IndexInfo GetIndexInfo(string name)
+        {
+            IndexInfo info;
+            return table.TryGetValue(Key(name), out info) ? info : null;
+        }
+
+        public void DeleteIndexInfo(string name)
+        {
+            table.Remove(Key(name));
+        }
+
+        public bool SaveIndexes()
+        {
+            return XmlStore.Save(File, Indexes.ToList());
+        }
+    }
+}
