@@ -81,17 +81,17 @@ public class ZXGragh:UserControl
 
         totalbuy = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
         totalsell = item.Stdds + item.Sdds + item.Szds + item.Sxds;
-        // Only the side with the larger total is scaled, by smaller/larger. For example, buy 300
-        // and sell 100 give iratiob 0.33 and iratios 1.
+        // Only the side with the smaller total is scaled, by smaller/larger. For example, buy 300
+        // and sell 100 give iratiob 1 and iratios 0.33.
         if (totalbuy > totalsell)
         {
-            iratios = 1;
-            iratiob = totalsell / totalbuy;
+            iratiob = 1;
+            iratios = totalsell / totalbuy;
         }
         else if (totalbuy < totalsell)
         {
-            iratiob = 1;
-            iratios = totalbuy / totalsell;
+            iratios = 1;
+            iratiob = totalbuy / totalsell;
         }
         int vy = 0;
         int height = 0;
