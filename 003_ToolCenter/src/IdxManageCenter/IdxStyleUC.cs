@@ -153,6 +153,8 @@ namespace ToolCenter.IdxManageCenter
 
         private void pictureBox_Resize(object sender, System.EventArgs e)
         {
+            // Auto-scaling in InitializeComponent resizes the box before the graphs exist.
+            if (LineGraph == null) return;
             // Only the active graph's Area follows resizing, which is why each button sets Area
             // again when it activates a graph.
             if (LineGraph.Active)
