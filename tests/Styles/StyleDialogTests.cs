@@ -50,14 +50,22 @@ namespace Tests.Styles
             Application.Idle += idle;
         }
 
+        /// <summary>The indicator platform, shown, with the page of that title selected.</summary>
+        private static IdxToolCenterForm OpenCentre(string tab)
+        {
+            IdxToolCenterForm centre = new IdxToolCenterForm();
+            centre.Show();
+            TabControl tabs = centre.Controls.Find("idxTabsManage1", true).OfType<IdxTabsManage>().Single().tabControl;
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab);
+            return centre;
+        }
+
         [Fact]
         public void LineStyleChosenInTheDialogIsSavedAndReadBack()
         {
-            using (Form host = new Form())
+            using (IdxToolCenterForm centre = OpenCentre("指标线型"))
             {
-                IdxStyleUC uc = new IdxStyleUC();
-                host.Controls.Add(uc);
-                host.Show();
+                IdxStyleUC uc = centre.Controls.Find("IdxStyleUC", true).OfType<IdxStyleUC>().Single();
                 WhenShown<SelectStylesForm>(form =>
                 {
                     Panel rows = Find<Panel>(form, "linePanel");
@@ -70,25 +78,23 @@ namespace Tests.Styles
                 });
                 Find<Button>(uc, "BtnLine").PerformClick();
                 Find<Button>(uc, "button10").PerformClick();
-            }
 
-            IndexLinePropertyManager read = new IndexLinePropertyManager();
-            read.LoadParameter();
-            LineParameter line = Assert.Single(read.LineParameter);
-            Assert.Equal("MACD", line.IndexName);
-            Assert.Equal(Color.Yellow.ToArgb(), line.PlusColor.ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), line.MinusColor.ToArgb());
-            Assert.Equal(3, line.LineWidth);
-            Assert.Equal(LineStyle.Dotted, line.LineStyle);
+                IndexLinePropertyManager read = new IndexLinePropertyManager();
+                read.LoadParameter();
+                LineParameter line = Assert.Single(read.LineParameter);
+                Assert.Equal("MACD", line.IndexName);
+                Assert.Equal(Color.Yellow.ToArgb(), line.PlusColor.ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), line.MinusColor.ToArgb());
+                Assert.Equal(3, line.LineWidth);
+                Assert.Equal(LineStyle.Dotted, line.LineStyle);
+            }
         }
 
         [Fact]
-        public void TongXiangTakesBothRowsAndRefusesAnEmptyDefinition()
+        public void TongXiangSavesBothRowsAndRefusesAnEmptyDefinition()
         {
-            SelectStylesForm form = new SelectStylesForm();
-            form.IndexLineType = IndexLineType.ltSingleDirection;
-            form.Show();
-            TongXiangUC uc = Find<TongXiangUC>(form, "tongXiangUC");
+            IdxToolCenterForm centre = OpenCentre("同向双线");
+            TongXiangUC uc = centre.Controls.Find("TongXiangUC", true).OfType<TongXiangUC>().Single();
 
             string message = null;
             WhenShown<Form>(box =>
@@ -99,14 +105,13 @@ namespace Tests.Styles
             }, box => box.GetType().Name == "MessageBoxForm");
             Find<Button>(uc, "BtnOK").PerformClick();
             Assert.Equal("参数定义不完整", message);
-            Assert.True(form.Visible);
+            Assert.True(centre.Visible);
 
-            string picked = null;
             WhenShown<FmSelectIndex>(picker =>
             {
                 ListBox list = Find<ListBox>(picker, "IndexList");
-                list.SelectedIndex = list.Items.Count - 1;
-                picked = (string)list.SelectedItem;
+                Assert.Contains("MACD", list.Items.Cast<string>());
+                list.SelectedItem = "MACD";
                 Find<Button>(picker, "BtnOK").PerformClick();
             });
             Find<Button>(uc, "button1").PerformClick();
@@ -117,11 +122,12 @@ namespace Tests.Styles
             Find<ColorComboBox>(uc, "MinusColor1").SelectedColor = Color.Blue;
             Find<Button>(uc, "BtnOK").PerformClick();
 
-            Assert.False(form.Visible);
-            var rows = IndexLinePropertyManager.Instance.SingleDirectionParameter;
-            Assert.Equal(new[] { picked, "MA" }, rows.Select(r => r.IndexName));
-            Assert.Equal(new[] { Color.Red.ToArgb(), Color.Yellow.ToArgb() }, rows.Select(r => r.PlusColor.ToArgb()));
-            Assert.Equal(new[] { Color.Lime.ToArgb(), Color.Blue.ToArgb() }, rows.Select(r => r.MinusColor.ToArgb()));
+            Assert.True(centre.IsDisposed);
+            IndexLinePropertyManager read = new IndexLinePropertyManager();
+            read.LoadParameter();
+            Assert.Equal(new[] { "MACD", "MA" }, read.SingleDirectionParameter.Select(r => r.IndexName));
+            Assert.Equal(new[] { Color.Red.ToArgb(), Color.Yellow.ToArgb() }, read.SingleDirectionParameter.Select(r => r.PlusColor.ToArgb()));
+            Assert.Equal(new[] { Color.Lime.ToArgb(), Color.Blue.ToArgb() }, read.SingleDirectionParameter.Select(r => r.MinusColor.ToArgb()));
         }
     }
 }

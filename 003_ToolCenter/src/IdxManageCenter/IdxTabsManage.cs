@@ -23,6 +23,10 @@ namespace ToolCenter.IdxManageCenter
             TabPage listPage = new TabPage("指标");
             listPage.Controls.Add(indexTree);
             tabControl.TabPages.Add(listPage);
+            // Issue 11: the line-style preview and the two-line colours, from the saved styles.
+            IndexLinePropertyManager.Instance.LoadParameter();
+            tabControl.TabPages.Add(new TabPage("指标线型") { Controls = { new IdxStyleUC { Dock = DockStyle.Fill } } });
+            tabControl.TabPages.Add(new TabPage("同向双线") { Controls = { new TongXiangUC { IndexLineType = ToolCenter.Common.IndexLineType.ltSingleDirection } } });
             Controls.Add(tabControl);
             RefreshList();
         }
@@ -49,13 +53,14 @@ namespace ToolCenter.IdxManageCenter
         }
 
         /// <summary>
-        /// Writes the indicators and the group to the store's files.
+        /// Writes the indicators, the group and the line styles to their files.
         /// </summary>
         public void save()
         {
             IManagement management = IManagementFactory.GetInstance();
             management.GetSimpleIndexManager().SaveIndexes();
             management.GetGroupManager().GetGroup(GroupType.Index).Save(GroupType.Index);
+            IndexLinePropertyManager.Instance.SaveParameter();
         }
     }
 }
