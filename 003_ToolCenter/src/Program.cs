@@ -1,6 +1,9 @@
 using System;
+using System.Windows.Forms;
 using BRITEZA.IndexCenterCore.Common;
 using BRITEZA.CoreManagement.CommonDataSource;
+using ToolCenter.IdxManageCenter;
+using ToolCenter.StgyManageCenter;
 
 namespace ToolCenter
 {
@@ -13,9 +16,20 @@ namespace ToolCenter
         /// 应用程序的主入口点。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
-           
+            Application.EnableVisualStyles();
+            Application.Run(CreateForm(args));
+        }
+
+        /// <summary>
+        /// The centre the argument names: "stgy" the screening centre, else the indicator platform.
+        /// </summary>
+        internal static Form CreateForm(string[] args)
+        {
+            Form form = args.Length > 0 && args[0] == "stgy" ? (Form)new StgyToolCenterForm() : new IdxToolCenterForm();
+            form.ShowInTaskbar = true;
+            return form;
         }
     }
 }

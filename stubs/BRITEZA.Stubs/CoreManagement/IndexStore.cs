@@ -2,6 +2,7 @@
 // upper-cased name in Indexes.xml under the data folder.
 using System.Collections.Generic;
 using System.Linq;
+using BRITEZA.IndexCenterCore;
 using BRITEZA.IndexCenterCore.Common;
 
 namespace BRITEZA.CoreManagement
@@ -83,6 +84,30 @@ namespace BRITEZA.CoreManagement
         {
             IndexInfo info;
             return table.TryGetValue(Key(name), out info) ? info : null;
+        }
+
+        /// <summary>"" when the formula is valid, else the engine's message; a valid indicator is
+        /// stored when addToTable is set.</summary>
+        public string ComplieIndex(IndexInfo info, bool addToTable)
+        {
+            List<Paras_Def> parameters = info.ParasList ?? new List<Paras_Def>();
+            string message = FormulaEngine.Check(info.Content, parameters.Select(p => p.ParasName), Resolve);
+            if (message == "" && addToTable)
+                table[Key(info.Name)] = info;
+            return message;
+        }
+
+        /// <summary>The stored indicator of that name as the formula engine reads it, or null.</summary>
+        public FormulaSource Resolve(string name)
+        {
+            IndexInfo info = GetIndexInfo(name);
+            if (info == null)
+                return null;
+            return new FormulaSource
+            {
+                Text = info.Content,
+                Parameters = (info.ParasList ?? new List<Paras_Def>()).ToDictionary(p => p.ParasName, p => p.DefaultValue)
+            };
         }
 
         public void DeleteIndexInfo(string name)
