@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.IO;
 
+using ToolCenter.IdxManageCenter.TextEditor;
 using ToolCenter.IdxManageCenter.TextEditor.Document;
 using ToolCenter.IdxManageCenter.TextEditor.Gui.CompletionWindow;
 
