@@ -51,12 +51,12 @@ namespace BRITEZA.RENRILIN.AddIns
 				// The trial account opens the link directly, without sign-on wrapping.
 				if (remoting.Identity.UserName == "试用账号")
 				{
-					System.Diagnostics.Process.Start(link);
+					Browser.Open(link);
 					return;
 				}
 				// The SSO format string receives the link as {0} and the user ID as {1}.
 				string path = string.Format(VersionUtility.GetObject<string>("SSO"),link, remoting.Identity.UserID);
-				System.Diagnostics.Process.Start(path);
+				Browser.Open(path);
 			}
 
 		}

@@ -1,23 +1,42 @@
-// Stand-in for the trading-terminal host's main window: a toolbar of add-in items and a tab control
-// of documents. It loads the add-in assemblies from its own folder.
+// Stand-in for the trading-terminal host's main window: a toolbar of add-in items, a tab control of
+// documents and a status bar. It loads the add-in assemblies from its own folder and serves them as
+// their IAddInContainer.
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.RENRILIN.AddIn;
+using BRITEZA.RENRILIN.AddIn.DLL;
+using BRITEZA.RENRILIN.AddIn.WinForms;
+using BRITEZA.RENRILIN.Client.Common;
+using BRITEZA.RENRILIN.Entity;
+using BRITEZA.RENRILIN.Remoting;
 
 namespace BRITEZA.Host
 {
-    public class HostForm : Form
+    public class HostForm : Form, IAddInContainer
     {
         /// <summary>The add-in assemblies the host loads from its folder.</summary>
         public static readonly string[] AddInFiles = { "BRITEZA.RENRILIN.AddIns.dll", "BRITEZA.RENRILIN.AddIns.Debug.dll", "ToolCenter.exe" };
 
+        readonly AddInJoiner joiner = new AddInJoiner();
+        readonly AddInController controller;
+        readonly HostRemoting remoting = new HostRemoting();
+        readonly Style style = new Style();
+        readonly List<Type> parts;
+        readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
+        string announcedDocument;
+
         public ToolStrip ToolStrip { get; private set; }
         public TabControl Documents { get; private set; }
         public StatusStrip StatusStrip { get; private set; }
+
+        /// <summary>The identity the add-ins see: always the trial account, unless a test sets another.</summary>
+        public IRemoting Remoting { get { return remoting; } }
+
+        public event EventHandler<DataEventArgs<string>> DocumentChanged;
 
         public HostForm()
         {
@@ -25,50 +44,104 @@ namespace BRITEZA.Host
             Width = 1024;
             Height = 700;
             Documents = new TabControl { Dock = DockStyle.Fill };
-            ToolStrip = new ToolStrip { Dock = DockStyle.Top };
-            StatusStrip = new StatusStrip();
+            ToolStrip = new ToolStrip { Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
+            StatusStrip = new StatusStrip { RenderMode = ToolStripRenderMode.System };
+            StatusStrip.Items.Add(status);
             Controls.Add(Documents);
             Controls.Add(ToolStrip);
             Controls.Add(StatusStrip);
-            foreach (Assembly assembly in LoadAddInAssemblies())
-                CreateToolStripItems(assembly);
+            Documents.SelectedIndexChanged += (sender, e) => AnnounceActiveDocument();
+
+            controller = new HostController(joiner, text => status.Text = text);
+            joiner.AddService(typeof(IAddInContainer), this);
+            joiner.AddService(typeof(IRemoting), remoting);
+            joiner.AddService(typeof(IBusiness), new HostBusiness(remoting));
+            joiner.AddService(typeof(AddInController), controller);
+            joiner.AddService(typeof(Style), style);
+
+            List<Type> types = AddInAssemblies.TypesOf(AppDomain.CurrentDomain.BaseDirectory, AddInFiles).Where(t => !t.IsAbstract).ToList();
+            parts = types.Where(t => typeof(Control).IsAssignableFrom(t) && t.IsDefined(typeof(AddInPartAttribute), false)).ToList();
+            foreach (Type type in types.Where(t => typeof(ToolStripItem).IsAssignableFrom(t) && t.IsDefined(typeof(AddInToolStripItemAttribute), false)))
+                CreateToolStripItem(type);
+
+            style.LoadFromXML(StyleConfig.GetStyle(StyleConfig.GetCurrentStyleName()));
+            Refresh();
         }
 
-        static IEnumerable<Assembly> LoadAddInAssemblies()
+        /// <summary>One instance of an [AddInToolStripItem] class; an item without text shows its add-in name.</summary>
+        void CreateToolStripItem(Type type)
         {
-            // CodeBase is where the file was found, also when the runtime works from a shadow copy.
-            string folder = Path.GetDirectoryName(new Uri(typeof(HostForm).Assembly.CodeBase).LocalPath);
-            foreach (string file in AddInFiles)
+            var item = (ToolStripItem)Activator.CreateInstance(type);
+            joiner.Join(item);
+            if (string.IsNullOrEmpty(item.Text))
+                item.Text = type.GetCustomAttribute<AddInToolStripItemAttribute>().Name;
+            ToolStrip.Items.Add(item);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LoadDocument(VersionUtility.GetObject<string>("HomePage"));
+        }
+
+        /// <summary>
+        /// Opens the document "Name arguments": the [AddInPart] of that name, or for a name no part
+        /// carries (the terminal's own views) a tab that shows the document. An open one is selected.
+        /// </summary>
+        public void LoadDocument(string document)
+        {
+            if (string.IsNullOrEmpty(document))
+                return;
+            string name = document.Split(' ')[0];
+            TabPage page = Documents.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Name == name);
+            if (page == null)
             {
-                string path = Path.Combine(folder, file);
-                if (File.Exists(path))
-                    yield return Load(path);
+                page = new TabPage(name) { Name = name };
+                Type part = parts.FirstOrDefault(t => t.GetCustomAttribute<AddInPartAttribute>().Name == name);
+                if (part != null)
+                {
+                    var control = (Control)Activator.CreateInstance(part);
+                    joiner.Join(control);
+                    var panel = new AddInPanel(control);
+                    controller.WorkItem.Items[name] = panel;
+                    page.Controls.Add(panel);
+                }
+                else
+                    page.Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14) });
+                Documents.TabPages.Add(page);
             }
+            if (page.Controls[0] is Label)
+                page.Controls[0].Text = document;
+            Documents.SelectedTab = page;
+            AnnounceActiveDocument();
         }
 
-        /// <summary>Loads by name first, so an assembly that is already loaded keeps its types.</summary>
-        static Assembly Load(string path)
+        public string ActiveDocumentName
         {
-            try { return Assembly.Load(AssemblyName.GetAssemblyName(path)); }
-            catch (FileNotFoundException) { return Assembly.LoadFrom(path); }
+            get { return Documents.SelectedTab != null ? Documents.SelectedTab.Name : string.Empty; }
         }
 
-        static IEnumerable<Type> TypesOf(Assembly assembly)
+        void AnnounceActiveDocument()
         {
-            try { return assembly.GetTypes(); }
-            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
+            if (ActiveDocumentName == announcedDocument)
+                return;
+            announcedDocument = ActiveDocumentName;
+            if (DocumentChanged != null)
+                DocumentChanged(this, new DataEventArgs<string>(announcedDocument));
         }
 
-        /// <summary>Creates one instance of every [AddInToolStripItem] class of the assembly.</summary>
-        void CreateToolStripItems(Assembly assembly)
+        /// <summary>A key an add-in did not use: the terminal's keyboard wizard is not rebuilt, so it is shown.</summary>
+        public void AnswerKey(int keyValue)
         {
-            foreach (Type type in TypesOf(assembly))
-            {
-                if (type.IsAbstract || !typeof(ToolStripItem).IsAssignableFrom(type) ||
-                    !type.IsDefined(typeof(AddInToolStripItemAttribute), false))
-                    continue;
-                ToolStrip.Items.Add((ToolStripItem)Activator.CreateInstance(type));
-            }
+            status.Text = "按键：" + (Keys)keyValue;
+        }
+
+        /// <summary>Re-applies the style's colours to the toolbar and the status bar, then repaints.</summary>
+        public override void Refresh()
+        {
+            ToolStrip.BackColor = StatusStrip.BackColor = style.BackColor;
+            ToolStrip.ForeColor = StatusStrip.ForeColor = style.ForeColor;
+            base.Refresh();
         }
     }
 }

@@ -1,0 +1,84 @@
+// Stand-in for the trading-terminal host's joining of add-in objects: it fills their [Dependency]
+// setters and [AddInParameter]s and wires their topics, before the object is shown.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using BRITEZA.RENRILIN.AddIn;
+using BRITEZA.RENRILIN.Entity;
+using BRITEZA.RENRILIN.IoC;
+using BRITEZA.RENRILIN.MVC.EventBroker;
+
+namespace BRITEZA.Host
+{
+    class AddInJoiner
+    {
+        readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
+        readonly List<object> joined = new List<object>();
+
+        /// <summary>The object a [Dependency] setter of that type receives.</summary>
+        public void AddService(Type type, object service)
+        {
+            services[type] = service;
+        }
+
+        /// <summary>
+        /// Fills the object's dependencies and its parameters (appSettings key "TypeName.Property"),
+        /// then wires its publications to the subscriptions of every joined object and theirs to it.
+        /// </summary>
+        public void Join(object target)
+        {
+            Type type = target.GetType();
+            foreach (PropertyInfo property in type.GetProperties())
+            {
+                object service;
+                if (property.IsDefined(typeof(DependencyAttribute), true) && services.TryGetValue(property.PropertyType, out service))
+                    property.SetValue(target, service, null);
+                string value = property.IsDefined(typeof(AddInParameterAttribute), true) ? VersionUtility.GetObject<string>(type.Name + "." + property.Name) : null;
+                if (value != null)
+                    property.SetValue(target, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(value), null);
+            }
+            joined.Add(target);
+            foreach (object other in joined)
+            {
+                Wire(target, other);
+                if (other != target)
+                    Wire(other, target);
+            }
+        }
+
+        /// <summary>Adds each subscriber method to each publisher event of the same topic (compared exactly).</summary>
+        static void Wire(object publisher, object subscriber)
+        {
+            foreach (EventInfo publication in publisher.GetType().GetEvents())
+            {
+                string topic = PublishedTopic(publication);
+                if (topic == null)
+                    continue;
+                foreach (MethodInfo subscription in subscriber.GetType().GetMethods())
+                {
+                    if (SubscribedTopic(subscription) != topic)
+                        continue;
+                    Delegate handler = Delegate.CreateDelegate(publication.EventHandlerType, subscriber, subscription, false);
+                    if (handler != null)
+                        publication.AddEventHandler(publisher, handler);
+                }
+            }
+        }
+
+        // Broker topics and linkage topics are kept apart by a prefix.
+        static string PublishedTopic(EventInfo publication)
+        {
+            var broker = publication.GetCustomAttribute<EventPublicationAttribute>();
+            var linkage = publication.GetCustomAttribute<LinkageEventPublicationAttribute>();
+            return broker != null ? "topic " + broker.Topic : linkage != null ? "linkage " + linkage.Topic : null;
+        }
+
+        static string SubscribedTopic(MethodInfo subscription)
+        {
+            var broker = subscription.GetCustomAttribute<EventSubscriptionAttribute>();
+            var linkage = subscription.GetCustomAttribute<LinkageEventSubscriptionAttribute>();
+            return broker != null ? "topic " + broker.Topic : linkage != null ? "linkage " + linkage.Topic : null;
+        }
+    }
+}
