@@ -357,10 +357,11 @@ namespace ToolCenter.StgyManageCenter
                 Stock8.SelectedIndex = cond.StockType;
                 DataType8.SelectedIndex = cond.DataType;
                 cond8IndxInput1.Text = cond.Element;
+                cond8OpSelect1.SelectedIndex = cond.OpType;
                 cond8TextBox1.Text = cond.FirstPeriod;
                 cond8TextBox2.Text = cond.SecondPeriod;
                 cond8TextBox3.Text = cond.FirstElement;
-                if (cond.DataType == 5)
+                if (cond.OpType == 5)
                 {
                     cond8TextBox4.Text = cond.SecondElement;
                 }
@@ -2097,6 +2098,7 @@ namespace ToolCenter.StgyManageCenter
             this.NameLabel.Name = "NameLabel";
             this.NameLabel.Size = new System.Drawing.Size(82, 30);
             this.NameLabel.Text = "指标名称:";
+            this.titleTextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0); // Mono sizes the box by its text otherwise
             this.titleTextBox.CharacterCasing = CharacterCasing.Upper;
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.Size = new System.Drawing.Size(100, 33);

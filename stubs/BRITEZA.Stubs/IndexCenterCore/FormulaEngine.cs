@@ -45,6 +45,20 @@ namespace BRITEZA.IndexCenterCore
             }
         }
 
+        /// <summary>"" when the text is one valid expression such as "MA(CLOSE,5)", else the fault.</summary>
+        public static string CheckExpression(string expression, FormulaResolver resolver)
+        {
+            try
+            {
+                new Parser(expression, null, resolver).ParseSingleExpression();
+                return "";
+            }
+            catch (FormulaException e)
+            {
+                return e.Message;
+            }
+        }
+
         /// <summary>Each output line (NAME:expr;) in order, as a float series over the bars (NaN where undefined).</summary>
         public static List<KeyValuePair<string, float[]>> Evaluate(string text, IDictionary<string, float> parameters, BarSeries bars, FormulaResolver resolver)
         {

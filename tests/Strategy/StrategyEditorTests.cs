@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEZA.CoreManagement;
+using Tests.Styles;
+using ToolCenter.StgyManageCenter;
+using Xunit;
+
+namespace Tests.StrategyEditor
+{
+    /// <summary>
+    /// The strategy editor (NewStgyForm / NewStgyUC) driven through its own buttons and tree
+    /// handlers, on a fresh store in a folder of its own.
+    /// </summary>
+    public class StrategyEditorTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "stgyedit-" + Guid.NewGuid().ToString("N"));
+
+        public StrategyEditorTests()
+        {
+            IManagementFactory.DataFolder = folder;
+            StgyUCOption.RefreshIndexList();
+        }
+
+        public void Dispose()
+        {
+            IManagementFactory.DataFolder = null;
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static IStrategyManager Store
+        {
+            get { return IManagementFactory.GetInstance().GetStrategyManager(); }
+        }
+
+        private static NewStgyUC Open(string name, bool isNew)
+        {
+            NewStgyForm form = new NewStgyForm(name, isNew, false);
+            form.Show();
+            return form.Controls.OfType<NewStgyUC>().Single();
+        }
+
+        private static T Get<T>(NewStgyUC uc, string field)
+        {
+            return (T)typeof(NewStgyUC).GetField(field, Private).GetValue(uc);
+        }
+
+        private static TreeView Tree(NewStgyUC uc)
+        {
+            return Get<TreeView>(uc, "styTreeView");
+        }
+
+        /// <summary>Clicks a tree node as the mouse does: it is selected and NodeMouseClick is raised.</summary>
+        private static void Click(NewStgyUC uc, TreeNode node)
+        {
+            Tree(uc).SelectedNode = node;
+            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree(uc), new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+        }
+
+        private static void DoubleClick(NewStgyUC uc, TreeNode node)
+        {
+            Click(uc, node);
+            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Private).Invoke(Tree(uc), new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+        }
+
+        private static void Press(NewStgyUC uc, string button)
+        {
+            Get<ToolStripItem>(uc, button).PerformClick();
+        }
+
+        /// <summary>Checks template N and fills its inputs: an int selects an item, a string is typed.</summary>
+        private static void Fill(NewStgyUC uc, int template, params object[] nameValuePairs)
+        {
+            Get<RadioButton>(uc, "cRadioButton" + template).Checked = true;
+            for (int i = 0; i < nameValuePairs.Length; i += 2)
+            {
+                Control input = Get<Control>(uc, (string)nameValuePairs[i]);
+                if (nameValuePairs[i + 1] is int)
+                    ((ComboBox)input).SelectedIndex = (int)nameValuePairs[i + 1];
+                else
+                    input.Text = (string)nameValuePairs[i + 1];
+            }
+        }
+
+        /// <summary>Runs the action, closing every message box it shows; returns their texts.</summary>
+        private static List<string> Messages(Action action)
+        {
+            List<string> texts = new List<string>();
+            EventHandler idle = delegate
+            {
+                // Mono's MessageBox is a private Form type keeping its text in msgbox_text.
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                    box.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            return texts;
+        }
+
+        private static string[] Texts(TreeNode node)
+        {
+            return node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void NewStrategyIsBuiltSavedAndReopenedWithTheSameTreeAndExitRule()
+        {
+            string saved = null;
+            NewStgyUC uc = Open("", true);
+            NewStgyForm form = (NewStgyForm)uc.Parent;
+            form.cb += (ok, name) => saved = name;
+            TreeView tree = Tree(uc);
+            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("  cross vol ");
+            Click(uc, tree.Nodes[0].Nodes[0]);
+            Fill(uc, 2, "cond2IndxInput1", "CLOSE", "cond2OpSelect1", 0, "cond2IndxInput2", "MA(CLOSE,5)");
+            Press(uc, "AddConditionButton");
+            Fill(uc, 1, "cond1IndxInput1", "VOL", "cond1OpSelect1", 0, "cond1IndxInput2", "1000");
+            Press(uc, "AddConditionButton");
+            StyleDialogTests.WhenShown<WinnerLoserNodeForm>(dialog =>
+            {
+                TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
+                boxes[1].Text = "5";
+                boxes[2].Text = "3";
+                boxes[3].Text = "10";
+                dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+            });
+            DoubleClick(uc, tree.Nodes[2]);
+            Press(uc, "saveButton");
+
+            Assert.True(form.IsDisposed);
+            Assert.Equal("CROSS VOL", saved);
+            IManagementFactory.DataFolder = folder;
+            Assert.Contains("CROSS VOL", Store.Strategys.Select(s => s.StrategyName));
+            tree = Tree(Open("CROSS VOL", false));
+            Assert.Equal("且", tree.Nodes[0].Nodes[0].Text);
+            Assert.Equal(new[] { "本股票日线CLOSE上穿MA(CLOSE,5)", "本股票日线VOL大于1000" }, Texts(tree.Nodes[0].Nodes[0]));
+            Assert.Equal(new[] { "买入价: 收盘价下0%;  盈利位: 买入价上5%;  止损位: 买入价下3%;  最长持股时间: 10天" }, Texts(tree.Nodes[2]));
+            ((Form)tree.TopLevelControl).Close();
+        }
+
+        [Fact]
+        public void TemplateWithAMissingOrNonNumericInputIsRefused()
+        {
+            NewStgyUC uc = Open("", true);
+            TreeNode buy = Tree(uc).Nodes[0].Nodes[0];
+            Click(uc, buy);
+            Fill(uc, 4, "cond4IndxInput1", "CLOSE", "cond4TextBox1", "abc");
+            Assert.Equal(new[] { "请输入合法的数字" }, Messages(() => Press(uc, "AddConditionButton")));
+            Fill(uc, 2, "cond2IndxInput1", "");
+            Assert.Equal(new[] { "请输入合法的指标或者数字" }, Messages(() => Press(uc, "AddConditionButton")));
+            Fill(uc, 2, "cond2IndxInput1", "MA(CLOSE");
+            Assert.Equal(new[] { "请输入合法的指标或者数字" }, Messages(() => Press(uc, "AddConditionButton")));
+
+            Assert.Empty(buy.Nodes);
+            Assert.Empty(((StyTreeNode)buy).StyNode.Children);
+            ((Form)uc.Parent).Close();
+        }
+
+        [Fact]
+        public void DuplicateNameIsRefused()
+        {
+            Strategy old = new Strategy { StrategyName = "OLD", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) };
+            Store.AddStrategy(old);
+            NewStgyUC uc = Open("", true);
+            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("old");
+            Click(uc, Tree(uc).Nodes[0].Nodes[0]);
+            Fill(uc, 1, "cond1IndxInput1", "CLOSE", "cond1IndxInput2", "10");
+            Press(uc, "AddConditionButton");
+
+            Assert.Equal(new[] { "该策略名字与原有其他策略名重名" }, Messages(() => Press(uc, "saveButton")));
+            Assert.True(uc.Parent.Visible);
+            Assert.Same(old, Store.GetStrategyByName("OLD"));
+            Assert.Empty(old.BuyerNode.Children);
+            uc.Parent.Dispose();
+        }
+
+        [Fact]
+        public void ConditionIsModifiedAndDeleted()
+        {
+            LogicNode buyer = new LogicNode(LogicNodeType.AndNode);
+            buyer.Children.Add(new Condition8Node(0, 0, "CLOSE", 5, "1", "5", "10", "20"));
+            buyer.Children.Add(new Condition1Node(0, 0, "VOL", 0, "1000", ""));
+            Store.AddStrategy(new Strategy { StrategyName = "EDIT", BuyerNode = buyer, SellerNode = new LogicNode(LogicNodeType.AndNode) });
+            NewStgyUC uc = Open("EDIT", false);
+            TreeNode buy = Tree(uc).Nodes[0].Nodes[0];
+
+            // The leaf's values come back into its template, its operator (介于) and upper bound too.
+            Click(uc, buy.Nodes[0]);
+            Assert.Equal(5, Get<ComboBox>(uc, "cond8OpSelect1").SelectedIndex);
+            Assert.Equal("20", Get<TextBox>(uc, "cond8TextBox4").Text);
+            Fill(uc, 8, "cond8TextBox3", "12");
+            Press(uc, "ModifyConditionButton");
+            Assert.Equal("本股票日线CLOSE在过去1到5周期内介于12到20之间", buy.Nodes[0].Text);
+            Click(uc, buy.Nodes[1]);
+            Press(uc, "DeleteConditionButton");
+            Assert.Equal(new[] { "本股票日线CLOSE在过去1到5周期内介于12到20之间" }, Texts(buy));
+            Press(uc, "saveButton");
+
+            Condition8Node saved = (Condition8Node)Store.GetStrategyByName("EDIT").BuyerNode.Children.Single();
+            Assert.Equal(new[] { "5", "12", "20" }, new[] { saved.OpType.ToString(), saved.FirstElement, saved.SecondElement });
+        }
+
+        [Fact]
+        public void OrNodeIsAddedFilledAndChanged()
+        {
+            NewStgyUC uc = Open("", true);
+            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("either");
+            TreeNode buy = Tree(uc).Nodes[0].Nodes[0];
+            Click(uc, buy);
+            Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
+            Press(uc, "AddLogicSymbalButton");
+            TreeNode or = buy.Nodes[0];
+            Assert.Equal("或", or.Text);
+            Click(uc, or);
+            Fill(uc, 1, "cond1IndxInput1", "CLOSE", "cond1OpSelect1", 0, "cond1IndxInput2", "10");
+            Press(uc, "AddConditionButton");
+            Fill(uc, 1, "cond1OpSelect1", 1, "cond1IndxInput2", "5");
+            Press(uc, "AddConditionButton");
+            Click(uc, buy);
+            Assert.True(Get<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked);
+            Press(uc, "ModifyLogicSymbalButton");
+            Click(uc, or);
+            Assert.True(Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked);
+            Get<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked = true;
+            Press(uc, "ModifyLogicSymbalButton");
+            Assert.Equal("且", or.Text);
+            Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
+            Press(uc, "ModifyLogicSymbalButton");
+            Press(uc, "saveButton");
+
+            LogicNode saved = (LogicNode)Store.GetStrategyByName("EITHER").BuyerNode.Children.Single();
+            Assert.Equal(LogicNodeType.OrNode, saved.NodeType);
+            Assert.Equal(new[] { "本股票日线CLOSE大于10", "本股票日线CLOSE小于5" }, saved.Children.Select(c => c.Text));
+        }
+    }
+}
