@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
+using BRITEZA.Host;
+using BRITEZA.RENRILIN.AddIns;
 using BRITEZA.IndexCenterCore.Common;
 using ToolCenter;
 using ToolCenter.IdxManageCenter;
@@ -131,6 +133,28 @@ namespace Tests.ToolCenter
                 Assert.Equal(new[] { "我的金叉" }, Listed(StgyManager(form).stgyTree.Nodes[1]));
                 Assert.Equal("本股票日线MA(CLOSE,5)上穿MA(CLOSE,10)",
                     IManagementFactory.GetInstance().GetStrategyManager().GetStrategyByName("我的金叉").BuyerNode.Children[0].Text);
+            }
+        }
+
+        [Fact]
+        public void TheHostsMenuItemsOpenTheTwoCentres()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                var idxItem = host.ToolStrip.Items.OfType<IdxToolStripMenuItem>().Single();
+                idxItem.PerformClick();
+                idxItem.PerformClick();
+                var idx = Application.OpenForms.OfType<IdxToolCenterForm>().Single();
+                Assert.True(idx.Visible);
+                Assert.Equal(new[] { "MA", "MACD", "RSI", "VOL" }, Listed(IdxManager(idx).indexTree.Nodes[0]));
+
+                host.ToolStrip.Items.OfType<StgyToolStripMenuItem>().Single().PerformClick();
+                var stgy = Application.OpenForms.OfType<StgyToolCenterForm>().Single();
+                Assert.True(stgy.Visible);
+                Assert.Equal(new[] { "均线金叉", "放量上涨" }, Listed(StgyManager(stgy).stgyTree.Nodes[0]));
+                idx.Close();
+                stgy.Close();
             }
         }
     }
