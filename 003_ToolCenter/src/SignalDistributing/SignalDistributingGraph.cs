@@ -582,6 +582,7 @@ namespace ToolCenter.SignalDistributing {
 					this.cursorPos = this.kLineStartPos;
 					this.cursorDate = Data[this.cursorPos].TradeDate;					
 				}
+				this.cursorDate = Data[this.cursorPos].TradeDate;
 			} 
 			else 
 			{

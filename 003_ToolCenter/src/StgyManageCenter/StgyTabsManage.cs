@@ -20,11 +20,19 @@ namespace ToolCenter.StgyManageCenter
         /// </summary>
         internal bool busy;
 
+        /// <summary>The back-test of the selected strategy (issue 13).</summary>
+        internal readonly StgyTestUC testUC = new StgyTestUC { Dock = DockStyle.Fill };
+
         public StgyTabsManage()
         {
             TabPage listPage = new TabPage("策略");
             listPage.Controls.Add(stgyTree);
             tabControl.TabPages.Add(listPage);
+            TabPage testPage = new TabPage("策略评测");
+            testPage.Controls.Add(testUC);
+            tabControl.TabPages.Add(testPage);
+            testUC.AddSelection += (ref string name) => name = SelectedStrategyName();
+            stgyTree.AfterSelect += (sender, e) => testUC.SetLblName(SelectedStrategyName());
             Controls.Add(tabControl);
             RefreshList();
         }
@@ -46,9 +54,17 @@ namespace ToolCenter.StgyManageCenter
             stgyTree.EndUpdate();
         }
 
+        /// <summary>The name of the strategy selected in the list; "" when none is.</summary>
+        string SelectedStrategyName()
+        {
+            Strategy strategy = stgyTree.SelectedNode == null ? null : stgyTree.SelectedNode.Tag as Strategy;
+            return strategy == null ? "" : strategy.StrategyName;
+        }
+
+        /// <summary>False while a screening or a back-test (its start button is off then) runs.</summary>
         public bool CheckIfAllowFormClose()
         {
-            return !busy;
+            return !busy && testUC.Controls.Find("startButton", true)[0].Enabled;
         }
 
         /// <summary>

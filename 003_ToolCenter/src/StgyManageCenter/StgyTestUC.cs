@@ -383,6 +383,7 @@ namespace ToolCenter.StgyManageCenter
 
         private void WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (sender != backgroundWorker) return; // a cancelled run's worker
 
             result = (EvaluationResult)e.Result;
             startButton.Enabled = true;
@@ -676,7 +677,7 @@ namespace ToolCenter.StgyManageCenter
                 {
                     stockinfo.MarketType = MarketType.SZ;
                 }
-                string stockname = CommonDataSource.DataSource.GetStockNameByStockCode(stockinfo);
+                string stockname = BRITEZA.CoreManagement.CommonDataSource.DataSource.GetStockNameByStockCode(stockinfo);
                 string rst;
 
                 // The two prices use different formats. "f2" always gives two decimals, so 10.5
@@ -813,7 +814,7 @@ namespace ToolCenter.StgyManageCenter
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.InitialDirectory = "c:\\";
-            openFileDialog1.Filter = "dat files (*.dat)|";
+            openFileDialog1.Filter = "dat files (*.dat)|*.dat";
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = true;
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
