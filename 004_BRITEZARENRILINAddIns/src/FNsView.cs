@@ -253,7 +253,7 @@ namespace BRITEZA.RENRILIN.AddIns
                     this.tssbPlate.Tag = tsmiSender.Tag;
                     if (QuoteCategoryConst.Category.ContainsKey(tsmiSender.Text))
                     {
-                        addInContainer.LoadDocument(tsmiSender.Text);
+                        addInContainer.LoadDocument(QuoteCategoryConst.Category[tsmiSender.Text]);
                     }
                 }
             };

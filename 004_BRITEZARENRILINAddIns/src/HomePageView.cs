@@ -38,8 +38,12 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             InitializeComponent();
             this.webBrowser.PreviewKeyDown += new PreviewKeyDownEventHandler(webBrowser_PreviewKeyDown);
-            document = this.webBrowser.Document;
-            document.Click += new HtmlElementEventHandler(document_MouseDown);
+            // The document exists once a page has loaded.
+            this.webBrowser.DocumentCompleted += (sender, e) =>
+            {
+                document = this.webBrowser.Document;
+                document.Click += new HtmlElementEventHandler(document_MouseDown);
+            };
         }
 
         //焦点事件的处理

@@ -13,6 +13,8 @@ namespace BRITEZA.RENRILIN.AddIns
         /// 设置Label是否选中
         /// </summary>
         private bool chk = false;
+        // Setting Font invalidates again; on Mono that would re-enter OnInvalidated without end.
+        private bool styling = false;
         public bool Checked
         {
             get { return chk; }
@@ -30,6 +32,8 @@ namespace BRITEZA.RENRILIN.AddIns
         protected override void OnInvalidated(InvalidateEventArgs e)
         {
             base.OnInvalidated(e);
+            if (styling) return;
+            styling = true;
             if (chk)
             {
                 BackColor = Color.Black;
@@ -39,11 +43,11 @@ namespace BRITEZA.RENRILIN.AddIns
             else
             {
                 BackColor = Color.FromArgb(86, 136, 190);
-                // The hex text parses to the packed int 0xFBB102 (R=0xFB, G=0xB1, B=0x02), and
-                // FromArgb reads the top byte as alpha.
-                ForeColor =Color.FromArgb(int.Parse("fbb102", System.Globalization.NumberStyles.HexNumber));
+                // The hex text parses to the packed int 0xFBB102 (R=0xFB, G=0xB1, B=0x02), made opaque.
+                ForeColor =Color.FromArgb(255, Color.FromArgb(int.Parse("fbb102", System.Globalization.NumberStyles.HexNumber)));
                 Font = new Font(Font, FontStyle.Regular);
             }
+            styling = false;
         }
 
         /// <summary>

@@ -27,7 +27,6 @@ namespace BRITEZA.Host
         readonly Style style = new Style();
         readonly List<Type> parts;
         readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
-        string announcedDocument;
 
         public ToolStrip ToolStrip { get; private set; }
         public TabControl Documents { get; private set; }
@@ -123,11 +122,10 @@ namespace BRITEZA.Host
 
         void AnnounceActiveDocument()
         {
-            if (ActiveDocumentName == announcedDocument)
-                return;
-            announcedDocument = ActiveDocumentName;
+            // Not deduplicated: a part that loads a document while its own tab is being selected
+            // changes the active document before that selection is announced.
             if (DocumentChanged != null)
-                DocumentChanged(this, new DataEventArgs<string>(announcedDocument));
+                DocumentChanged(this, new DataEventArgs<string>(ActiveDocumentName));
         }
 
         /// <summary>A key an add-in did not use: the terminal's keyboard wizard is not rebuilt, so it is shown.</summary>

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using BRITEZA.Host;
+using BRITEZA.RENRILIN.AddIn.WinForms;
+
+namespace Tests.Pages
+{
+    static class PageSupport
+    {
+        /// <summary>The part shown in the host's open document of that name.</summary>
+        public static T Part<T>(HostForm host, string name)
+        {
+            return (T)host.Documents.TabPages[name].Controls.OfType<AddInPanel>().Single().Contents[0].AddPart;
+        }
+
+        public static T Find<T>(Control part, string name) where T : Control
+        {
+            return (T)part.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks a control the way a mouse click reaches its Click handlers.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The addresses the browser is told to navigate to from now on. Mono's browser engine loads
+        /// nothing and keeps no address, so its engine is wrapped to note each one.
+        /// </summary>
+        public static List<string> Navigations(WebBrowser browser)
+        {
+            FieldInfo engine = typeof(WebBrowserBase).GetField("webHost", BindingFlags.NonPublic | BindingFlags.Instance);
+            var addresses = new List<string>();
+            engine.SetValue(browser, new EngineRecorder(engine.FieldType, engine.GetValue(browser), addresses).GetTransparentProxy());
+            return addresses;
+        }
+
+        /// <summary>Hands every call on to the engine, except the navigation's Go, which it notes.</summary>
+        class EngineRecorder : RealProxy
+        {
+            readonly object target;
+            readonly List<string> addresses;
+
+            public EngineRecorder(Type type, object target, List<string> addresses) : base(type)
+            {
+                this.target = target;
+                this.addresses = addresses;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                object result = null;
+                if (call.MethodName == "Go")
+                    addresses.Add((string)call.Args[0]);
+                else
+                    result = call.MethodBase.Invoke(target, call.Args);
+                if (call.MethodName == "get_Navigation")
+                    result = new EngineRecorder(((MethodInfo)call.MethodBase).ReturnType, result, addresses).GetTransparentProxy();
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEZA.Host;
+using BRITEZA.RENRILIN.AddIn;
+using BRITEZA.RENRILIN.AddIns;
+using BRITEZA.RENRILIN.Entity;
+using Xunit;
+using static Tests.Pages.PageSupport;
+
+namespace Tests.Pages
+{
+    /// <summary>The 个股新闻 part follows the stock code a quote view publishes on the linkage topic.</summary>
+    public class WebStockNewsViewTests
+    {
+        /// <summary>Stands for the terminal's quote views, which publish the chosen stock.</summary>
+        public class QuoteView
+        {
+            [LinkageEventPublication("设置证券代码")]
+            public event EventHandler<DataEventArgs<StockCode>> StockSet;
+
+            public void Choose(ExchangeType exchange, string code)
+            {
+                StockSet(this, new DataEventArgs<StockCode>(new StockCode(exchange, code)));
+            }
+        }
+
+        [Fact]
+        public void TheNewsAddressFollowsThePublishedStock()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                host.LoadDocument("个股新闻");
+                var addresses = Navigations(Part<WebStockNewsView>(host, "个股新闻").Controls.OfType<WebBrowser>().Single());
+                var quotes = new QuoteView();
+                object joiner = typeof(HostForm).GetField("joiner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                joiner.GetType().GetMethod("Join").Invoke(joiner, new object[] { quotes });
+
+                quotes.Choose(ExchangeType.SZ, "000002");
+                // A code the stock list does not hold gives no stock in the address.
+                quotes.Choose(ExchangeType.SZ, "999999");
+                Assert.Equal(new[]
+                {
+                    "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock=000002",
+                    "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock="
+                }, addresses);
+            }
+        }
+    }
+}
