@@ -62,6 +62,11 @@ namespace BRITEZA.Host
             parts = types.Where(t => typeof(Control).IsAssignableFrom(t) && t.IsDefined(typeof(AddInPartAttribute), false)).ToList();
             foreach (Type type in types.Where(t => typeof(ToolStripItem).IsAssignableFrom(t) && t.IsDefined(typeof(AddInToolStripItemAttribute), false)))
                 CreateToolStripItem(type);
+            // The terminal lays its parts out itself; here each one opens as a document from this list.
+            var documents = new ToolStripDropDownButton("文档");
+            foreach (string name in parts.Select(t => t.GetCustomAttribute<AddInPartAttribute>().Name))
+                documents.DropDownItems.Add(name, null, (sender, e) => LoadDocument(name));
+            ToolStrip.Items.Add(documents);
 
             style.LoadFromXML(StyleConfig.GetStyle(StyleConfig.GetCurrentStyleName()));
             Refresh();
