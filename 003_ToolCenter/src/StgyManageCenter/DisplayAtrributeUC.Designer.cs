@@ -795,11 +795,7 @@ namespace ToolCenter.StgyManageCenter
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "tree01.gif");
-            this.imageList1.Images.SetKeyName(1, "tree02.gif");
-            this.imageList1.Images.SetKeyName(2, "tree03.gif");
             // 
             // DisplayAtrributeUC
             // 

@@ -33,6 +33,7 @@ namespace ToolCenter.StgyManageCenter
             tabControl.TabPages.Add(testPage);
             testUC.AddSelection += (ref string name) => name = SelectedStrategyName();
             stgyTree.AfterSelect += (sender, e) => testUC.SetLblName(SelectedStrategyName());
+            AddDisplayPage();
             Controls.Add(tabControl);
             RefreshList();
         }
@@ -59,6 +60,21 @@ namespace ToolCenter.StgyManageCenter
         {
             Strategy strategy = stgyTree.SelectedNode == null ? null : stgyTree.SelectedNode.Tag as Strategy;
             return strategy == null ? "" : strategy.StrategyName;
+        }
+
+        /// <summary>The display settings of the selected strategy (issue 14).</summary>
+        internal readonly DisplayAtrributeUC displayUC = new DisplayAtrributeUC { Dock = DockStyle.Fill };
+
+        void AddDisplayPage()
+        {
+            TabPage displayPage = new TabPage("显示属性");
+            displayPage.Controls.Add(displayUC);
+            tabControl.TabPages.Add(displayPage);
+            stgyTree.AfterSelect += (sender, e) =>
+            {
+                displayUC.StyName = SelectedStrategyName();
+                displayUC.ShowOptions();
+            };
         }
 
         /// <summary>False while a screening or a back-test (its start button is off then) runs.</summary>
