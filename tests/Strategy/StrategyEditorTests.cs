@@ -89,7 +89,7 @@ namespace Tests.StrategyEditor
             }
         }
 
-        /// <summary>Runs the action, closing every message box it shows; returns their texts.</summary>
+        /// <summary>Runs the action, answering OK to every message box it shows; returns their texts.</summary>
         private static List<string> Messages(Action action)
         {
             List<string> texts = new List<string>();
@@ -99,7 +99,7 @@ namespace Tests.StrategyEditor
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                    box.Close();
+                    box.DialogResult = DialogResult.OK;
                 }
             };
             Application.Idle += idle;
@@ -120,12 +120,13 @@ namespace Tests.StrategyEditor
         }
 
         [Fact]
-        public void NewStrategyIsBuiltSavedAndReopenedWithTheSameTreeAndExitRule()
+        public void NewStrategyIsBuiltSavedListedAndReopenedWithTheSameTreeAndExitRule()
         {
-            string saved = null;
-            NewStgyUC uc = Open("", true);
-            NewStgyForm form = (NewStgyForm)uc.Parent;
-            form.cb += (ok, name) => saved = name;
+            StgyTabsManage manage = new StgyTabsManage();
+            ToolStrip actions = manage.tabControl.TabPages[0].Controls.OfType<ToolStrip>().Single();
+            actions.Items[0].PerformClick();
+            NewStgyForm form = Application.OpenForms.OfType<NewStgyForm>().Single();
+            NewStgyUC uc = form.Controls.OfType<NewStgyUC>().Single();
             TreeView tree = Tree(uc);
             Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("  cross vol ");
             Click(uc, tree.Nodes[0].Nodes[0]);
@@ -145,14 +146,33 @@ namespace Tests.StrategyEditor
             Press(uc, "saveButton");
 
             Assert.True(form.IsDisposed);
-            Assert.Equal("CROSS VOL", saved);
+            TreeNode listed = manage.stgyTree.Nodes[1].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("CROSS VOL", listed.Text);
             IManagementFactory.DataFolder = folder;
-            Assert.Contains("CROSS VOL", Store.Strategys.Select(s => s.StrategyName));
-            tree = Tree(Open("CROSS VOL", false));
+            manage.RefreshList();
+            listed = manage.stgyTree.Nodes[1].Nodes[0];
+            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Private).Invoke(manage.stgyTree, new object[] { new TreeNodeMouseClickEventArgs(listed, MouseButtons.Left, 2, 0, 0) });
+            form = Application.OpenForms.OfType<NewStgyForm>().Single();
+            tree = Tree(form.Controls.OfType<NewStgyUC>().Single());
             Assert.Equal("且", tree.Nodes[0].Nodes[0].Text);
             Assert.Equal(new[] { "本股票日线CLOSE上穿MA(CLOSE,5)", "本股票日线VOL大于1000" }, Texts(tree.Nodes[0].Nodes[0]));
             Assert.Equal(new[] { "买入价: 收盘价下0%;  盈利位: 买入价上5%;  止损位: 买入价下3%;  最长持股时间: 10天" }, Texts(tree.Nodes[2]));
-            ((Form)tree.TopLevelControl).Close();
+            form.Close();
+        }
+
+        [Fact]
+        public void StrategyIsDeletedFromTheList()
+        {
+            Store.AddStrategy(new Strategy { StrategyName = "GONE", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) });
+            Store.SaveStrategys();
+            StgyTabsManage manage = new StgyTabsManage();
+            manage.stgyTree.SelectedNode = manage.stgyTree.Nodes[1].Nodes[0];
+            ToolStrip actions = manage.tabControl.TabPages[0].Controls.OfType<ToolStrip>().Single();
+
+            Assert.Equal(new[] { "确定删除策略 GONE 吗?" }, Messages(() => actions.Items[1].PerformClick()));
+            Assert.Empty(manage.stgyTree.Nodes[1].Nodes);
+            IManagementFactory.DataFolder = folder;
+            Assert.Null(Store.GetStrategyByName("GONE"));
         }
 
         [Fact]

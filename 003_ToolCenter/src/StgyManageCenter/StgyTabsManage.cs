@@ -27,6 +27,10 @@ namespace ToolCenter.StgyManageCenter
         {
             TabPage listPage = new TabPage("策略");
             listPage.Controls.Add(stgyTree);
+            ToolStrip actions = new ToolStrip();
+            actions.Items.AddRange(new ToolStripItem[] { new ToolStripButton("新建策略", null, NewButton_Click), new ToolStripButton("删除策略", null, DeleteButton_Click) });
+            listPage.Controls.Add(actions);
+            stgyTree.NodeMouseDoubleClick += StgyTree_NodeMouseDoubleClick;
             tabControl.TabPages.Add(listPage);
             TabPage testPage = new TabPage("策略评测");
             testPage.Controls.Add(testUC);
@@ -75,6 +79,45 @@ namespace ToolCenter.StgyManageCenter
                 displayUC.StyName = SelectedStrategyName();
                 displayUC.ShowOptions();
             };
+        }
+
+        private void NewButton_Click(object sender, EventArgs e)
+        {
+            OpenEditor(new NewStgyForm("", true, false));
+        }
+
+        /// <summary>
+        /// A double-click on a strategy opens it in the editor.
+        /// </summary>
+        private void StgyTree_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            Strategy strategy = e.Node.Tag as Strategy;
+            if (strategy != null)
+            {
+                OpenEditor(new NewStgyForm(strategy.StrategyName, false, strategy.SystemStrategy));
+            }
+        }
+
+        /// <summary>
+        /// The list is refreshed when the editor reports a save.
+        /// </summary>
+        private void OpenEditor(NewStgyForm form)
+        {
+            form.cb += (ok, name) => RefreshList();
+            form.Show(FindForm());
+        }
+
+        private void DeleteButton_Click(object sender, EventArgs e)
+        {
+            string name = SelectedStrategyName();
+            if (name == "" || MessageBox.Show("确定删除策略 " + name + " 吗?", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            IStrategyManager manager = IManagementFactory.GetInstance().GetStrategyManager();
+            manager.DeleteStrategy(name);
+            manager.SaveStrategys();
+            RefreshList();
         }
 
         /// <summary>False while a screening or a back-test (its start button is off then) runs.</summary>
