@@ -29,6 +29,7 @@ namespace ToolCenter.IdxManageCenter
             tabControl.TabPages.Add(new TabPage("同向双线") { Controls = { new TongXiangUC { IndexLineType = ToolCenter.Common.IndexLineType.ltSingleDirection } } });
             Controls.Add(tabControl);
             RefreshList();
+            AddFormulaActions();
         }
 
         /// <summary>
@@ -50,6 +51,89 @@ namespace ToolCenter.IdxManageCenter
             }
             indexTree.ExpandAll();
             indexTree.EndUpdate();
+        }
+
+        /// <summary>
+        /// Issue 9: new formula indicators from the list's menu, edit on a double-click, delete.
+        /// </summary>
+        private void AddFormulaActions()
+        {
+            if (indexTree.ContextMenuStrip == null)
+            {
+                indexTree.ContextMenuStrip = new ContextMenuStrip();
+            }
+            indexTree.ContextMenuStrip.Items.Add("新建公式指标", null, delegate { OpenFormulaEditor(true, ""); });
+            indexTree.ContextMenuStrip.Items.Add("删除指标", null, delegate { DeleteSelectedIndex(); });
+            indexTree.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { indexTree.SelectedNode = e.Node; };
+            indexTree.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
+            {
+                GroupNode node = e.Node.Tag as GroupNode;
+                if (node != null && node.IndexType == IndexType.Formual)
+                {
+                    OpenFormulaEditor(false, node.Name);
+                }
+            };
+        }
+
+        /// <summary>
+        /// Opens NewIdxForm unless it refused the user (no privilege, wrong password) and closed
+        /// itself; a new indicator joins the group, the list shows the result.
+        /// </summary>
+        internal void OpenFormulaEditor(bool isNew, string name)
+        {
+            IIndex index = IManagementFactory.GetInstance().GetIndex(name);
+            NewIdxForm form = new NewIdxForm(isNew, name, index != null && index.SystemIndex);
+            if (form.IsDisposed)
+            {
+                return;
+            }
+            if (isNew)
+            {
+                form.cb += Index_Added;
+            }
+            form.ShowDialog(this);
+            form.Dispose();
+            RefreshList();
+        }
+
+        /// <summary>
+        /// Adds a new indicator to the group and saves the group.
+        /// </summary>
+        private void Index_Added(IndexType type, string name)
+        {
+            IGroup group = IManagementFactory.GetInstance().GetGroupManager().GetGroup(GroupType.Index);
+            group.Nodes.Add(new GroupNode { Name = name, IndexType = type });
+            group.Save(GroupType.Index);
+        }
+
+        /// <summary>
+        /// Deletes the selected indicator from the store and the group, after asking; a system
+        /// indicator only with the privilege.
+        /// </summary>
+        internal void DeleteSelectedIndex()
+        {
+            GroupNode node = indexTree.SelectedNode == null ? null : indexTree.SelectedNode.Tag as GroupNode;
+            if (node == null)
+            {
+                return;
+            }
+            IManagement management = IManagementFactory.GetInstance();
+            IIndex index = management.GetIndex(node.Name);
+            if (index != null && index.SystemIndex && !ToolCenter.Common.Tag.Priority)
+            {
+                MessageBox.Show("没有编辑该指标的权限");
+                return;
+            }
+            if (MessageBox.Show("是否删除指标 " + node.Name + "?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            {
+                return;
+            }
+            management.GetSimpleIndexManager().DeleteIndexInfo(node.Name);
+            management.GetSimpleIndexManager().SaveIndexes();
+            IGroup group = management.GetGroupManager().GetGroup(GroupType.Index);
+            group.Nodes.Remove(node);
+            group.Save(GroupType.Index);
+            RefreshList();
         }
 
         /// <summary>

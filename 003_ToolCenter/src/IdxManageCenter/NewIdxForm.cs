@@ -91,7 +91,7 @@ namespace ToolCenter.IdxManageCenter
             // 加载图标
             this.Load += CommonResource.ApplyFormIcon;
             //只有具有优先级的用户可以编辑系统指标, 如果不是, 返回
-            if (idx != null && idx.SystemIndex && !Tag.Priority)
+            if (idx != null && idx.SystemIndex && !Common.Tag.Priority)
             {
                 MessageBox.Show("没有编辑该指标的权限");
                 this.Close();
@@ -234,7 +234,7 @@ namespace ToolCenter.IdxManageCenter
             // NewIdxForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(689, 420);
             this.Controls.Add(this.idxEditorUC1);
             this.Name = "NewIdxForm";

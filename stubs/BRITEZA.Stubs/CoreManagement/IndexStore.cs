@@ -86,12 +86,12 @@ namespace BRITEZA.CoreManagement
             return table.TryGetValue(Key(name), out info) ? info : null;
         }
 
-        /// <summary>"" when the formula is valid, else the engine's message; a valid indicator is
-        /// stored when addToTable is set.</summary>
+        /// <summary>"" when the formula is valid (its own name is unknown to it), else the engine's
+        /// message; a valid indicator is stored when addToTable is set.</summary>
         public string ComplieIndex(IndexInfo info, bool addToTable)
         {
             List<Paras_Def> parameters = info.ParasList ?? new List<Paras_Def>();
-            string message = FormulaEngine.Check(info.Content, parameters.Select(p => p.ParasName), Resolve);
+            string message = FormulaEngine.Check(info.Content, parameters.Select(p => p.ParasName), n => Key(n) == Key(info.Name) ? null : Resolve(n));
             if (message == "" && addToTable)
                 table[Key(info.Name)] = info;
             return message;
