@@ -5,6 +5,7 @@ namespace BRITEZA.RENRILIN.AddIns {
         private RZRQView view = null;
         private System.ComponentModel.IContainer components = null;
         private BRITEZA.RENRILIN.AddIn.IAddInContainer addInContainer;
+        public RZRQToolStripMenuItem() { InitializeComponent(); }
         [BRITEZA.RENRILIN.IoC.Dependency]
         public BRITEZA.RENRILIN.AddIn.IAddInContainer AddInContainer {
             set {

@@ -164,10 +164,10 @@ namespace BRITEZA.RENRILIN.AddIns {
             if (process == null) {
                 if (System.IO.File.Exists(Path)) {
                     var p = System.Diagnostics.Process.Start(Path, Argument);
-                    SetForegroundWindow(p.MainWindowHandle);
+                    if (p.MainWindowHandle != IntPtr.Zero) SetForegroundWindow(p.MainWindowHandle);
                 }
             } else {
-                SetForegroundWindow(process.MainWindowHandle);
+                if (process.MainWindowHandle != IntPtr.Zero) SetForegroundWindow(process.MainWindowHandle);
             }
         }
     }

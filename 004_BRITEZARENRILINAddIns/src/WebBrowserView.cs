@@ -79,6 +79,7 @@ namespace BRITEZA.RENRILIN.AddIns
             // (0, 0).
             if (!p.IsEmpty)
             {
+                this.StartPosition = FormStartPosition.Manual;
                 base.Location = p;
             }
 
