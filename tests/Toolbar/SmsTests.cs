@@ -1,0 +1,52 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEZA.Host;
+using BRITEZA.RENRILIN.AddIns;
+using Xunit;
+
+namespace Tests.Toolbar
+{
+    public class SmsTests
+    {
+        /// <summary>Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.</summary>
+        static string Address(WebBrowserView view)
+        {
+            return (string)typeof(WebBrowserView).GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+        }
+
+        [Fact]
+        public void AClickOrTheTopicOpensThePopupAtTheLowerRightWithTheUsersAddress()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                host.Remoting.Identity.UserName = "张三";
+                host.Remoting.Identity.UserID = "10086";
+                var item = host.ToolStrip.Items.OfType<SMSToolStripItem>().Single();
+                Assert.Equal("主力资金动向揭秘", item.Text);
+
+                item.PerformClick();
+                WebBrowserView view = Application.OpenForms.OfType<WebBrowserView>().Single();
+                Assert.Same(host, view.Owner);
+                Assert.Equal("主力资金动向揭秘", view.Text);
+                Assert.Equal(new Size(615, 325), view.Size);
+                Assert.Equal(new Point(host.Width - 615, host.Height - 325), view.Location);
+                Assert.Equal("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Address(view));
+
+                // An open popup is brought forward; a closed one is made anew, here through the topic.
+                item.PerformClick();
+                Assert.Same(view, Application.OpenForms.OfType<WebBrowserView>().Single());
+                view.Close();
+                Assert.True(view.IsDisposed);
+                item.OnClick(null, EventArgs.Empty);
+                WebBrowserView again = Application.OpenForms.OfType<WebBrowserView>().Single();
+                Assert.NotSame(view, again);
+                Assert.Equal(new Point(host.Width - 615, host.Height - 325), again.Location);
+                again.Close();
+            }
+        }
+    }
+}
