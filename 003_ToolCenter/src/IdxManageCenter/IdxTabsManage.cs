@@ -30,6 +30,7 @@ namespace ToolCenter.IdxManageCenter
             Controls.Add(tabControl);
             RefreshList();
             AddFormulaActions();
+            AddOtherActions();
         }
 
         /// <summary>
@@ -134,6 +135,71 @@ namespace ToolCenter.IdxManageCenter
             group.Nodes.Remove(node);
             group.Save(GroupType.Index);
             RefreshList();
+        }
+
+        /// <summary>
+        /// Issue 10: new external and horizontal indicators and the calculation centre from the
+        /// list's menu (made by AddFormulaActions), edit on a double-click.
+        /// </summary>
+        private void AddOtherActions()
+        {
+            indexTree.ContextMenuStrip.Items.Add("新建外部指标", null, delegate { OpenOtherEditor(IndexType.Custom, ""); });
+            indexTree.ContextMenuStrip.Items.Add("新建横向指标", null, delegate { OpenOtherEditor(IndexType.HengxiangZhibiao, ""); });
+            indexTree.ContextMenuStrip.Items.Add("横向指标计算中心", null, delegate
+            {
+                using (StatisticCalcCenterForm form = new StatisticCalcCenterForm())
+                {
+                    form.ShowDialog(this);
+                }
+            });
+            indexTree.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
+            {
+                GroupNode node = e.Node.Tag as GroupNode;
+                if (node != null && node.IndexType != IndexType.Formual)
+                {
+                    OpenOtherEditor(node.IndexType, node.Name);
+                }
+            };
+        }
+
+        /// <summary>
+        /// Opens the editor of an external or horizontal indicator ("" for a new one). On its cb a
+        /// new indicator joins the group, an edited one keeps its node under the saved name.
+        /// </summary>
+        internal void OpenOtherEditor(IndexType type, string name)
+        {
+            IIndex index = IManagementFactory.GetInstance().GetIndex(name);
+            bool sys = index != null && index.SystemIndex;
+            CallBackFun saved = delegate(IndexType savedType, string savedName)
+            {
+                IGroup group = IManagementFactory.GetInstance().GetGroupManager().GetGroup(GroupType.Index);
+                IGroupNode node = group.Find(name);
+                if (node == null)
+                {
+                    Index_Added(savedType, savedName);
+                }
+                else
+                {
+                    node.Name = savedName;
+                    group.Save(GroupType.Index);
+                }
+                RefreshList();
+            };
+            Form form;
+            if (type == IndexType.Custom)
+            {
+                CustomIdxForm custom = new CustomIdxForm(name, sys);
+                custom.cb += saved;
+                form = custom;
+            }
+            else
+            {
+                StatisticIdxForm statistic = new StatisticIdxForm(name, sys);
+                statistic.cb += saved;
+                form = statistic;
+            }
+            form.ShowDialog(this);
+            form.Dispose();
         }
 
         /// <summary>

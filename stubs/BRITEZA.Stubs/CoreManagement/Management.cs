@@ -36,6 +36,7 @@ namespace BRITEZA.CoreManagement
         IGroupManager GetGroupManager();
         IIndex GetIndex(string name);
         IStrategyManager GetStrategyManager();
+        IHorizontalIndexManager GetHorizontalIndexManager();
     }
 
     public partial class Management : IManagement
