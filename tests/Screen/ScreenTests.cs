@@ -6,6 +6,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
+using BRITEZA.Host;
+using BRITEZA.RENRILIN.AddIns;
 using BRITEZA.IndexCenterCore.Common;
 using ToolCenter.Common;
 using ToolCenter.StgyManageCenter;
@@ -145,6 +147,77 @@ namespace Tests.Screen
             Assert.Equal(StrategyShowPos.Bottom, strategy.ShowType);
             Assert.Equal(StrategyShow.Success, strategy.ShowStyle);
             Assert.True(Find<RadioButton>(uc, "radioButton4").Checked);
+        }
+    
+        /// <summary>Adds the strategy "阳线放量": CLOSE 大于 OPEN 且 VOL 大于 500000.</summary>
+        static void AddScreeningStrategy()
+        {
+            LogicNode buy = new LogicNode(LogicNodeType.AndNode);
+            buy.Children.Add(new Condition1Node(0, 0, "CLOSE", 0, "OPEN", ""));
+            buy.Children.Add(new Condition1Node(0, 0, "VOL", 0, "500000", ""));
+            IManagementFactory.GetInstance().GetStrategyManager().AddStrategy(new Strategy { StrategyName = "阳线放量", BuyerNode = buy });
+        }
+
+        /// <summary>The sample stocks, as SH600000, whose last bar closes above its open on a volume
+        /// above 500000, read from the CSV files.</summary>
+        static string[] ExpectedHits()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            List<string> hits = new List<string>();
+            foreach (string row in File.ReadAllLines(Path.Combine(data, "stocks.csv")).Skip(1))
+            {
+                string[] stock = row.Split(',');
+                string[] bar = File.ReadAllLines(Path.Combine(data, "quotes", stock[0] + stock[1] + ".csv")).Last().Split(',');
+                if (double.Parse(bar[4]) > double.Parse(bar[1]) && double.Parse(bar[5]) > 500000)
+                    hits.Add(stock[0] + stock[1]);
+            }
+            return hits.ToArray();
+        }
+
+        static string Code(StockInfo stock)
+        {
+            return (stock.MarketType == MarketType.SZ ? "SZ" : "SH") + stock.StockCode;
+        }
+
+        [Fact]
+        public void ScreeningListsStoresAndShowsTheStocksWhoseLastBarMeetsTheBuyTree()
+        {
+            AddScreeningStrategy();
+            StgyTabsManage manager = Open("阳线放量", m => m.screenButton);
+            BoardShowEventArgs shown = null;
+            ((StgyToolCenterForm)manager.ParentForm).ShowInStockBoard += (sender, e) => shown = e;
+
+            manager.screenButton.PerformClick();
+            Assert.False(manager.CheckIfAllowFormClose());
+            Assert.True(Ui.PumpUntil(() => shown != null));
+
+            Assert.True(manager.CheckIfAllowFormClose());
+            string[] expected = ExpectedHits();
+            Assert.NotEmpty(expected);
+            Assert.Equal(expected, shown.StockList.Select(Code));
+            Assert.Same(shown.StockList, StyExeResultContainer.GetInstance().GetResult("阳线放量"));
+            Assert.Equal(expected.Select(c => c.Substring(2)), manager.hitList.Items.Cast<ListViewItem>().Select(i => i.Text));
+        }
+
+        [Fact]
+        public void AScreeningFromTheHostOpensABoardNamingTheHits()
+        {
+            AddScreeningStrategy();
+            using (HostForm host = new HostForm())
+            {
+                host.Show();
+                host.ToolStrip.Items.OfType<StgyToolStripMenuItem>().Single().PerformClick();
+                StgyToolCenterForm centre = Application.OpenForms.OfType<StgyToolCenterForm>().Single();
+                StgyTabsManage manager = centre.Controls.OfType<StgyTabsManage>().Single();
+                manager.stgyTree.SelectedNode = manager.stgyTree.Nodes[1].Nodes[0];
+                manager.tabControl.SelectedTab = (TabPage)manager.screenButton.Parent;
+
+                manager.screenButton.PerformClick();
+                Assert.True(Ui.PumpUntil(() => host.ActiveDocumentName == "报价"));
+
+                Assert.Equal("报价 0.Category=Stocks-" + string.Join(",", ExpectedHits()) + "-0;0.ItemFunctionId=分时",
+                    host.Documents.SelectedTab.Controls.OfType<Label>().Single().Text);
+            }
         }
     }
 }

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
+using BRITEZA.CoreManagement.CommonDataSource;
+using BRITEZA.IndexCenterCore.Common;
 
 namespace ToolCenter.StgyManageCenter
 {
@@ -38,6 +42,7 @@ namespace ToolCenter.StgyManageCenter
             testUC.AddSelection += (ref string name) => name = SelectedStrategyName();
             stgyTree.AfterSelect += (sender, e) => testUC.SetLblName(SelectedStrategyName());
             AddDisplayPage();
+            AddScreeningPage();
             Controls.Add(tabControl);
             RefreshList();
         }
@@ -118,6 +123,59 @@ namespace ToolCenter.StgyManageCenter
             manager.DeleteStrategy(name);
             manager.SaveStrategys();
             RefreshList();
+        }
+
+        /// <summary>The screening of the selected strategy and its hits (issue 14).</summary>
+        internal readonly Button screenButton = new Button { Text = "执行选股", Dock = DockStyle.Top };
+        internal readonly ListView hitList = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
+        readonly Label hitCount = new Label { Dock = DockStyle.Bottom };
+        readonly BackgroundWorker screenWorker = new BackgroundWorker();
+        string screenedName;
+
+        void AddScreeningPage()
+        {
+            TabPage screenPage = new TabPage("条件选股");
+            hitList.Columns.Add("代码", 80);
+            hitList.Columns.Add("名称", 120);
+            screenPage.Controls.Add(hitList);
+            screenPage.Controls.Add(screenButton);
+            screenPage.Controls.Add(hitCount);
+            tabControl.TabPages.Add(screenPage);
+            screenButton.Click += StartScreening;
+            screenWorker.DoWork += (sender, e) => e.Result = IManagementFactory.GetInstance().GetStrategyManager().Screen((string)e.Argument);
+            screenWorker.RunWorkerCompleted += ScreeningCompleted;
+        }
+
+        void StartScreening(object sender, EventArgs e)
+        {
+            screenedName = SelectedStrategyName();
+            if (screenedName == "")
+            {
+                MessageBox.Show("请选择有效的策略文件");
+                return;
+            }
+            busy = true;
+            screenButton.Enabled = false;
+            hitList.Items.Clear();
+            screenWorker.RunWorkerAsync(screenedName);
+        }
+
+        /// <summary>Keeps the hits under the strategy's name, lists them and shows them in the board.</summary>
+        void ScreeningCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            busy = false;
+            screenButton.Enabled = true;
+            List<StockInfo> hits = (List<StockInfo>)e.Result;
+            StyExeResultContainer.GetInstance().InsertResult(screenedName, hits);
+            foreach (StockInfo stock in hits)
+            {
+                hitList.Items.Add(new ListViewItem(new[] { stock.StockCode, DataSource.GetStockNameByStockCode(stock) }));
+            }
+            hitCount.Text = string.Format("共选出{0}只股票", hits.Count);
+            if (ShowInBoard != null)
+            {
+                ShowInBoard(this, new BoardShowEventArgs(hits));
+            }
         }
 
         /// <summary>False while a screening or a back-test (its start button is off then) runs.</summary>
