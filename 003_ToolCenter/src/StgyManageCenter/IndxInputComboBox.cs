@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using BRITEZA.CoreManagement;
 using BRITEZA.IndexCenterCore;
 
 namespace ToolCenter.StgyManageCenter
@@ -21,7 +22,7 @@ namespace ToolCenter.StgyManageCenter
                 float number;
                 if (float.TryParse(Text, out number))
                     return IndexInputType.Number;
-                if (Items.Contains(Text) || FormulaEngine.CheckExpression(Text, null) == "")
+                if (Items.Contains(Text) || FormulaEngine.CheckExpression(Text, IManagementFactory.GetInstance().GetSimpleIndexManager().Resolve) == "")
                     return IndexInputType.Index;
                 return IndexInputType.None;
             }
