@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BRITEZA.CoreManagement;
+using BRITEZA.Host;
 using Xunit;
 
 // Windows Forms keeps one message queue per thread; the tests share one UI at a time.
@@ -21,6 +28,149 @@ namespace Tests
                 Thread.Sleep(10);
             }
             return true;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks the host's toolbar item of type TItem; returns the one open form of type TForm.</summary>
+        public static TForm ClickItem<TItem, TForm>(HostForm host) where TItem : ToolStripItem where TForm : Form
+        {
+            host.ToolStrip.Items.OfType<TItem>().Single().PerformClick();
+            return Application.OpenForms.OfType<TForm>().Single();
+        }
+
+        /// <summary>Clicks a control the way a mouse click reaches its Click handlers.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action once on the first visible open form of type T (a modal dialog's loop is idle).</summary>
+        public static void WhenShown<T>(Action<T> action, Func<T, bool> which = null) where T : Form
+        {
+            EventHandler idle = null;
+            idle = delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
+                if (form != null)
+                {
+                    Application.Idle -= idle;
+                    action(form);
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>The text of a message box, null for another form: Mono's MessageBox is a private
+        /// Form type keeping its text in msgbox_text.</summary>
+        public static string MessageText(Form form)
+        {
+            return (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form);
+        }
+
+        static bool IsMessageBox(Form form)
+        {
+            return form.GetType().Name == "MessageBoxForm";
+        }
+
+        /// <summary>Answers the next message box with the result; returns a function giving its text.</summary>
+        public static Func<string> AnswerMessage(DialogResult answer)
+        {
+            string text = null;
+            WhenShown<Form>(box =>
+            {
+                text = MessageText(box);
+                box.DialogResult = answer;
+            }, IsMessageBox);
+            return () => text;
+        }
+
+        /// <summary>Runs the action answering every message box it shows with the result; returns their texts.</summary>
+        public static List<string> Messages(Action action, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            EventHandler idle = delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(IsMessageBox).ToList())
+                {
+                    texts.Add(MessageText(box));
+                    box.DialogResult = answer;
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            return texts;
+        }
+
+        /// <summary>The texts of the node's children.</summary>
+        public static string[] Listed(TreeNode node)
+        {
+            return node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        /// <summary>Raises the tree's NodeMouseClick (one click) or NodeMouseDoubleClick (two) as the mouse does.</summary>
+        public static void ClickNode(TreeView tree, TreeNode node, int clicks = 1)
+        {
+            typeof(TreeView).GetMethod(clicks == 2 ? "OnNodeMouseDoubleClick" : "OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, clicks, 0, 0) });
+        }
+
+        /// <summary>The value of the owner's private field.</summary>
+        public static T Private<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>The sample stocks of data/ beside the tests, as SH600000, each with its bars
+        /// (open, high, low, close, volume), read from the CSV files.</summary>
+        public static IEnumerable<KeyValuePair<string, float[][]>> SampleQuotes()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            foreach (string row in File.ReadAllLines(Path.Combine(data, "stocks.csv")).Skip(1))
+            {
+                string[] stock = row.Split(',');
+                yield return new KeyValuePair<string, float[][]>(stock[0] + stock[1], File.ReadAllLines(Path.Combine(data, "quotes", stock[0] + stock[1] + ".csv")).Skip(1)
+                    .Select(l => l.Split(',').Skip(1).Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray());
+            }
+        }
+    }
+
+    /// <summary>A test class whose tests each start from a fresh store in a folder of its own, seeded from data/.</summary>
+    public abstract class StoreTest : IDisposable
+    {
+        protected readonly string folder;
+
+        protected StoreTest(string name)
+        {
+            folder = Path.Combine(Path.GetTempPath(), name + "-" + Guid.NewGuid().ToString("N"));
+            IManagementFactory.DataFolder = folder;
+        }
+
+        protected static SimpleIndexManager Indexes
+        {
+            get { return IManagementFactory.GetInstance().GetSimpleIndexManager(); }
+        }
+
+        protected static IStrategyManager Strategies
+        {
+            get { return IManagementFactory.GetInstance().GetStrategyManager(); }
+        }
+
+        public virtual void Dispose()
+        {
+            IManagementFactory.DataFolder = null;
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
         }
     }
 }

@@ -16,9 +16,7 @@ namespace Tests.AddIns
             using (var host = new HostForm())
             {
                 host.Show();
-                var item = host.ToolStrip.Items.OfType<DebugConsoleToolStripItem>().Single();
-                item.PerformClick();
-                var view = Application.OpenForms.OfType<DebugConsoleView>().Single();
+                var view = Ui.ClickItem<DebugConsoleToolStripItem, DebugConsoleView>(host);
                 Assert.True(view.Visible);
                 Assert.Same(host, view.Owner);
 
@@ -31,8 +29,7 @@ namespace Tests.AddIns
                 view.Close();
                 Assert.False(view.Visible);
                 Assert.False(view.IsDisposed);
-                item.PerformClick();
-                Assert.Same(view, Application.OpenForms.OfType<DebugConsoleView>().Single());
+                Assert.Same(view, Ui.ClickItem<DebugConsoleToolStripItem, DebugConsoleView>(host));
                 Assert.True(view.Visible);
             }
         }

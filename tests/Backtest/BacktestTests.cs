@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
 using BRITEZA.IndexCenterCore.Common;
-using ToolCenter.Common;
 using ToolCenter.StgyManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.Backtest
 {
@@ -20,31 +18,29 @@ namespace Tests.Backtest
     /// The strategy buys when the close rose by more than 3 % (CLOSE 大于 REF(CLOSE,1)*1.03) and
     /// exits at +5 %, -5 % or after 10 bars.
     /// </summary>
-    public class BacktestTests : IDisposable
+    public class BacktestTests : StoreTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "backtest-" + Guid.NewGuid().ToString("N"));
         private readonly Form window = new Form();
         private readonly StgyTabsManage manage;
 
-        public BacktestTests()
+        public BacktestTests() : base("backtest")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Directory.CreateDirectory(folder);
-            IManagementFactory.DataFolder = folder;
             Strategy rising = new Strategy { StrategyName = "RISING", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) };
             rising.BuyerNode.Children.Add(new Condition1Node(0, 0, "CLOSE", 0, "REF(CLOSE,1)*1.03", ""));
             rising.WinnerLoserSellerpoint = new SellerPoint { WinnerValue = 5, LoserValue = 5, Days = 10 };
-            IManagementFactory.GetInstance().GetStrategyManager().AddStrategy(rising);
+            Strategies.AddStrategy(rising);
             manage = new StgyTabsManage { Dock = DockStyle.Fill };
             window.Controls.Add(manage);
             window.Show();
             manage.tabControl.SelectedIndex = 1;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             window.Dispose();
-            Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         private StgyTestUC Uc
@@ -52,14 +48,9 @@ namespace Tests.Backtest
             get { return manage.testUC; }
         }
 
-        private static T Private<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private void Click(string button)
         {
-            ((Button)Uc.Controls.Find(button, true).Single()).PerformClick();
+            Find<Button>(Uc, button).PerformClick();
         }
 
         /// <summary>Selects the strategy in the list and clicks 开始测评, confirming its notice.</summary>
@@ -84,12 +75,8 @@ namespace Tests.Backtest
         private static int[] Expected()
         {
             int[] counts = new int[3];
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            foreach (string stock in File.ReadAllLines(Path.Combine(data, "stocks.csv")).Skip(1))
+            foreach (float[][] bars in SampleQuotes().Select(q => q.Value))
             {
-                string[] s = stock.Split(',');
-                float[][] bars = File.ReadAllLines(Path.Combine(data, "quotes", s[0] + s[1] + ".csv")).Skip(1)
-                    .Select(l => l.Split(',').Skip(1).Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray()).ToArray();
                 for (int i = 1; i < bars.Length; i++)
                 {
                     float buy = bars[i][3];
@@ -163,10 +150,10 @@ namespace Tests.Backtest
         [Fact]
         public void AStrategyWithoutExitRuleIsRefused()
         {
-            Strategy noExit = IManagementFactory.GetInstance().GetStrategyManager().GetStrategyByName("RISING").Clone();
+            Strategy noExit = Strategies.GetStrategyByName("RISING").Clone();
             noExit.StrategyName = "NOEXIT";
             noExit.WinnerLoserSellerpoint = null;
-            IManagementFactory.GetInstance().GetStrategyManager().AddStrategy(noExit);
+            Strategies.AddStrategy(noExit);
             manage.RefreshList();
 
             Answers answers = Start("NOEXIT", Answers.Ok);
@@ -191,7 +178,7 @@ namespace Tests.Backtest
                 second.Show();
                 using (new Answers(Answers.FileName(Path.Combine(folder, "result.dat"))))
                 {
-                    ((Button)other.Controls.Find("button1", true).Single()).PerformClick();
+                    Find<Button>(other, "button1").PerformClick();
                 }
                 Assert.Equal(Xml(Private<EvaluationResult>(Uc, "result")), Xml(Private<EvaluationResult>(other, "result")));
             }
@@ -259,10 +246,10 @@ namespace Tests.Backtest
                 return;
             }
             seen.Add(form);
-            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            string text = MessageText(form);
             if (text != null)
             {
-                Messages.Add((string)text.GetValue(form));
+                Messages.Add(text);
             }
             answers.Dequeue()(form);
         }

@@ -59,7 +59,7 @@ namespace Tests.Editor
 
         ToolStripItem MenuItem(string text)
         {
-            ContextMenuStrip menu = (ContextMenuStrip)typeof(FSTextEditorControl).GetField("contextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+            ContextMenuStrip menu = Ui.Private<ContextMenuStrip>(editor, "contextMenu");
             return menu.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
         }
 

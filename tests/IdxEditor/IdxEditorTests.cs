@@ -2,40 +2,28 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
-using Tests.ToolCenter;
 using ToolCenter.Common;
 using ToolCenter.IdxManageCenter;
 using Xunit;
-using static Tests.Styles.StyleDialogTests;
+using static Tests.Ui;
 
 namespace Tests.IdxEditor
 {
     /// <summary>
     /// The formula indicator editor (NewIdxForm with IDXEditorUC), each test on a fresh store.
     /// </summary>
-    public class IdxEditorTests : IDisposable
+    public class IdxEditorTests : StoreTest
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "idxedit-" + Guid.NewGuid().ToString("N"));
-
-        public IdxEditorTests()
+        public IdxEditorTests() : base("idxedit")
         {
-            IManagementFactory.DataFolder = folder;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             Tag.Priority = false;
-            IManagementFactory.DataFolder = null;
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-        }
-
-        static SimpleIndexManager Store
-        {
-            get { return IManagementFactory.GetInstance().GetSimpleIndexManager(); }
+            base.Dispose();
         }
 
         /// <summary>Types the name, one parameter row and the formula into the editor.</summary>
@@ -73,18 +61,6 @@ namespace Tests.IdxEditor
             manager.indexTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
         }
 
-        /// <summary>Answers the next message box with the result; returns a function giving its text.</summary>
-        static Func<string> AnswerMessage(DialogResult answer)
-        {
-            string text = null;
-            WhenShown<Form>(box =>
-            {
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.DialogResult = answer;
-            }, box => box.GetType().Name == "MessageBoxForm");
-            return () => text;
-        }
-
         [Fact]
         public void ANewIndicatorCompilesIsSavedListedAndReopensAfterARestart()
         {
@@ -101,7 +77,7 @@ namespace Tests.IdxEditor
                 });
                 MenuClick(manager, "新建公式指标");
                 Assert.Equal("编译成功!", compiled);
-                Assert.Contains("MA1", ToolCenterStartTests.Listed(manager.indexTree.Nodes[0]));
+                Assert.Contains("MA1", Listed(manager.indexTree.Nodes[0]));
                 centre.Close();
             }
 
@@ -118,8 +94,7 @@ namespace Tests.IdxEditor
                         .Concat(new[] { "paraName_textbox1", "defval_textBox1", "min_textBox1", "max_textBox1" }.Select(b => Find<TextBox>(form, b).Text)).ToArray();
                     Click(form, "Cancel");
                 });
-                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                ClickNode(tree, node, 2);
                 centre.Close();
             }
             Assert.Equal(new[] { "编辑指标", "MA1:MA(CLOSE,N);", "N", "5", "1", "100" }, shown);
@@ -135,18 +110,18 @@ namespace Tests.IdxEditor
                 Assert.Equal(Color.Red.ToArgb(), Find<Label>(form, "errorText").ForeColor.ToArgb());
                 ConfirmIsRefused(form);
             }
-            Assert.False(Store.ContainIndexName("BAD"));
+            Assert.False(Indexes.ContainIndexName("BAD"));
             Assert.False(File.Exists(Path.Combine(folder, "Indexes.xml")));
 
             // A stored indicator's formula may not name the indicator itself.
-            Store.ComplieIndex(new IndexInfo { Name = "SELF", Content = "A:CLOSE;" }, true);
+            Indexes.ComplieIndex(new IndexInfo { Name = "SELF", Content = "A:CLOSE;" }, true);
             using (NewIdxForm form = Open(false, "SELF"))
             {
                 Find<FSTextEditorControl>(form, "fsTextEditorControl1").Text = "A:SELF+1;";
                 Assert.Equal("第1行: 未知的标识符 SELF", Click(form, "Complie"));
                 ConfirmIsRefused(form);
             }
-            Assert.Equal("A:CLOSE;", Store.GetIndexInfo("SELF").Content);
+            Assert.Equal("A:CLOSE;", Indexes.GetIndexInfo("SELF").Content);
         }
 
         [Fact]
@@ -160,7 +135,7 @@ namespace Tests.IdxEditor
                 Assert.Equal("该指标与原有的其他指标重名", Click(form, "Complie"));
                 ConfirmIsRefused(form);
             }
-            Assert.StartsWith("DIF:", Store.GetIndexInfo("MACD").Content);
+            Assert.StartsWith("DIF:", Indexes.GetIndexInfo("MACD").Content);
         }
 
         [Fact]
@@ -221,20 +196,20 @@ namespace Tests.IdxEditor
                 Func<string> message = AnswerMessage(DialogResult.OK);
                 MenuClick(manager, "删除指标");
                 Assert.Equal("没有编辑该指标的权限", message());
-                Assert.True(Store.ContainIndexName("VOL"));
+                Assert.True(Indexes.ContainIndexName("VOL"));
 
                 Tag.Priority = true;
                 message = AnswerMessage(DialogResult.Cancel);
                 MenuClick(manager, "删除指标");
                 Assert.Equal("是否删除指标 VOL?", message());
-                Assert.True(Store.ContainIndexName("VOL"));
+                Assert.True(Indexes.ContainIndexName("VOL"));
 
                 AnswerMessage(DialogResult.OK);
                 MenuClick(manager, "删除指标");
-                Assert.Equal(new[] { "MA", "MACD", "RSI" }, ToolCenterStartTests.Listed(manager.indexTree.Nodes[0]));
+                Assert.Equal(new[] { "MA", "MACD", "RSI" }, Listed(manager.indexTree.Nodes[0]));
             }
             IManagementFactory.DataFolder = folder;
-            Assert.False(Store.ContainIndexName("VOL"));
+            Assert.False(Indexes.ContainIndexName("VOL"));
         }
     }
 }

@@ -1,14 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
 using BRITEZA.IndexCenterCore.Common;
-using Tests.Styles;
-using Tests.ToolCenter;
 using ToolCenter.IdxManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.IdxOther
 {
@@ -16,27 +13,10 @@ namespace Tests.IdxOther
     /// External and horizontal indicators: their editors opened from the indicator platform, and
     /// the horizontal calculation centre, on a fresh store in a folder of its own.
     /// </summary>
-    public class IdxOtherTests : IDisposable
+    public class IdxOtherTests : StoreTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "idxother-" + Guid.NewGuid().ToString("N"));
-
-        public IdxOtherTests()
+        public IdxOtherTests() : base("idxother")
         {
-            IManagementFactory.DataFolder = folder;
-        }
-
-        public void Dispose()
-        {
-            IManagementFactory.DataFolder = null;
-            if (Directory.Exists(folder))
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        private static SimpleIndexManager Indexes
-        {
-            get { return IManagementFactory.GetInstance().GetSimpleIndexManager(); }
         }
 
         private static IHorizontalIndexManager Horizontal
@@ -47,19 +27,7 @@ namespace Tests.IdxOther
         /// <summary>Runs the action on the editor of the next modal dialog.</summary>
         private static void WhenEditorShown(Action<SimpleIdxEditorUC> action)
         {
-            StyleDialogTests.WhenShown<Form>(form => action(form.Controls.OfType<SimpleIdxEditorUC>().Single()), form => form.Modal);
-        }
-
-        /// <summary>The text of the next message box, which is closed.</summary>
-        private static Func<string> NextMessage()
-        {
-            string message = null;
-            StyleDialogTests.WhenShown<Form>(box =>
-            {
-                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-            }, box => box.GetType().Name == "MessageBoxForm");
-            return () => message;
+            WhenShown<Form>(form => action(form.Controls.OfType<SimpleIdxEditorUC>().Single()), form => form.Modal);
         }
 
         private static void StoreHorizontal(string name, string formula)
@@ -82,7 +50,7 @@ namespace Tests.IdxOther
 
         private static ListView List(Form centre)
         {
-            return StyleDialogTests.Find<ListView>(centre, "statisticIndexListView");
+            return Find<ListView>(centre, "statisticIndexListView");
         }
 
         private static string LastTime(Form centre, string name)
@@ -92,7 +60,7 @@ namespace Tests.IdxOther
 
         private static Button Button(Form centre, string name)
         {
-            return StyleDialogTests.Find<Button>(centre, name);
+            return Find<Button>(centre, name);
         }
 
         private static bool Idle(Form centre)
@@ -108,7 +76,7 @@ namespace Tests.IdxOther
             using (IdxToolCenterForm platform = new IdxToolCenterForm())
             {
                 platform.Show();
-                IdxTabsManage manager = platform.Controls.Find("idxTabsManage1", true).OfType<IdxTabsManage>().Single();
+                IdxTabsManage manager = Find<IdxTabsManage>(platform, "idxTabsManage1");
                 string refused = null;
                 WhenEditorShown(editor =>
                 {
@@ -123,7 +91,7 @@ namespace Tests.IdxOther
                 manager.indexTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == command).PerformClick();
 
                 Assert.Equal(Indexes.ComplieIndex(new IndexInfo { Content = "X:MA(CLOSE,N);" }, false), refused);
-                Assert.Equal(new[] { "MINE" }, ToolCenterStartTests.Listed(manager.indexTree.Nodes[(int)type]));
+                Assert.Equal(new[] { "MINE" }, Listed(manager.indexTree.Nodes[(int)type]));
                 Assert.Equal(type, Indexes.GetIndexInfo("MINE").IndexType);
 
                 WhenEditorShown(editor =>
@@ -134,7 +102,7 @@ namespace Tests.IdxOther
                 });
                 manager.OpenOtherEditor(type, "MINE");
 
-                Assert.Equal(new[] { "MINE2" }, ToolCenterStartTests.Listed(manager.indexTree.Nodes[(int)type]));
+                Assert.Equal(new[] { "MINE2" }, Listed(manager.indexTree.Nodes[(int)type]));
                 Assert.Null(Indexes.GetIndexInfo("MINE"));
                 Assert.Equal("收盘价均线", Indexes.GetIndexInfo("MINE2").Description);
             }
@@ -146,7 +114,7 @@ namespace Tests.IdxOther
             StoreHorizontal("HX", "X:CLOSE;");
             using (StatisticCalcCenterForm centre = OpenCentre(null))
             {
-                Func<string> message = NextMessage();
+                Func<string> message = AnswerMessage(DialogResult.OK);
                 Button(centre, "calcButton").PerformClick();
                 Assert.Equal("请选择至少一个横向指标", message());
                 Assert.Equal("无结果值", LastTime(centre, "HX"));
@@ -161,7 +129,7 @@ namespace Tests.IdxOther
             {
                 Button(centre, "calcButton").PerformClick();
                 Assert.True(Ui.PumpUntil(() => Idle(centre)));
-                Assert.Equal(1f, typeof(StatisticCalcCenterForm).GetField("rate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(centre));
+                Assert.Equal(1f, Private<float>(centre, "rate"));
                 Assert.Equal("2025-12-31 00:00", LastTime(centre, "HX"));
                 centre.Close();
             }

@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
 using BRITEZA.Host;
@@ -12,6 +9,7 @@ using BRITEZA.IndexCenterCore.Common;
 using ToolCenter.Common;
 using ToolCenter.StgyManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.Screen
 {
@@ -19,27 +17,22 @@ namespace Tests.Screen
     /// The screening centre's display settings and screening, each test on a fresh store in a folder
     /// of its own.
     /// </summary>
-    public class ScreenTests : IDisposable
+    public class ScreenTests : StoreTest
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "screen-" + Guid.NewGuid().ToString("N"));
-
-        public ScreenTests()
+        public ScreenTests() : base("screen")
         {
-            IManagementFactory.DataFolder = folder;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form form in Application.OpenForms.OfType<StgyToolCenterForm>().ToList())
                 form.Dispose();
-            IManagementFactory.DataFolder = null;
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
+            base.Dispose();
         }
 
         static Strategy Stored(string name)
         {
-            return IManagementFactory.GetInstance().GetStrategyManager().GetStrategyByName(name);
+            return Strategies.GetStrategyByName(name);
         }
 
         /// <summary>A shown screening centre with the strategy selected in its list and the page
@@ -52,37 +45,6 @@ namespace Tests.Screen
             manager.stgyTree.SelectedNode = manager.stgyTree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == strategy);
             manager.tabControl.SelectedTab = (TabPage)page(manager).Parent;
             return manager;
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Runs the action answering every message box it shows with OK when ok is set,
-        /// else with Cancel; returns their texts.</summary>
-        static List<string> Answering(bool ok, Action action)
-        {
-            List<string> texts = new List<string>();
-            EventHandler idle = delegate
-            {
-                // Mono's MessageBox is a private Form type keeping its text in msgbox_text.
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel;
-                }
-            };
-            Application.Idle += idle;
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Application.Idle -= idle;
-            }
-            return texts;
         }
 
         static void Pick(ColorComboBox box, Color color)
@@ -101,7 +63,7 @@ namespace Tests.Screen
             Pick(Find<ColorComboBox>(uc, "colorComboBox2"), Color.Green);
             Find<CheckBox>(uc, "checkBox1").Checked = false;
             Find<RadioButton>(uc, "radioButton2").Checked = true;
-            Assert.Equal(new[] { "保存显示属性成功!" }, Answering(true, () => Find<Button>(uc, "ConfirmButton").PerformClick()));
+            Assert.Equal(new[] { "保存显示属性成功!" }, Messages(Find<Button>(uc, "ConfirmButton").PerformClick));
 
             IManagementFactory.DataFolder = folder;
             Strategy saved = Stored("放量上涨");
@@ -135,10 +97,10 @@ namespace Tests.Screen
             DisplayAtrributeUC uc = Open("均线金叉", m => m.displayUC).displayUC;
             Button restore = Find<Button>(uc, "RecoverToDefButton");
 
-            Assert.Equal(new[] { "请点击确认恢复默认设置" }, Answering(false, restore.PerformClick));
+            Assert.Equal(new[] { "请点击确认恢复默认设置" }, Messages(restore.PerformClick, DialogResult.Cancel));
             Assert.Equal(7, Stored("均线金叉").IconId);
 
-            Assert.Equal(new[] { "请点击确认恢复默认设置", "已恢复默认设置!" }, Answering(true, restore.PerformClick));
+            Assert.Equal(new[] { "请点击确认恢复默认设置", "已恢复默认设置!" }, Messages(restore.PerformClick));
             IManagementFactory.DataFolder = folder;
             strategy = Stored("均线金叉");
             Assert.Equal(1, strategy.IconId);
@@ -155,23 +117,14 @@ namespace Tests.Screen
             LogicNode buy = new LogicNode(LogicNodeType.AndNode);
             buy.Children.Add(new Condition1Node(0, 0, "CLOSE", 0, "OPEN", ""));
             buy.Children.Add(new Condition1Node(0, 0, "VOL", 0, "500000", ""));
-            IManagementFactory.GetInstance().GetStrategyManager().AddStrategy(new Strategy { StrategyName = "阳线放量", BuyerNode = buy });
+            Strategies.AddStrategy(new Strategy { StrategyName = "阳线放量", BuyerNode = buy });
         }
 
         /// <summary>The sample stocks, as SH600000, whose last bar closes above its open on a volume
         /// above 500000, read from the CSV files.</summary>
         static string[] ExpectedHits()
         {
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-            List<string> hits = new List<string>();
-            foreach (string row in File.ReadAllLines(Path.Combine(data, "stocks.csv")).Skip(1))
-            {
-                string[] stock = row.Split(',');
-                string[] bar = File.ReadAllLines(Path.Combine(data, "quotes", stock[0] + stock[1] + ".csv")).Last().Split(',');
-                if (double.Parse(bar[4]) > double.Parse(bar[1]) && double.Parse(bar[5]) > 500000)
-                    hits.Add(stock[0] + stock[1]);
-            }
-            return hits.ToArray();
+            return SampleQuotes().Where(q => q.Value.Last()[3] > q.Value.Last()[0] && q.Value.Last()[4] > 500000).Select(q => q.Key).ToArray();
         }
 
         static string Code(StockInfo stock)
@@ -206,8 +159,7 @@ namespace Tests.Screen
             using (HostForm host = new HostForm())
             {
                 host.Show();
-                host.ToolStrip.Items.OfType<StgyToolStripMenuItem>().Single().PerformClick();
-                StgyToolCenterForm centre = Application.OpenForms.OfType<StgyToolCenterForm>().Single();
+                StgyToolCenterForm centre = ClickItem<StgyToolStripMenuItem, StgyToolCenterForm>(host);
                 StgyTabsManage manager = centre.Controls.OfType<StgyTabsManage>().Single();
                 manager.stgyTree.SelectedNode = manager.stgyTree.Nodes[1].Nodes[0];
                 manager.tabControl.SelectedTab = (TabPage)manager.screenButton.Parent;

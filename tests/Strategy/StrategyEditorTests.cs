@@ -1,13 +1,9 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
-using Tests.Styles;
 using ToolCenter.StgyManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.StrategyEditor
 {
@@ -15,29 +11,11 @@ namespace Tests.StrategyEditor
     /// The strategy editor (NewStgyForm / NewStgyUC) driven through its own buttons and tree
     /// handlers, on a fresh store in a folder of its own.
     /// </summary>
-    public class StrategyEditorTests : IDisposable
+    public class StrategyEditorTests : StoreTest
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "stgyedit-" + Guid.NewGuid().ToString("N"));
-
-        public StrategyEditorTests()
+        public StrategyEditorTests() : base("stgyedit")
         {
-            IManagementFactory.DataFolder = folder;
             StgyUCOption.RefreshIndexList();
-        }
-
-        public void Dispose()
-        {
-            IManagementFactory.DataFolder = null;
-            if (Directory.Exists(folder))
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        private static IStrategyManager Store
-        {
-            get { return IManagementFactory.GetInstance().GetStrategyManager(); }
         }
 
         private static NewStgyUC Open(string name, bool isNew)
@@ -47,76 +25,41 @@ namespace Tests.StrategyEditor
             return form.Controls.OfType<NewStgyUC>().Single();
         }
 
-        private static T Get<T>(NewStgyUC uc, string field)
-        {
-            return (T)typeof(NewStgyUC).GetField(field, Private).GetValue(uc);
-        }
-
         private static TreeView Tree(NewStgyUC uc)
         {
-            return Get<TreeView>(uc, "styTreeView");
+            return Private<TreeView>(uc, "styTreeView");
         }
 
         /// <summary>Clicks a tree node as the mouse does: it is selected and NodeMouseClick is raised.</summary>
         private static void Click(NewStgyUC uc, TreeNode node)
         {
             Tree(uc).SelectedNode = node;
-            typeof(TreeView).GetMethod("OnNodeMouseClick", Private).Invoke(Tree(uc), new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+            ClickNode(Tree(uc), node);
         }
 
         private static void DoubleClick(NewStgyUC uc, TreeNode node)
         {
             Click(uc, node);
-            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Private).Invoke(Tree(uc), new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+            ClickNode(Tree(uc), node, 2);
         }
 
         private static void Press(NewStgyUC uc, string button)
         {
-            Get<ToolStripItem>(uc, button).PerformClick();
+            Private<ToolStripItem>(uc, button).PerformClick();
         }
 
         /// <summary>Checks template N and fills its inputs: an int selects an item, a string is typed.</summary>
         private static void Fill(NewStgyUC uc, int template, params object[] nameValuePairs)
         {
-            Get<RadioButton>(uc, "cRadioButton" + template).Checked = true;
+            Private<RadioButton>(uc, "cRadioButton" + template).Checked = true;
             for (int i = 0; i < nameValuePairs.Length; i += 2)
             {
-                Control input = Get<Control>(uc, (string)nameValuePairs[i]);
+                Control input = Private<Control>(uc, (string)nameValuePairs[i]);
                 if (nameValuePairs[i + 1] is int)
                     ((ComboBox)input).SelectedIndex = (int)nameValuePairs[i + 1];
                 else
                     input.Text = (string)nameValuePairs[i + 1];
             }
-        }
-
-        /// <summary>Runs the action, answering OK to every message box it shows; returns their texts.</summary>
-        private static List<string> Messages(Action action)
-        {
-            List<string> texts = new List<string>();
-            EventHandler idle = delegate
-            {
-                // Mono's MessageBox is a private Form type keeping its text in msgbox_text.
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            Application.Idle += idle;
-            try
-            {
-                action();
-            }
-            finally
-            {
-                Application.Idle -= idle;
-            }
-            return texts;
-        }
-
-        private static string[] Texts(TreeNode node)
-        {
-            return node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
 
         [Fact]
@@ -128,13 +71,13 @@ namespace Tests.StrategyEditor
             NewStgyForm form = Application.OpenForms.OfType<NewStgyForm>().Single();
             NewStgyUC uc = form.Controls.OfType<NewStgyUC>().Single();
             TreeView tree = Tree(uc);
-            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("  cross vol ");
+            Private<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("  cross vol ");
             Click(uc, tree.Nodes[0].Nodes[0]);
             Fill(uc, 2, "cond2IndxInput1", "CLOSE", "cond2OpSelect1", 0, "cond2IndxInput2", "MA(CLOSE,5)");
             Press(uc, "AddConditionButton");
             Fill(uc, 1, "cond1IndxInput1", "VOL", "cond1OpSelect1", 0, "cond1IndxInput2", "1000");
             Press(uc, "AddConditionButton");
-            StyleDialogTests.WhenShown<WinnerLoserNodeForm>(dialog =>
+            WhenShown<WinnerLoserNodeForm>(dialog =>
             {
                 TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
                 boxes[1].Text = "5";
@@ -151,20 +94,20 @@ namespace Tests.StrategyEditor
             IManagementFactory.DataFolder = folder;
             manage.RefreshList();
             listed = manage.stgyTree.Nodes[1].Nodes[0];
-            typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", Private).Invoke(manage.stgyTree, new object[] { new TreeNodeMouseClickEventArgs(listed, MouseButtons.Left, 2, 0, 0) });
+            ClickNode(manage.stgyTree, listed, 2);
             form = Application.OpenForms.OfType<NewStgyForm>().Single();
             tree = Tree(form.Controls.OfType<NewStgyUC>().Single());
             Assert.Equal("且", tree.Nodes[0].Nodes[0].Text);
-            Assert.Equal(new[] { "本股票日线CLOSE上穿MA(CLOSE,5)", "本股票日线VOL大于1000" }, Texts(tree.Nodes[0].Nodes[0]));
-            Assert.Equal(new[] { "买入价: 收盘价下0%;  盈利位: 买入价上5%;  止损位: 买入价下3%;  最长持股时间: 10天" }, Texts(tree.Nodes[2]));
+            Assert.Equal(new[] { "本股票日线CLOSE上穿MA(CLOSE,5)", "本股票日线VOL大于1000" }, Listed(tree.Nodes[0].Nodes[0]));
+            Assert.Equal(new[] { "买入价: 收盘价下0%;  盈利位: 买入价上5%;  止损位: 买入价下3%;  最长持股时间: 10天" }, Listed(tree.Nodes[2]));
             form.Close();
         }
 
         [Fact]
         public void StrategyIsDeletedFromTheList()
         {
-            Store.AddStrategy(new Strategy { StrategyName = "GONE", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) });
-            Store.SaveStrategys();
+            Strategies.AddStrategy(new Strategy { StrategyName = "GONE", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) });
+            Strategies.SaveStrategys();
             StgyTabsManage manage = new StgyTabsManage();
             manage.stgyTree.SelectedNode = manage.stgyTree.Nodes[1].Nodes[0];
             ToolStrip actions = manage.tabControl.TabPages[0].Controls.OfType<ToolStrip>().Single();
@@ -172,7 +115,7 @@ namespace Tests.StrategyEditor
             Assert.Equal(new[] { "确定删除策略 GONE 吗?" }, Messages(() => actions.Items[1].PerformClick()));
             Assert.Empty(manage.stgyTree.Nodes[1].Nodes);
             IManagementFactory.DataFolder = folder;
-            Assert.Null(Store.GetStrategyByName("GONE"));
+            Assert.Null(Strategies.GetStrategyByName("GONE"));
         }
 
         [Fact]
@@ -197,16 +140,16 @@ namespace Tests.StrategyEditor
         public void DuplicateNameIsRefused()
         {
             Strategy old = new Strategy { StrategyName = "OLD", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) };
-            Store.AddStrategy(old);
+            Strategies.AddStrategy(old);
             NewStgyUC uc = Open("", true);
-            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("old");
+            Private<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("old");
             Click(uc, Tree(uc).Nodes[0].Nodes[0]);
             Fill(uc, 1, "cond1IndxInput1", "CLOSE", "cond1IndxInput2", "10");
             Press(uc, "AddConditionButton");
 
             Assert.Equal(new[] { "该策略名字与原有其他策略名重名" }, Messages(() => Press(uc, "saveButton")));
             Assert.True(uc.Parent.Visible);
-            Assert.Same(old, Store.GetStrategyByName("OLD"));
+            Assert.Same(old, Strategies.GetStrategyByName("OLD"));
             Assert.Empty(old.BuyerNode.Children);
             uc.Parent.Dispose();
         }
@@ -217,23 +160,23 @@ namespace Tests.StrategyEditor
             LogicNode buyer = new LogicNode(LogicNodeType.AndNode);
             buyer.Children.Add(new Condition8Node(0, 0, "CLOSE", 5, "1", "5", "10", "20"));
             buyer.Children.Add(new Condition1Node(0, 0, "VOL", 0, "1000", ""));
-            Store.AddStrategy(new Strategy { StrategyName = "EDIT", BuyerNode = buyer, SellerNode = new LogicNode(LogicNodeType.AndNode) });
+            Strategies.AddStrategy(new Strategy { StrategyName = "EDIT", BuyerNode = buyer, SellerNode = new LogicNode(LogicNodeType.AndNode) });
             NewStgyUC uc = Open("EDIT", false);
             TreeNode buy = Tree(uc).Nodes[0].Nodes[0];
 
             // The leaf's values come back into its template, its operator (介于) and upper bound too.
             Click(uc, buy.Nodes[0]);
-            Assert.Equal(5, Get<ComboBox>(uc, "cond8OpSelect1").SelectedIndex);
-            Assert.Equal("20", Get<TextBox>(uc, "cond8TextBox4").Text);
+            Assert.Equal(5, Private<ComboBox>(uc, "cond8OpSelect1").SelectedIndex);
+            Assert.Equal("20", Private<TextBox>(uc, "cond8TextBox4").Text);
             Fill(uc, 8, "cond8TextBox3", "12");
             Press(uc, "ModifyConditionButton");
             Assert.Equal("本股票日线CLOSE在过去1到5周期内介于12到20之间", buy.Nodes[0].Text);
             Click(uc, buy.Nodes[1]);
             Press(uc, "DeleteConditionButton");
-            Assert.Equal(new[] { "本股票日线CLOSE在过去1到5周期内介于12到20之间" }, Texts(buy));
+            Assert.Equal(new[] { "本股票日线CLOSE在过去1到5周期内介于12到20之间" }, Listed(buy));
             Press(uc, "saveButton");
 
-            Condition8Node saved = (Condition8Node)Store.GetStrategyByName("EDIT").BuyerNode.Children.Single();
+            Condition8Node saved = (Condition8Node)Strategies.GetStrategyByName("EDIT").BuyerNode.Children.Single();
             Assert.Equal(new[] { "5", "12", "20" }, new[] { saved.OpType.ToString(), saved.FirstElement, saved.SecondElement });
         }
 
@@ -241,10 +184,10 @@ namespace Tests.StrategyEditor
         public void OrNodeIsAddedFilledAndChanged()
         {
             NewStgyUC uc = Open("", true);
-            Get<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("either");
+            Private<ToolStripTextBox>(uc, "titleTextBox").TextBox.Paste("either");
             TreeNode buy = Tree(uc).Nodes[0].Nodes[0];
             Click(uc, buy);
-            Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
+            Private<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
             Press(uc, "AddLogicSymbalButton");
             TreeNode or = buy.Nodes[0];
             Assert.Equal("或", or.Text);
@@ -254,18 +197,18 @@ namespace Tests.StrategyEditor
             Fill(uc, 1, "cond1OpSelect1", 1, "cond1IndxInput2", "5");
             Press(uc, "AddConditionButton");
             Click(uc, buy);
-            Assert.True(Get<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked);
+            Assert.True(Private<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked);
             Press(uc, "ModifyLogicSymbalButton");
             Click(uc, or);
-            Assert.True(Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked);
-            Get<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked = true;
+            Assert.True(Private<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked);
+            Private<ToolStripRadioButton>(uc, "LogicAndRadioButton").Checked = true;
             Press(uc, "ModifyLogicSymbalButton");
             Assert.Equal("且", or.Text);
-            Get<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
+            Private<ToolStripRadioButton>(uc, "LogicOrRadioButton").Checked = true;
             Press(uc, "ModifyLogicSymbalButton");
             Press(uc, "saveButton");
 
-            LogicNode saved = (LogicNode)Store.GetStrategyByName("EITHER").BuyerNode.Children.Single();
+            LogicNode saved = (LogicNode)Strategies.GetStrategyByName("EITHER").BuyerNode.Children.Single();
             Assert.Equal(LogicNodeType.OrNode, saved.NodeType);
             Assert.Equal(new[] { "本股票日线CLOSE大于10", "本股票日线CLOSE小于5" }, saved.Children.Select(c => c.Text));
         }

@@ -1,53 +1,19 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using BRITEZA.CoreManagement;
 using ToolCenter.Common;
 using ToolCenter.IdxManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.Styles
 {
-    public class StyleDialogTests : IDisposable
+    public class StyleDialogTests : StoreTest
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "styles-" + Guid.NewGuid().ToString("N"));
-
-        public StyleDialogTests()
+        public StyleDialogTests() : base("styles")
         {
-            IManagementFactory.DataFolder = folder;
             StyleReset.Clear();
-        }
-
-        public void Dispose()
-        {
-            if (Directory.Exists(folder))
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        internal static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Runs the action once on the first visible open form of type T (a modal dialog's loop is idle).</summary>
-        internal static void WhenShown<T>(Action<T> action, Func<T, bool> which = null) where T : Form
-        {
-            EventHandler idle = null;
-            idle = delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
-                if (form != null)
-                {
-                    Application.Idle -= idle;
-                    action(form);
-                }
-            };
-            Application.Idle += idle;
         }
 
         /// <summary>The indicator platform, shown, with the page of that title selected.</summary>
@@ -55,7 +21,7 @@ namespace Tests.Styles
         {
             IdxToolCenterForm centre = new IdxToolCenterForm();
             centre.Show();
-            TabControl tabs = centre.Controls.Find("idxTabsManage1", true).OfType<IdxTabsManage>().Single().tabControl;
+            TabControl tabs = Find<IdxTabsManage>(centre, "idxTabsManage1").tabControl;
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == tab);
             return centre;
         }
@@ -65,7 +31,7 @@ namespace Tests.Styles
         {
             using (IdxToolCenterForm centre = OpenCentre("指标线型"))
             {
-                IdxStyleUC uc = centre.Controls.Find("IdxStyleUC", true).OfType<IdxStyleUC>().Single();
+                IdxStyleUC uc = Find<IdxStyleUC>(centre, "IdxStyleUC");
                 WhenShown<SelectStylesForm>(form =>
                 {
                     Panel rows = Find<Panel>(form, "linePanel");
@@ -94,17 +60,11 @@ namespace Tests.Styles
         public void TongXiangSavesBothRowsAndRefusesAnEmptyDefinition()
         {
             IdxToolCenterForm centre = OpenCentre("同向双线");
-            TongXiangUC uc = centre.Controls.Find("TongXiangUC", true).OfType<TongXiangUC>().Single();
+            TongXiangUC uc = Find<TongXiangUC>(centre, "TongXiangUC");
 
-            string message = null;
-            WhenShown<Form>(box =>
-            {
-                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                message = (string)text?.GetValue(box);
-                box.Close();
-            }, box => box.GetType().Name == "MessageBoxForm");
+            Func<string> message = AnswerMessage(DialogResult.OK);
             Find<Button>(uc, "BtnOK").PerformClick();
-            Assert.Equal("参数定义不完整", message);
+            Assert.Equal("参数定义不完整", message());
             Assert.True(centre.Visible);
 
             WhenShown<FmSelectIndex>(picker =>

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,31 +9,17 @@ using ToolCenter;
 using ToolCenter.IdxManageCenter;
 using ToolCenter.StgyManageCenter;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests.ToolCenter
 {
     /// <summary>
     /// Each test starts from a fresh store in a folder of its own, seeded from data/.
     /// </summary>
-    public class ToolCenterStartTests : IDisposable
+    public class ToolCenterStartTests : StoreTest
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "toolcenter-" + Guid.NewGuid().ToString("N"));
-
-        public ToolCenterStartTests()
+        public ToolCenterStartTests() : base("toolcenter")
         {
-            IManagementFactory.DataFolder = folder;
-        }
-
-        public void Dispose()
-        {
-            IManagementFactory.DataFolder = null;
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
-        }
-
-        internal static string[] Listed(TreeNode folderNode)
-        {
-            return folderNode.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
 
         static IdxTabsManage IdxManager(Form form)
@@ -80,16 +65,15 @@ namespace Tests.ToolCenter
             using (Form form = Program.CreateForm(new[] { "idx" }))
             {
                 form.Show();
-                IManagement store = IManagementFactory.GetInstance();
-                Assert.Equal("", store.GetSimpleIndexManager().ComplieIndex(new IndexInfo { Name = "MA5", Content = "M:MA(CLOSE,5);" }, true));
-                store.GetGroupManager().GetGroup(GroupType.Index).Nodes.Add(new GroupNode { Name = "MA5" });
+                Assert.Equal("", Indexes.ComplieIndex(new IndexInfo { Name = "MA5", Content = "M:MA(CLOSE,5);" }, true));
+                IManagementFactory.GetInstance().GetGroupManager().GetGroup(GroupType.Index).Nodes.Add(new GroupNode { Name = "MA5" });
                 form.Close();
             }
             IManagementFactory.DataFolder = folder;
             using (Form form = Program.CreateForm(new[] { "idx" }))
             {
                 Assert.Equal(new[] { "MA", "MACD", "RSI", "VOL", "MA5" }, Listed(IdxManager(form).indexTree.Nodes[0]));
-                Assert.Equal("M:MA(CLOSE,5);", IManagementFactory.GetInstance().GetSimpleIndexManager().GetIndexInfo("ma5").Content);
+                Assert.Equal("M:MA(CLOSE,5);", Indexes.GetIndexInfo("ma5").Content);
             }
         }
 
@@ -99,27 +83,13 @@ namespace Tests.ToolCenter
             using (Form form = Program.CreateForm(new[] { "stgy" }))
             {
                 form.Show();
-                IStrategyManager strategies = IManagementFactory.GetInstance().GetStrategyManager();
-                Strategy mine = strategies.GetStrategyByName("均线金叉").Clone();
+                Strategy mine = Strategies.GetStrategyByName("均线金叉").Clone();
                 mine.StrategyName = "我的金叉";
                 mine.SystemStrategy = false;
-                strategies.AddStrategy(mine);
+                Strategies.AddStrategy(mine);
 
                 StgyManager(form).busy = true;
-                bool shown = false;
-                EventHandler closeMessage = (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-                    if (box != null)
-                    {
-                        shown = true;
-                        box.Close();
-                    }
-                };
-                Application.Idle += closeMessage;
-                form.Close();
-                Application.Idle -= closeMessage;
-                Assert.True(shown);
+                Assert.NotEmpty(Messages(form.Close, DialogResult.Cancel));
                 Assert.True(form.Visible);
                 Assert.False(File.Exists(Path.Combine(folder, "Strategys.xml")));
 
@@ -132,7 +102,7 @@ namespace Tests.ToolCenter
             {
                 Assert.Equal(new[] { "我的金叉" }, Listed(StgyManager(form).stgyTree.Nodes[1]));
                 Assert.Equal("本股票日线MA(CLOSE,5)上穿MA(CLOSE,10)",
-                    IManagementFactory.GetInstance().GetStrategyManager().GetStrategyByName("我的金叉").BuyerNode.Children[0].Text);
+                    Strategies.GetStrategyByName("我的金叉").BuyerNode.Children[0].Text);
             }
         }
 
@@ -142,15 +112,12 @@ namespace Tests.ToolCenter
             using (var host = new HostForm())
             {
                 host.Show();
-                var idxItem = host.ToolStrip.Items.OfType<IdxToolStripMenuItem>().Single();
-                idxItem.PerformClick();
-                idxItem.PerformClick();
-                var idx = Application.OpenForms.OfType<IdxToolCenterForm>().Single();
+                ClickItem<IdxToolStripMenuItem, IdxToolCenterForm>(host);
+                var idx = ClickItem<IdxToolStripMenuItem, IdxToolCenterForm>(host);
                 Assert.True(idx.Visible);
                 Assert.Equal(new[] { "MA", "MACD", "RSI", "VOL" }, Listed(IdxManager(idx).indexTree.Nodes[0]));
 
-                host.ToolStrip.Items.OfType<StgyToolStripMenuItem>().Single().PerformClick();
-                var stgy = Application.OpenForms.OfType<StgyToolCenterForm>().Single();
+                var stgy = ClickItem<StgyToolStripMenuItem, StgyToolCenterForm>(host);
                 Assert.True(stgy.Visible);
                 Assert.Equal(new[] { "均线金叉", "放量上涨" }, Listed(StgyManager(stgy).stgyTree.Nodes[0]));
                 idx.Close();

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using BRITEZA.Host;
@@ -22,15 +21,7 @@ namespace Tests.Toolbar
 
         static RZRQView Open(HostForm host)
         {
-            var item = host.ToolStrip.Items.OfType<RZRQToolStripMenuItem>().Single();
-            item.PerformClick();
-            return Application.OpenForms.OfType<RZRQView>().Single();
-        }
-
-        /// <summary>JBtn is a Label: its click is raised as a mouse click would.</summary>
-        static void Click(Control button)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+            return Ui.ClickItem<RZRQToolStripMenuItem, RZRQView>(host);
         }
 
         [Fact]
@@ -75,7 +66,8 @@ namespace Tests.Toolbar
                         ((Button)editor.Controls["btnOK"]).PerformClick();
                     };
                     Application.Idle += fill;
-                    Click(view.Controls["btnSetting"]);
+                    // JBtn is a Label: its click is raised as a mouse click would.
+                    Ui.Click(view.Controls["btnSetting"]);
 
                     Assert.Equal(program, ThirdPartyConfig.Path);
                     Assert.Equal("-account 8001", ThirdPartyConfig.Argument);

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIns;
@@ -14,7 +13,7 @@ namespace Tests.Toolbar
         /// <summary>Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.</summary>
         static string Address(WebBrowserView view)
         {
-            return (string)typeof(WebBrowserView).GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            return Ui.Private<string>(view, "url");
         }
 
         [Fact]
@@ -28,8 +27,7 @@ namespace Tests.Toolbar
                 var item = host.ToolStrip.Items.OfType<SMSToolStripItem>().Single();
                 Assert.Equal("主力资金动向揭秘", item.Text);
 
-                item.PerformClick();
-                WebBrowserView view = Application.OpenForms.OfType<WebBrowserView>().Single();
+                WebBrowserView view = Ui.ClickItem<SMSToolStripItem, WebBrowserView>(host);
                 Assert.Same(host, view.Owner);
                 Assert.Equal("主力资金动向揭秘", view.Text);
                 Assert.Equal(new Size(615, 325), view.Size);
@@ -37,8 +35,7 @@ namespace Tests.Toolbar
                 Assert.Equal("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Address(view));
 
                 // An open popup is brought forward; a closed one is made anew, here through the topic.
-                item.PerformClick();
-                Assert.Same(view, Application.OpenForms.OfType<WebBrowserView>().Single());
+                Assert.Same(view, Ui.ClickItem<SMSToolStripItem, WebBrowserView>(host));
                 view.Close();
                 Assert.True(view.IsDisposed);
                 item.OnClick(null, EventArgs.Empty);
