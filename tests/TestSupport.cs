@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -129,6 +130,20 @@ namespace Tests
         public static T Private<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Writes an executable shell script at path that appends its arguments to the file record.</summary>
+        public static void FakeProgram(string path, string record)
+        {
+            File.WriteAllText(path, "#!/bin/sh\necho \"$@\" >> " + record + "\n");
+            Process.Start("chmod", "+x " + path).WaitForExit();
+        }
+
+        /// <summary>What a fake program wrote to the file record, trimmed, once it has; null when it
+        /// wrote nothing in the time.</summary>
+        public static string Recorded(string record, int milliseconds = 5000)
+        {
+            return PumpUntil(() => File.Exists(record) && File.ReadAllText(record) != string.Empty, milliseconds) ? File.ReadAllText(record).Trim() : null;
         }
 
         /// <summary>The sample stocks of data/ beside the tests, as SH600000, each with its bars

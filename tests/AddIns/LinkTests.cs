@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIns;
 using Xunit;
@@ -23,9 +21,7 @@ namespace Tests.AddIns
         {
             Directory.CreateDirectory(folder);
             opened = Path.Combine(folder, "opened");
-            string script = Path.Combine(folder, "xdg-open");
-            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> " + opened + "\n");
-            Process.Start("chmod", "+x " + script).WaitForExit();
+            Ui.FakeProgram(Path.Combine(folder, "xdg-open"), opened);
             Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
         }
 
@@ -43,8 +39,7 @@ namespace Tests.AddIns
                 var item = host.ToolStrip.Items.OfType<JLinkToolStripMenuItem>().Single();
                 before(host, item);
                 item.PerformClick();
-                Ui.PumpUntil(() => File.Exists(opened), 2000);
-                return File.Exists(opened) ? File.ReadAllText(opened).Trim() : null;
+                return Ui.Recorded(opened, 2000);
             }
         }
 

@@ -4,6 +4,7 @@ using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIns;
 using Xunit;
 using static Tests.Pages.PageSupport;
+using static Tests.Ui;
 
 namespace Tests.Pages
 {
@@ -21,8 +22,7 @@ namespace Tests.Pages
             using (var host = new HostForm())
             {
                 host.Show();
-                host.LoadDocument("功能按钮");
-                var view = Part<FNsView>(host, "功能按钮");
+                var view = Load<FNsView>(host, "功能按钮");
                 // Loading the part opens the home page, whose button is then checked.
                 Assert.Equal("首页", host.ActiveDocumentName);
                 Assert.True(Find<JButton>(view, "btnHome").Checked);
@@ -44,8 +44,7 @@ namespace Tests.Pages
             using (var host = new HostForm())
             {
                 host.Show();
-                host.LoadDocument("功能按钮");
-                var view = Part<FNsView>(host, "功能按钮");
+                var view = Load<FNsView>(host, "功能按钮");
                 ToolStrip strip = Find<ToolStrip>(view, "ts");
 
                 var market = (ToolStripSplitButton)strip.Items["toolStripSplitButton1"];

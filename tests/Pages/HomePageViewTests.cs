@@ -29,8 +29,7 @@ namespace Tests.Pages
                 host.Remoting.Identity.UserID = "10086";
                 host.Show();
                 WebBrowser browser = Part<HomePageView>(host, "首页").Controls.OfType<WebBrowser>().Single();
-                host.LoadDocument("综合资讯");
-                var info = Navigations(Part<WebStockInfoView>(host, "综合资讯").Controls.OfType<WebBrowser>().Single());
+                var info = Navigations(Load<WebStockInfoView>(host, "综合资讯").Controls.OfType<WebBrowser>().Single());
                 // The first navigation is the home page itself.
                 Assert.False(Follow(browser, "http://portal.example/index.html"));
 

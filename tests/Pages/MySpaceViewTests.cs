@@ -7,6 +7,7 @@ using BRITEZA.RENRILIN.AddIns;
 using BRITEZA.RENRILIN.Client.Common;
 using Xunit;
 using static Tests.Pages.PageSupport;
+using static Tests.Ui;
 
 namespace Tests.Pages
 {
@@ -31,8 +32,7 @@ namespace Tests.Pages
                 using (var host = new HostForm())
                 {
                     host.Show();
-                    host.LoadDocument("我的金融界");
-                    var view = Part<MySpaceView>(host, "我的金融界");
+                    var view = Load<MySpaceView>(host, "我的金融界");
                     Ui.PumpUntil(() => false, 300);
                     Assert.Equal("试用账号 级别：0 威望：0 铜板：0(0)", Counts(view));
                 }
@@ -41,8 +41,7 @@ namespace Tests.Pages
                     host.Remoting.Identity.UserName = "张三";
                     host.Remoting.Identity.UserID = "10086";
                     host.Show();
-                    host.LoadDocument("我的金融界");
-                    var view = Part<MySpaceView>(host, "我的金融界");
+                    var view = Load<MySpaceView>(host, "我的金融界");
                     Assert.True(Ui.PumpUntil(() => Counts(view) == "张三 级别：3 威望：45 铜板：120(7)"), Counts(view));
                 }
             }
@@ -61,8 +60,7 @@ namespace Tests.Pages
                 using (var host = new HostForm())
                 {
                     host.Show();
-                    host.LoadDocument("我的金融界");
-                    var view = Part<MySpaceView>(host, "我的金融界");
+                    var view = Load<MySpaceView>(host, "我的金融界");
                     var skins = (ToolStripSplitButton)Find<ToolStrip>(view, "toolStrip2").Items["tsStyle"];
                     Assert.Equal(StyleConfig.GetAllStyles(), skins.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 

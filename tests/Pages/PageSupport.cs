@@ -18,15 +18,11 @@ namespace Tests.Pages
             return (T)host.Documents.TabPages[name].Controls.OfType<AddInPanel>().Single().Contents[0].AddPart;
         }
 
-        public static T Find<T>(Control part, string name) where T : Control
+        /// <summary>Loads the host's document of that name; returns the part it shows.</summary>
+        public static T Load<T>(HostForm host, string name)
         {
-            return (T)part.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Clicks a control the way a mouse click reaches its Click handlers.</summary>
-        public static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            host.LoadDocument(name);
+            return Part<T>(host, name);
         }
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIns;
@@ -34,8 +32,7 @@ namespace Tests.Pages
             using (var host = new HostForm())
             {
                 host.Show();
-                host.LoadDocument("Web频道");
-                var view = Part<WebChannelView>(host, "Web频道");
+                var view = Load<WebChannelView>(host, "Web频道");
                 ((ToolStrip)view.Controls["ts"]).Items["btnDelegate"].PerformClick();
             }
         }
@@ -45,14 +42,12 @@ namespace Tests.Pages
         {
             string program = Path.Combine(folder, "trade.sh");
             string started = Path.Combine(folder, "started");
-            File.WriteAllText(program, "#!/bin/sh\necho \"$1\" > " + started + "\n");
-            Process.Start("chmod", "+x " + program).WaitForExit();
+            Ui.FakeProgram(program, started);
             ThirdPartyConfig.Path = program;
             ThirdPartyConfig.Argument = "account-1";
 
             ClickDelegate();
-            Assert.True(Ui.PumpUntil(() => File.Exists(started) && File.ReadAllText(started) != string.Empty));
-            Assert.Equal("account-1", File.ReadAllText(started).Trim());
+            Assert.Equal("account-1", Ui.Recorded(started));
         }
 
         [Fact]
@@ -60,24 +55,12 @@ namespace Tests.Pages
         {
             ThirdPartyConfig.Path = string.Empty;
             ThirdPartyEditor shown = null;
-            EventHandler close = (sender, e) =>
+            Ui.WhenShown<ThirdPartyEditor>(editor =>
             {
-                ThirdPartyEditor editor = Application.OpenForms.OfType<ThirdPartyEditor>().FirstOrDefault();
-                if (editor != null)
-                {
-                    shown = editor;
-                    editor.Close();
-                }
-            };
-            Application.Idle += close;
-            try
-            {
-                ClickDelegate();
-            }
-            finally
-            {
-                Application.Idle -= close;
-            }
+                shown = editor;
+                editor.Close();
+            });
+            ClickDelegate();
             Assert.NotNull(shown);
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIn;
@@ -32,10 +31,9 @@ namespace Tests.Pages
             using (var host = new HostForm())
             {
                 host.Show();
-                host.LoadDocument("个股新闻");
-                var addresses = Navigations(Part<WebStockNewsView>(host, "个股新闻").Controls.OfType<WebBrowser>().Single());
+                var addresses = Navigations(Load<WebStockNewsView>(host, "个股新闻").Controls.OfType<WebBrowser>().Single());
                 var quotes = new QuoteView();
-                object joiner = typeof(HostForm).GetField("joiner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+                object joiner = Ui.Private<object>(host, "joiner");
                 joiner.GetType().GetMethod("Join").Invoke(joiner, new object[] { quotes });
 
                 quotes.Choose(ExchangeType.SZ, "000002");

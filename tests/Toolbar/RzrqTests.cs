@@ -54,18 +54,12 @@ namespace Tests.Toolbar
                 {
                     host.Show();
                     RZRQView view = Open(host);
-                    EventHandler fill = null;
-                    fill = (sender, e) =>
+                    Ui.WhenShown<ThirdPartyEditor>(editor =>
                     {
-                        ThirdPartyEditor editor = Application.OpenForms.OfType<ThirdPartyEditor>().SingleOrDefault();
-                        if (editor == null || !editor.Visible)
-                            return;
-                        Application.Idle -= fill;
                         editor.Controls["txtPath"].Text = program;
                         editor.Controls["txtArgument"].Text = "-account 8001";
                         ((Button)editor.Controls["btnOK"]).PerformClick();
-                    };
-                    Application.Idle += fill;
+                    });
                     // JBtn is a Label: its click is raised as a mouse click would.
                     Ui.Click(view.Controls["btnSetting"]);
 
