@@ -242,7 +242,7 @@ namespace BRITEZA.RENRILIN.AddIns
                 }
                 if (!customUrl.EndsWith("#") && e.Url.IsAbsoluteUri &&
                     (e.Url.Scheme == Uri.UriSchemeHttp || e.Url.Scheme == Uri.UriSchemeHttps))
-                    Process.Start(e.Url.OriginalString);
+                    Browser.Open(e.Url.OriginalString);
                 e.Cancel = true;
             }
         }

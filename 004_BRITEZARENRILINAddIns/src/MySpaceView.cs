@@ -353,7 +353,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
             // The URL goes to the shell, so it opens in the system's default browser rather than
             // inside the client.
-            System.Diagnostics.Process.Start(ReturnURL(url));
+            Browser.Open(ReturnURL(url));
         }
         #endregion
         #region 事件实现

@@ -170,7 +170,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
         private void OnReturnURLPopup(string url)
         {
-            Process.Start(url);
+            Browser.Open(url);
         }
 
         private void btnNews_Click(object sender, EventArgs e)//个股新闻 浏览器页面

@@ -13,7 +13,7 @@ namespace Tests.Pages
     public class HomePageViewTests
     {
         /// <summary>The browser asks before it follows a link; true when the page cancelled it.</summary>
-        static bool Follow(WebBrowser browser, string url)
+        internal static bool Follow(WebBrowser browser, string url)
         {
             var e = new WebBrowserNavigatingEventArgs(new Uri(url), string.Empty);
             typeof(WebBrowser).GetMethod("OnNavigating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(browser, new object[] { e });
