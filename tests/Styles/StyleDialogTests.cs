@@ -82,7 +82,9 @@ namespace Tests.Styles
             Find<ColorComboBox>(uc, "MinusColor1").SelectedColor = Color.Blue;
             Find<Button>(uc, "BtnOK").PerformClick();
 
-            Assert.True(centre.IsDisposed);
+            Assert.True(centre.Visible);
+            Assert.NotSame(uc, Find<TongXiangUC>(centre, "TongXiangUC"));
+            centre.Close();
             IndexLinePropertyManager read = new IndexLinePropertyManager();
             read.LoadParameter();
             Assert.Equal(new[] { "MACD", "MA" }, read.SingleDirectionParameter.Select(r => r.IndexName));

@@ -26,11 +26,24 @@ namespace ToolCenter.IdxManageCenter
             // Issue 11: the line-style preview and the two-line colours, from the saved styles.
             IndexLinePropertyManager.Instance.LoadParameter();
             tabControl.TabPages.Add(new TabPage("指标线型") { Controls = { new IdxStyleUC { Dock = DockStyle.Fill } } });
-            tabControl.TabPages.Add(new TabPage("同向双线") { Controls = { new TongXiangUC { IndexLineType = ToolCenter.Common.IndexLineType.ltSingleDirection } } });
+            tabControl.TabPages.Add(new TabPage("同向双线"));
+            AddTongXiang();
             Controls.Add(tabControl);
             RefreshList();
             AddFormulaActions();
             AddOtherActions();
+        }
+
+        /// <summary>
+        /// TongXiangUC closes its ParentForm once it has taken the rows: in the tab that is a
+        /// borderless inner form, made anew when it closes, so the platform stays open.
+        /// </summary>
+        private void AddTongXiang()
+        {
+            Form inner = new Form { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Visible = true };
+            inner.Controls.Add(new TongXiangUC { IndexLineType = ToolCenter.Common.IndexLineType.ltSingleDirection });
+            inner.FormClosed += delegate { AddTongXiang(); };
+            tabControl.TabPages[2].Controls.Add(inner);
         }
 
         /// <summary>
