@@ -10,9 +10,14 @@ namespace ToolCenter.IdxManageCenter
         public float[] Low { get; private set; }
         public float[] Close { get; private set; }
 
+        public int Length
+        {
+            get { return Close.Length; }
+        }
+
         /// <summary>
         /// Fills 60 bars whose close swings on a sine around 10; every third bar falls (opens
-        /// above its close).
+        /// above its close), so both candle colours show.
         /// </summary>
         public void MakeSimulationData()
         {
@@ -30,6 +35,26 @@ namespace ToolCenter.IdxManageCenter
                 High[i] = mid + 0.8f;
                 Low[i] = mid - 0.8f;
             }
+        }
+
+        public float MaxValue()
+        {
+            float max = High[0];
+            foreach (float value in High)
+            {
+                max = Math.Max(max, value);
+            }
+            return max;
+        }
+
+        public float MinValue()
+        {
+            float min = Low[0];
+            foreach (float value in Low)
+            {
+                min = Math.Min(min, value);
+            }
+            return min;
         }
     }
 }
