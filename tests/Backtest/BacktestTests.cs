@@ -27,6 +27,9 @@ namespace Tests.Backtest
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Directory.CreateDirectory(folder);
+            // The code's start folder c:\ is no folder here, so Mono's file dialog opens on the
+            // desktop folder, and stops on a message when that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Strategy rising = new Strategy { StrategyName = "RISING", BuyerNode = new LogicNode(LogicNodeType.AndNode), SellerNode = new LogicNode(LogicNodeType.AndNode) };
             rising.BuyerNode.Children.Add(new Condition1Node(0, 0, "CLOSE", 0, "REF(CLOSE,1)*1.03", ""));
             rising.WinnerLoserSellerpoint = new SellerPoint { WinnerValue = 5, LoserValue = 5, Days = 10 };
@@ -238,8 +241,23 @@ namespace Tests.Backtest
             Application.Idle += Answer;
         }
 
+        private Form current;
+        private Action<Form> given;
+        private DateTime givenAt;
+
         private void Answer(object sender, EventArgs e)
         {
+            if (current != null && current.Visible)
+            {
+                // Mono's file dialog may drop an answer given before it has finished filling
+                // itself: give it again until the dialog closes.
+                if (DateTime.Now - givenAt > TimeSpan.FromMilliseconds(500))
+                {
+                    givenAt = DateTime.Now;
+                    given(current);
+                }
+                return;
+            }
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f) && !(f is ProgressBarUC));
             if (form == null || answers.Count == 0)
             {
@@ -251,7 +269,10 @@ namespace Tests.Backtest
             {
                 Messages.Add(text);
             }
-            answers.Dequeue()(form);
+            current = form;
+            given = answers.Dequeue();
+            givenAt = DateTime.Now;
+            given(form);
         }
 
         public void Dispose()
