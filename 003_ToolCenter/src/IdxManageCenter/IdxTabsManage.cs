@@ -68,14 +68,12 @@ namespace ToolCenter.IdxManageCenter
         }
 
         /// <summary>
-        /// Issue 9: new formula indicators from the list's menu, edit on a double-click, delete.
+        /// Issue 9: new formula indicators from the list's menu, delete; a double-click edits any
+        /// indicator in its own editor.
         /// </summary>
         private void AddFormulaActions()
         {
-            if (indexTree.ContextMenuStrip == null)
-            {
-                indexTree.ContextMenuStrip = new ContextMenuStrip();
-            }
+            indexTree.ContextMenuStrip = new ContextMenuStrip();
             indexTree.ContextMenuStrip.Items.Add("新建公式指标", null, delegate { OpenFormulaEditor(true, ""); });
             indexTree.ContextMenuStrip.Items.Add("删除指标", null, delegate { DeleteSelectedIndex(); });
             indexTree.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { indexTree.SelectedNode = e.Node; };
@@ -85,6 +83,10 @@ namespace ToolCenter.IdxManageCenter
                 if (node != null && node.IndexType == IndexType.Formual)
                 {
                     OpenFormulaEditor(false, node.Name);
+                }
+                else if (node != null)
+                {
+                    OpenOtherEditor(node.IndexType, node.Name);
                 }
             };
         }
@@ -152,7 +154,7 @@ namespace ToolCenter.IdxManageCenter
 
         /// <summary>
         /// Issue 10: new external and horizontal indicators and the calculation centre from the
-        /// list's menu (made by AddFormulaActions), edit on a double-click.
+        /// list's menu (made by AddFormulaActions).
         /// </summary>
         private void AddOtherActions()
         {
@@ -165,14 +167,6 @@ namespace ToolCenter.IdxManageCenter
                     form.ShowDialog(this);
                 }
             });
-            indexTree.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
-            {
-                GroupNode node = e.Node.Tag as GroupNode;
-                if (node != null && node.IndexType != IndexType.Formual)
-                {
-                    OpenOtherEditor(node.IndexType, node.Name);
-                }
-            };
         }
 
         /// <summary>
