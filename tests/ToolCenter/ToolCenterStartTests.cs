@@ -88,12 +88,12 @@ namespace Tests.ToolCenter
                 mine.SystemStrategy = false;
                 Strategies.AddStrategy(mine);
 
-                StgyManager(form).busy = true;
+                StgyManager(form).screenButton.Enabled = false;
                 Assert.NotEmpty(Messages(form.Close, DialogResult.Cancel));
                 Assert.True(form.Visible);
                 Assert.False(File.Exists(Path.Combine(folder, "Strategys.xml")));
 
-                StgyManager(form).busy = false;
+                StgyManager(form).screenButton.Enabled = true;
                 form.Close();
                 Assert.True(form.IsDisposed);
             }

@@ -19,11 +19,6 @@ namespace ToolCenter.StgyManageCenter
         internal readonly TabControl tabControl = new TabControl { Dock = DockStyle.Fill };
         internal readonly TreeView stgyTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
 
-        /// <summary>
-        /// True while a back-test or a screening runs; the window may not close then.
-        /// </summary>
-        internal bool busy;
-
         /// <summary>The back-test of the selected strategy (issue 13).</summary>
         internal readonly StgyTestUC testUC = new StgyTestUC { Dock = DockStyle.Fill };
 
@@ -154,7 +149,6 @@ namespace ToolCenter.StgyManageCenter
                 MessageBox.Show("请选择有效的策略文件");
                 return;
             }
-            busy = true;
             screenButton.Enabled = false;
             hitList.Items.Clear();
             screenWorker.RunWorkerAsync(screenedName);
@@ -163,7 +157,6 @@ namespace ToolCenter.StgyManageCenter
         /// <summary>Keeps the hits under the strategy's name, lists them and shows them in the board.</summary>
         void ScreeningCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            busy = false;
             screenButton.Enabled = true;
             List<StockInfo> hits = (List<StockInfo>)e.Result;
             StyExeResultContainer.GetInstance().InsertResult(screenedName, hits);
@@ -178,10 +171,10 @@ namespace ToolCenter.StgyManageCenter
             }
         }
 
-        /// <summary>False while a screening or a back-test (its start button is off then) runs.</summary>
+        /// <summary>False while a screening or a back-test (their start buttons are off then) runs.</summary>
         public bool CheckIfAllowFormClose()
         {
-            return !busy && testUC.Controls.Find("startButton", true)[0].Enabled;
+            return screenButton.Enabled && testUC.Controls.Find("startButton", true)[0].Enabled;
         }
 
         /// <summary>
