@@ -43,6 +43,12 @@ namespace Tests
             return Application.OpenForms.OfType<TForm>().Single();
         }
 
+        /// <summary>The strip's item of that text.</summary>
+        public static ToolStripItem Item(ToolStrip strip, string text)
+        {
+            return strip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
         /// <summary>Clicks a control the way a mouse click reaches its Click handlers.</summary>
         public static void Click(Control control)
         {

@@ -59,8 +59,7 @@ namespace Tests.Editor
 
         ToolStripItem MenuItem(string text)
         {
-            ContextMenuStrip menu = Ui.Private<ContextMenuStrip>(editor, "contextMenu");
-            return menu.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+            return Ui.Item(Ui.Private<ContextMenuStrip>(editor, "contextMenu"), text);
         }
 
         void RightClick()

@@ -56,11 +56,6 @@ namespace Tests.IdxEditor
             return form;
         }
 
-        static void MenuClick(IdxTabsManage manager, string item)
-        {
-            manager.indexTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
-        }
-
         [Fact]
         public void ANewIndicatorCompilesIsSavedListedAndReopensAfterARestart()
         {
@@ -75,7 +70,7 @@ namespace Tests.IdxEditor
                     compiled = Click(form, "Complie");
                     Click(form, "Confirm");
                 });
-                MenuClick(manager, "新建公式指标");
+                Item(manager.indexTree.ContextMenuStrip, "新建公式指标").PerformClick();
                 Assert.Equal("编译成功!", compiled);
                 Assert.Contains("MA1", Listed(manager.indexTree.Nodes[0]));
                 centre.Close();
@@ -193,19 +188,20 @@ namespace Tests.IdxEditor
                 centre.Show();
                 IdxTabsManage manager = Find<IdxTabsManage>(centre, "idxTabsManage1");
                 manager.indexTree.SelectedNode = manager.indexTree.Nodes[0].Nodes[3];
+                ToolStripItem delete = Item(manager.indexTree.ContextMenuStrip, "删除指标");
                 Func<string> message = AnswerMessage(DialogResult.OK);
-                MenuClick(manager, "删除指标");
+                delete.PerformClick();
                 Assert.Equal("没有编辑该指标的权限", message());
                 Assert.True(Indexes.ContainIndexName("VOL"));
 
                 Tag.Priority = true;
                 message = AnswerMessage(DialogResult.Cancel);
-                MenuClick(manager, "删除指标");
+                delete.PerformClick();
                 Assert.Equal("是否删除指标 VOL?", message());
                 Assert.True(Indexes.ContainIndexName("VOL"));
 
                 AnswerMessage(DialogResult.OK);
-                MenuClick(manager, "删除指标");
+                delete.PerformClick();
                 Assert.Equal(new[] { "MA", "MACD", "RSI" }, Listed(manager.indexTree.Nodes[0]));
             }
             IManagementFactory.DataFolder = folder;

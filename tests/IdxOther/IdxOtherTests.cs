@@ -88,7 +88,7 @@ namespace Tests.IdxOther
                     editor.formula_textBox.Text = "X:MA(CLOSE,5);";
                     editor.Confirm.PerformClick();
                 });
-                manager.indexTree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == command).PerformClick();
+                Item(manager.indexTree.ContextMenuStrip, command).PerformClick();
 
                 Assert.Equal(Indexes.ComplieIndex(new IndexInfo { Content = "X:MA(CLOSE,N);" }, false), refused);
                 Assert.Equal(new[] { "MINE" }, Listed(manager.indexTree.Nodes[(int)type]));

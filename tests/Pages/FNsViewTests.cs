@@ -48,7 +48,7 @@ namespace Tests.Pages
                 ToolStrip strip = Find<ToolStrip>(view, "ts");
 
                 var market = (ToolStripSplitButton)strip.Items["toolStripSplitButton1"];
-                market.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "创业板").PerformClick();
+                Item(market.DropDown, "创业板").PerformClick();
                 Assert.Equal("报价 0.Category=Instrument-GEM-2;0.ItemFunctionId=分时", Shown(host));
                 Assert.Equal("创业板", market.Text);
 
@@ -57,7 +57,7 @@ namespace Tests.Pages
                 boards.DropDownItems[0].PerformClick();
                 Assert.Equal("热点板块 0.CategoryId=0;0.ItemFunctionId=热点板块", Shown(host));
                 var industries = (ToolStripMenuItem)boards.DropDownItems[2];
-                ToolStripItem bank = industries.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "银行");
+                ToolStripItem bank = Item(industries.DropDown, "银行");
                 bank.PerformClick();
                 Assert.Equal(string.Format("报价 0.Category=StockGroup-{0}-0;0.ItemFunctionId=分时", bank.Tag), Shown(host));
             }
