@@ -125,6 +125,12 @@ namespace Tests
             return node.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
         }
 
+        /// <summary>The node of that text among the children of the tree's top nodes.</summary>
+        public static TreeNode Node(TreeView tree, string text)
+        {
+            return tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == text);
+        }
+
         /// <summary>Raises the tree's NodeMouseClick (one click) or NodeMouseDoubleClick (two) as the mouse does.</summary>
         public static void ClickNode(TreeView tree, TreeNode node, int clicks = 1)
         {

@@ -59,8 +59,7 @@ namespace Tests.Backtest
         /// <summary>Selects the strategy in the list and clicks 开始测评, confirming its notice.</summary>
         private Answers Start(string strategy, params Action<Form>[] more)
         {
-            TreeNode node = manage.stgyTree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == strategy);
-            manage.stgyTree.SelectedNode = node;
+            manage.stgyTree.SelectedNode = Node(manage.stgyTree, strategy);
             using (Answers answers = new Answers(new[] { Answers.Ok }.Concat(more).ToArray()))
             {
                 Click("startButton");

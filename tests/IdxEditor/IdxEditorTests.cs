@@ -82,14 +82,13 @@ namespace Tests.IdxEditor
             {
                 centre.Show();
                 TreeView tree = Find<IdxTabsManage>(centre, "idxTabsManage1").indexTree;
-                TreeNode node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "MA1");
                 WhenShown<NewIdxForm>(form =>
                 {
                     shown = new[] { form.Text, Find<FSTextEditorControl>(form, "fsTextEditorControl1").Text }
                         .Concat(new[] { "paraName_textbox1", "defval_textBox1", "min_textBox1", "max_textBox1" }.Select(b => Find<TextBox>(form, b).Text)).ToArray();
                     Click(form, "Cancel");
                 });
-                ClickNode(tree, node, 2);
+                ClickNode(tree, Node(tree, "MA1"), 2);
                 centre.Close();
             }
             Assert.Equal(new[] { "编辑指标", "MA1:MA(CLOSE,N);", "N", "5", "1", "100" }, shown);

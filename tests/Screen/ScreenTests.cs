@@ -42,7 +42,7 @@ namespace Tests.Screen
             StgyToolCenterForm form = new StgyToolCenterForm();
             form.Show();
             StgyTabsManage manager = form.Controls.OfType<StgyTabsManage>().Single();
-            manager.stgyTree.SelectedNode = manager.stgyTree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == strategy);
+            manager.stgyTree.SelectedNode = Node(manager.stgyTree, strategy);
             manager.tabControl.SelectedTab = (TabPage)page(manager).Parent;
             return manager;
         }
