@@ -43,6 +43,12 @@ namespace Tests
             return Application.OpenForms.OfType<TForm>().Single();
         }
 
+        /// <summary>The text of the host's selected document where no part shows it (a view of the terminal's own).</summary>
+        public static string Shown(HostForm host)
+        {
+            return host.Documents.SelectedTab.Controls.OfType<Label>().Single().Text;
+        }
+
         /// <summary>The strip's item of that text.</summary>
         public static ToolStripItem Item(ToolStrip strip, string text)
         {

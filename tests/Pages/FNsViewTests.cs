@@ -11,11 +11,6 @@ namespace Tests.Pages
     /// <summary>The 功能按钮 part opened by the host: its buttons and drop-downs load documents.</summary>
     public class FNsViewTests
     {
-        static string Shown(HostForm host)
-        {
-            return host.Documents.SelectedTab.Controls.OfType<Label>().Single().Text;
-        }
-
         [Fact]
         public void TheButtonOfTheActiveDocumentIsChecked()
         {

@@ -39,7 +39,7 @@ namespace Tests.Pages
                 // 我的社区 is a topic: the home page's own subscription opens the community page.
                 Assert.True(Follow(browser, "http://jrjc/CommandType=3&CommandName=btnMySpace_Click"));
                 Assert.Equal("Web 0.Url=" + Uri.EscapeDataString("http://sso.portal.example/login.aspx?url=http://community.example/main/index.jspa&userid=10086"),
-                    host.Documents.SelectedTab.Controls.OfType<Label>().Single().Text);
+                    Ui.Shown(host));
 
                 Assert.True(Follow(browser, "http://jrjc/综合资讯%200.Url=http://info.example/news/1.html"));
                 Assert.Equal("综合资讯", host.ActiveDocumentName);

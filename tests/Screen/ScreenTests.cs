@@ -167,8 +167,7 @@ namespace Tests.Screen
                 manager.screenButton.PerformClick();
                 Assert.True(Ui.PumpUntil(() => host.ActiveDocumentName == "报价"));
 
-                Assert.Equal("报价 0.Category=Stocks-" + string.Join(",", ExpectedHits()) + "-0;0.ItemFunctionId=分时",
-                    host.Documents.SelectedTab.Controls.OfType<Label>().Single().Text);
+                Assert.Equal("报价 0.Category=Stocks-" + string.Join(",", ExpectedHits()) + "-0;0.ItemFunctionId=分时", Shown(host));
             }
         }
     }
