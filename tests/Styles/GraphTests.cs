@@ -47,20 +47,22 @@ namespace Tests.Styles
             return false;
         }
 
-        private void Paint(BRITEZA.Foundation.GDI.BaseGraph graph)
+        /// <summary>Draws the graph made on the bitmap's graphics over the whole bitmap.</summary>
+        private void Paint(Func<Graphics, BRITEZA.Foundation.GDI.BaseGraph> make)
         {
-            graph.Area = new Rectangle(0, 0, Width, Height);
-            graph.Draw();
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                BRITEZA.Foundation.GDI.BaseGraph graph = make(g);
+                graph.Area = new Rectangle(0, 0, Width, Height);
+                graph.Draw();
+            }
         }
 
         [Fact]
         public void LineGraphDrawsEachSineHalfInItsColour()
         {
             manager.LineParameter.Add(new LineParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue, LineWidth = 1, LineStyle = LineStyle.Curve });
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                Paint(new IndexLineGraph(g));
-            }
+            Paint(g => new IndexLineGraph(g));
             // One line: its band centre is halfway down the area below the 30-pixel title, 31 + 270 / 2.
             float centre = 31 + 135;
             Assert.True(ColourNear(30 + 90 / 1.8f + 10, centre + 15, Color.Blue));
@@ -72,10 +74,7 @@ namespace Tests.Styles
         public void KLineGraphDrawsRisingAndFallingCandles()
         {
             manager.HistogramParameter.Add(new HistogramParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue });
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                Paint(new IndexKLineGraph(g));
-            }
+            Paint(g => new IndexKLineGraph(g));
             IndexLineData data = new IndexLineData();
             data.MakeSimulationData();
             float max = data.MaxValue();
@@ -91,10 +90,7 @@ namespace Tests.Styles
         public void DirectionHistogramHangsNegativeBarsBelowTheAxis()
         {
             manager.DoubleDirectionParameter.Add(new DoubleDirectionParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue });
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                Paint(new IndexDirectionHistogramGraph(g));
-            }
+            Paint(g => new IndexDirectionHistogramGraph(g));
             // Values 3 and 11 of the first series are +100 and -100, the largest: full half bars.
             float half = (Height - 30) / 2f;
             float axis = 31 + half;
@@ -106,10 +102,7 @@ namespace Tests.Styles
         public void SingleDirectionGraphRaisesEveryBarFromTheBottom()
         {
             manager.SingleDirectionParameter.Add(new SingleDirectionParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue });
-            using (Graphics g = Graphics.FromImage(bitmap))
-            {
-                Paint(new IndexSingleDirectionGraph(g));
-            }
+            Paint(g => new IndexSingleDirectionGraph(g));
             float axis = Height - 9;
             float full = Height - 30 - 10;
             Assert.True(ColourNear(30 + 20 * 3 + 5, axis - full / 2, Color.Yellow));
