@@ -26,13 +26,15 @@ namespace Tests.IdxEditor
             base.Dispose();
         }
 
+        /// <summary>The boxes of the first parameter row: name, default, minimum, maximum.</summary>
+        static readonly string[] ParameterBoxes = { "paraName_textbox1", "defval_textBox1", "min_textBox1", "max_textBox1" };
+
         /// <summary>Types the name, one parameter row and the formula into the editor.</summary>
         static void Type(Form form, string name, string formula, params string[] parameter)
         {
             Find<TextBox>(form, "idxname_textbox").Text = name;
-            string[] boxes = { "paraName_textbox1", "defval_textBox1", "min_textBox1", "max_textBox1" };
             for (int i = 0; i < parameter.Length; i++)
-                Find<TextBox>(form, boxes[i]).Text = parameter[i];
+                Find<TextBox>(form, ParameterBoxes[i]).Text = parameter[i];
             Find<FSTextEditorControl>(form, "fsTextEditorControl1").Text = formula;
         }
 
@@ -85,7 +87,7 @@ namespace Tests.IdxEditor
                 WhenShown<NewIdxForm>(form =>
                 {
                     shown = new[] { form.Text, Find<FSTextEditorControl>(form, "fsTextEditorControl1").Text }
-                        .Concat(new[] { "paraName_textbox1", "defval_textBox1", "min_textBox1", "max_textBox1" }.Select(b => Find<TextBox>(form, b).Text)).ToArray();
+                        .Concat(ParameterBoxes.Select(b => Find<TextBox>(form, b).Text)).ToArray();
                     Click(form, "Cancel");
                 });
                 ClickNode(tree, Node(tree, "MA1"), 2);
