@@ -10,12 +10,6 @@ namespace Tests.Toolbar
 {
     public class SmsTests
     {
-        /// <summary>Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.</summary>
-        static string Address(WebBrowserView view)
-        {
-            return Ui.Private<string>(view, "url");
-        }
-
         [Fact]
         public void AClickOrTheTopicOpensThePopupAtTheLowerRightWithTheUsersAddress()
         {
@@ -32,7 +26,8 @@ namespace Tests.Toolbar
                 Assert.Equal("主力资金动向揭秘", view.Text);
                 Assert.Equal(new Size(615, 325), view.Size);
                 Assert.Equal(new Point(host.Width - 615, host.Height - 325), view.Location);
-                Assert.Equal("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Address(view));
+                // Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.
+                Assert.Equal("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Ui.Private<string>(view, "url"));
 
                 // An open popup is brought forward; a closed one is made anew, here through the topic.
                 Assert.Same(view, Ui.ClickItem<SMSToolStripItem, WebBrowserView>(host));
