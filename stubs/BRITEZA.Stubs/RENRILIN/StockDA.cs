@@ -1,9 +1,7 @@
 // Stand-in for the host framework's local stock store (BRITEZA.RENRILIN.Client.Common.StockDA): the
-// sample stock list data/stocks.csv beside the program (market,code,name,industry).
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
+// sample stock list of the quote stand-in (DataSource).
+using BRITEZA.CoreManagement.CommonDataSource;
+using Quote = BRITEZA.IndexCenterCore.Common;
 using BRITEZA.RENRILIN.Entity;
 using BRITEZA.RENRILIN.Entity.Interface;
 
@@ -14,50 +12,21 @@ namespace BRITEZA.RENRILIN.Client.Common
         /// <summary>The id of the industry boards' branch of the board tree; each industry hangs under it.</summary>
         const int IndustryBranch = 2;
 
-        class Stock
-        {
-            public StockCode Code;
-            public string Industry;
-        }
-
-        static List<Stock> stocks;
-
-        static List<Stock> Stocks
-        {
-            get
-            {
-                if (stocks == null)
-                {
-                    string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "stocks.csv");
-                    stocks = File.ReadAllLines(file)
-                        .Select(line => line.Split(','))
-                        .Where(cells => cells.Length >= 4 && cells[0] != "market")
-                        .Select(cells => new Stock
-                        {
-                            Code = new StockCode((ExchangeType)Enum.Parse(typeof(ExchangeType), cells[0].Trim(), true), cells[1].Trim()),
-                            Industry = cells[3].Trim()
-                        })
-                        .ToList();
-                }
-                return stocks;
-            }
-        }
-
         /// <summary>The store of the given kind: the board tree (StockGroup) of the quotation store.</summary>
         public static T Load<T>(LocalDBType type)
         {
             var group = new StockGroup();
             group.Items.Add(new StockGroupItem { ID = IndustryBranch, ParentId = 0, Name = "行业板块" });
             int id = 100;
-            foreach (string industry in Stocks.Select(s => s.Industry).Distinct())
-                group.Items.Add(new StockGroupItem { ID = id++, ParentId = IndustryBranch, Name = industry });
+            foreach (Quote.IndustryInfo industry in DataSource.GetIndustries())
+                group.Items.Add(new StockGroupItem { ID = id++, ParentId = IndustryBranch, Name = industry.IndustryName });
             return (T)(object)group;
         }
 
         /// <summary>The stock's data, or null when the stock is not in the list.</summary>
         public static StockData Get(StockCode code)
         {
-            if (!Stocks.Any(s => s.Code.Equals(code)))
+            if (DataSource.GetStockNameByStockCode(new Quote.StockInfo(code.StockId, code.Exchange == ExchangeType.SZ ? Quote.MarketType.SZ : Quote.MarketType.SH)) == "")
                 return null;
             return new StockData(new StockInfo { InstrumentType = TypeOf(code) });
         }
