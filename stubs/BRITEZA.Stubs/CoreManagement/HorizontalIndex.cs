@@ -108,7 +108,7 @@ namespace BRITEZA.CoreManagement
             {
                 return;
             }
-            Dictionary<string, float> parameters = (info.ParasList ?? new List<Paras_Def>()).ToDictionary(p => p.ParasName, p => p.DefaultValue);
+            FormulaSource source = indexes.Resolve(name);
             DATA_TYPE period = type == DATA_TYPE.NEW ? DATA_TYPE.tDAY : type;
             HorizontalIndex result = new HorizontalIndex { Name = info.Name, Description = info.Description, Values = new List<StockValue>() };
             List<StockInfo> stocks = DataSource.GetStocks(null);
@@ -125,7 +125,7 @@ namespace BRITEZA.CoreManagement
                     // A formula that fails on this stock (a named indicator deleted since) gives it no value.
                     try
                     {
-                        float[] line = FormulaEngine.Evaluate(info.Content, parameters, bars, indexes.Resolve)[0].Value;
+                        float[] line = FormulaEngine.Evaluate(source.Text, source.Parameters, bars, indexes.Resolve)[0].Value;
                         result.Values.Add(new StockValue { Stock = stocks[i], Value = line[last] });
                         result.MaxTime = Math.Max(result.MaxTime, bars.Dates[last]);
                     }
