@@ -22,7 +22,8 @@ namespace BRITEZA.CoreManagement.CommonDataSource
         static List<StockRow> stocks;
         static readonly Dictionary<string, BarSeries> days = new Dictionary<string, BarSeries>();
 
-        static string DataFolder
+        /// <summary>data/ beside the running program: the sample quotes and the stores' seed files.</summary>
+        internal static string DataFolder
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"); }
         }

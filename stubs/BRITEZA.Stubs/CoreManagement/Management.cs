@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
+using BRITEZA.CoreManagement.CommonDataSource;
 
 namespace BRITEZA.CoreManagement
 {
@@ -14,14 +15,8 @@ namespace BRITEZA.CoreManagement
         /// <summary>Where the stores are kept; setting it starts a fresh store read from there.</summary>
         public static string DataFolder
         {
-            get { return dataFolder ?? Path.Combine(ProgramFolder, "UserData"); }
+            get { return dataFolder ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserData"); }
             set { dataFolder = value; instance = null; }
-        }
-
-        /// <summary>The folder of the running program, where its data/ seed files lie.</summary>
-        public static string ProgramFolder
-        {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         public static IManagement GetInstance()
@@ -69,7 +64,7 @@ namespace BRITEZA.CoreManagement
         {
             string path = Path.Combine(IManagementFactory.DataFolder, file);
             if (!File.Exists(path))
-                path = Path.Combine(IManagementFactory.ProgramFolder, "data", file);
+                path = Path.Combine(DataSource.DataFolder, file);
             if (!File.Exists(path))
                 return new T();
             using (FileStream stream = File.OpenRead(path))
