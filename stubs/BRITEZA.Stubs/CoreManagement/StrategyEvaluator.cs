@@ -14,9 +14,6 @@ namespace BRITEZA.CoreManagement
     {
         /// <summary>Back-tests the strategy over the stocks of the industries (all when none).</summary>
         EvaluationResult Evaluate(Evaluation evaluation);
-
-        /// <summary>Whether the tree holds on each bar of the stock's bars of the given period.</summary>
-        bool[] EvaluateNode(IStrategyNode node, StockInfo stock, DATA_TYPE type, BarSeries bars);
     }
 
     public partial class StrategyManager
@@ -163,7 +160,8 @@ namespace BRITEZA.CoreManagement
             return s;
         }
 
-        public bool[] EvaluateNode(IStrategyNode node, StockInfo stock, DATA_TYPE type, BarSeries bars)
+        /// <summary>Whether the tree holds on each bar of the stock's bars of the given period.</summary>
+        bool[] EvaluateNode(IStrategyNode node, StockInfo stock, DATA_TYPE type, BarSeries bars)
         {
             return new TreeEvaluation(stock, type, bars, IManagementFactory.GetInstance().GetSimpleIndexManager().Resolve).Holds(node);
         }
