@@ -52,12 +52,12 @@ namespace BRITEZA.Host
         {
             foreach (EventInfo publication in publisher.GetType().GetEvents())
             {
-                string topic = PublishedTopic(publication);
+                string topic = Topic(publication);
                 if (topic == null)
                     continue;
                 foreach (MethodInfo subscription in subscriber.GetType().GetMethods())
                 {
-                    if (SubscribedTopic(subscription) != topic)
+                    if (Topic(subscription) != topic)
                         continue;
                     Delegate handler = Delegate.CreateDelegate(publication.EventHandlerType, subscriber, subscription, false);
                     if (handler != null)
@@ -66,19 +66,12 @@ namespace BRITEZA.Host
             }
         }
 
-        // Broker topics and linkage topics are kept apart by a prefix.
-        static string PublishedTopic(EventInfo publication)
+        // Broker topics and linkage topics are kept apart by a prefix; an event publishes, a method subscribes.
+        static string Topic(MemberInfo member)
         {
-            var broker = publication.GetCustomAttribute<EventPublicationAttribute>();
-            var linkage = publication.GetCustomAttribute<LinkageEventPublicationAttribute>();
-            return broker != null ? "topic " + broker.Topic : linkage != null ? "linkage " + linkage.Topic : null;
-        }
-
-        static string SubscribedTopic(MethodInfo subscription)
-        {
-            var broker = subscription.GetCustomAttribute<EventSubscriptionAttribute>();
-            var linkage = subscription.GetCustomAttribute<LinkageEventSubscriptionAttribute>();
-            return broker != null ? "topic " + broker.Topic : linkage != null ? "linkage " + linkage.Topic : null;
+            string broker = member.GetCustomAttribute<EventPublicationAttribute>()?.Topic ?? member.GetCustomAttribute<EventSubscriptionAttribute>()?.Topic;
+            string linkage = member.GetCustomAttribute<LinkageEventPublicationAttribute>()?.Topic ?? member.GetCustomAttribute<LinkageEventSubscriptionAttribute>()?.Topic;
+            return broker != null ? "topic " + broker : linkage != null ? "linkage " + linkage : null;
         }
     }
 }
