@@ -17,7 +17,7 @@ namespace BRITEZA.IndexCenterCore.Common
 
     public enum MarketType { SH, SZ, MARKET_SH = SH }
 
-    public enum StockBonusType { STOCK_BONUS_NONE, STOCK_BONUS_BACKWARD }
+    public enum StockBonusType { STOCK_BONUS_BACKWARD }
 
     public enum StrategyShow { Sort, Success, SuccessBack, UnSuccess, UnSuccessBack }
 

@@ -6,7 +6,7 @@ using System.Text;
 
 namespace BRITEZA.IndexCenterCore
 {
-    public enum SupportedLanguage { CSharp, VBNet }
+    public enum SupportedLanguage { VBNet }
 
     public enum TokenType { EOF, Identifier, Number, Symbol, Unknown }
 
