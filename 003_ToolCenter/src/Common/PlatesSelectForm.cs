@@ -23,9 +23,6 @@ namespace ToolCenter.Common
         {
             Text = "选择范围";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
             ClientSize = new Size(260, 300);
             industryList.CheckOnClick = true;
             industryList.SetBounds(12, 12, 236, 240);
@@ -33,19 +30,8 @@ namespace ToolCenter.Common
             {
                 industryList.Items.Add(info.IndustryName);
             }
-            Button submitButton = new Button();
-            submitButton.Text = "确定";
-            submitButton.SetBounds(92, 264, 75, 23);
-            submitButton.Click += submitButton_Click;
-            Button cancelButton = new Button();
-            cancelButton.Text = "取消";
-            cancelButton.DialogResult = DialogResult.Cancel;
-            cancelButton.SetBounds(173, 264, 75, 23);
             Controls.Add(industryList);
-            Controls.Add(submitButton);
-            Controls.Add(cancelButton);
-            AcceptButton = submitButton;
-            CancelButton = cancelButton;
+            AcceptButton = CommonResource.AddDialogButtons(this, submitButton_Click);
         }
 
         /// <summary>The chosen industries; an empty list means none was checked (all stocks).</summary>
@@ -73,7 +59,6 @@ namespace ToolCenter.Common
             {
                 OnSubmitButtonClick(this, EventArgs.Empty);
             }
-            DialogResult = DialogResult.OK;
         }
     }
 }
