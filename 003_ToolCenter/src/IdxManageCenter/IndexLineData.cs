@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace ToolCenter.IdxManageCenter
 {
@@ -39,22 +40,12 @@ namespace ToolCenter.IdxManageCenter
 
         public float MaxValue()
         {
-            float max = High[0];
-            foreach (float value in High)
-            {
-                max = Math.Max(max, value);
-            }
-            return max;
+            return High.Max();
         }
 
         public float MinValue()
         {
-            float min = Low[0];
-            foreach (float value in Low)
-            {
-                min = Math.Min(min, value);
-            }
-            return min;
+            return Low.Min();
         }
     }
 }
