@@ -35,8 +35,6 @@ namespace ToolCenter.IdxManageCenter
             this.AxisColor = new ColorComboBox();
             this.AxisLineWidth = new NumericUpDown();
             this.BackgroundColor = new ColorComboBox();
-            Button ok = new Button();
-            Button cancel = new Button();
             string[] labels = { "坐标轴颜色", "坐标轴线宽", "背景颜色" };
             Control[] inputs = { this.AxisColor, this.AxisLineWidth, this.BackgroundColor };
             string[] names = { "AxisColor", "AxisLineWidth", "BackgroundColor" };
@@ -55,30 +53,13 @@ namespace ToolCenter.IdxManageCenter
             }
             this.AxisLineWidth.Minimum = 1;
             this.AxisLineWidth.Maximum = 5;
-            ok.Location = new Point(12, 118);
-            ok.Name = "BtnOK";
-            ok.Size = new Size(75, 23);
-            ok.Text = "确定";
-            ok.Click += new EventHandler(this.BtnOK_Click);
-            cancel.DialogResult = DialogResult.Cancel;
-            cancel.Location = new Point(93, 118);
-            cancel.Name = "BtnCancel";
-            cancel.Size = new Size(75, 23);
-            cancel.Text = "取消";
             // 
             // DefineCoordinateForm
             // 
-            this.AcceptButton = ok;
-            this.CancelButton = cancel;
+            this.AcceptButton = CommonResource.AddDialogButtons(this, new EventHandler(this.BtnOK_Click));
             this.ClientSize = new Size(180, 153);
-            this.Controls.Add(ok);
-            this.Controls.Add(cancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.Name = "DefineCoordinateForm";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "定义坐标系";
             this.ResumeLayout(false);
         }
