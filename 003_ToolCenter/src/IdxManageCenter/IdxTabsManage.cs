@@ -23,7 +23,7 @@ namespace ToolCenter.IdxManageCenter
             TabPage listPage = new TabPage("指标");
             listPage.Controls.Add(indexTree);
             tabControl.TabPages.Add(listPage);
-            // Issue 11: the line-style preview and the two-line colours, from the saved styles.
+            // The line-style preview and the two-line colours, from the saved styles.
             IndexLinePropertyManager.Instance.LoadParameter();
             tabControl.TabPages.Add(new TabPage("指标线型") { Controls = { new IdxStyleUC { Dock = DockStyle.Fill } } });
             tabControl.TabPages.Add(new TabPage("同向双线"));
@@ -68,7 +68,7 @@ namespace ToolCenter.IdxManageCenter
         }
 
         /// <summary>
-        /// Issue 9: new formula indicators from the list's menu, delete; a double-click edits any
+        /// New formula indicators from the list's menu, delete; a double-click edits any
         /// indicator in its own editor.
         /// </summary>
         private void AddFormulaActions()
@@ -153,7 +153,7 @@ namespace ToolCenter.IdxManageCenter
         }
 
         /// <summary>
-        /// Issue 10: new external and horizontal indicators and the calculation centre from the
+        /// New external and horizontal indicators and the calculation centre from the
         /// list's menu (made by AddFormulaActions).
         /// </summary>
         private void AddOtherActions()

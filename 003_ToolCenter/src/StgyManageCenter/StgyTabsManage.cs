@@ -19,7 +19,7 @@ namespace ToolCenter.StgyManageCenter
         internal readonly TabControl tabControl = new TabControl { Dock = DockStyle.Fill };
         internal readonly TreeView stgyTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
 
-        /// <summary>The back-test of the selected strategy (issue 13).</summary>
+        /// <summary>The back-test of the selected strategy.</summary>
         internal readonly StgyTestUC testUC = new StgyTestUC { Dock = DockStyle.Fill };
 
         public StgyTabsManage()
@@ -66,7 +66,7 @@ namespace ToolCenter.StgyManageCenter
             return strategy == null ? "" : strategy.StrategyName;
         }
 
-        /// <summary>The display settings of the selected strategy (issue 14).</summary>
+        /// <summary>The display settings of the selected strategy.</summary>
         internal readonly DisplayAtrributeUC displayUC = new DisplayAtrributeUC { Dock = DockStyle.Fill };
 
         void AddDisplayPage()
@@ -120,7 +120,7 @@ namespace ToolCenter.StgyManageCenter
             RefreshList();
         }
 
-        /// <summary>The screening of the selected strategy and its hits (issue 14).</summary>
+        /// <summary>The screening of the selected strategy and its hits.</summary>
         internal readonly Button screenButton = new Button { Text = "执行选股", Dock = DockStyle.Top };
         internal readonly ListView hitList = new ListView { View = View.Details, FullRowSelect = true, Dock = DockStyle.Fill };
         readonly Label hitCount = new Label { Dock = DockStyle.Bottom };
