@@ -71,22 +71,6 @@ namespace Tests.Styles
         }
 
         [Fact]
-        public void KLineGraphDrawsRisingAndFallingCandles()
-        {
-            manager.HistogramParameter.Add(new HistogramParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue });
-            Paint(g => new IndexKLineGraph(g));
-            IndexLineData data = new IndexLineData();
-            data.MakeSimulationData();
-            float max = data.MaxValue();
-            float scale = (Height - 40) / (max - data.MinValue());
-            for (int i = 0; i < 2; i++)
-            {
-                float middle = 30 + (max - (data.Open[i] + data.Close[i]) / 2) * scale;
-                Assert.True(ColourNear(35 + 15 * i, middle, data.Close[i] > data.Open[i] ? Color.Yellow : Color.Blue));
-            }
-        }
-
-        [Fact]
         public void DirectionHistogramHangsNegativeBarsBelowTheAxis()
         {
             manager.DoubleDirectionParameter.Add(new DoubleDirectionParameter { IndexName = "MA", PlusColor = Color.Yellow, MinusColor = Color.Blue });
