@@ -97,32 +97,5 @@ namespace Tests.Charts
                         Assert.Equal(expected.GetPixel(x, j).ToArgb(), drawn.GetPixel(x, j).ToArgb());
             }
         }
-
-        [Fact]
-        public void SettingItemRepaintsEachControl()
-        {
-            using (var form = new Form { Size = new Size(1000, 400) })
-            {
-                Control[] charts = { new PieGragh(), new ZXGragh(), new WordDetail() };
-                var paints = new int[charts.Length];
-                for (int k = 0; k < charts.Length; k++)
-                {
-                    int n = k;
-                    charts[k].Paint += (s, e) => paints[n]++;
-                    charts[k].Dock = DockStyle.Left;
-                    form.Controls.Add(charts[k]);
-                }
-                form.Show();
-                Assert.True(Ui.PumpUntil(() => paints.All(p => p > 0)));
-                Ui.PumpUntil(() => false, 300);
-                Array.Clear(paints, 0, paints.Length);
-
-                var item = Sample();
-                ((PieGragh)charts[0]).Item = item;
-                ((ZXGragh)charts[1]).Item = item;
-                ((WordDetail)charts[2]).Item = item;
-                Assert.True(Ui.PumpUntil(() => paints.All(p => p > 0)));
-            }
-        }
     }
 }

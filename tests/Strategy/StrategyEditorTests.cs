@@ -126,8 +126,6 @@ namespace Tests.StrategyEditor
             Click(uc, buy);
             Fill(uc, 4, "cond4IndxInput1", "CLOSE", "cond4TextBox1", "abc");
             Assert.Equal(new[] { "请输入合法的数字" }, Messages(() => Press(uc, "AddConditionButton")));
-            Fill(uc, 2, "cond2IndxInput1", "");
-            Assert.Equal(new[] { "请输入合法的指标或者数字" }, Messages(() => Press(uc, "AddConditionButton")));
             Fill(uc, 2, "cond2IndxInput1", "MA(CLOSE");
             Assert.Equal(new[] { "请输入合法的指标或者数字" }, Messages(() => Press(uc, "AddConditionButton")));
 

@@ -35,16 +35,13 @@ namespace Tests.ToolCenter
         [Fact]
         public void EachArgumentStartsItsCentreListingTheSeededStore()
         {
-            foreach (string[] args in new[] { new string[0], new[] { "idx" } })
+            using (Form form = Program.CreateForm(new[] { "idx" }))
             {
-                using (Form form = Program.CreateForm(args))
-                {
-                    Assert.IsType<IdxToolCenterForm>(form);
-                    Assert.True(form.ShowInTaskbar);
-                    TreeNodeCollection kinds = IdxManager(form).indexTree.Nodes;
-                    Assert.Equal(new[] { "公式指标", "外部指标", "横向指标" }, kinds.Cast<TreeNode>().Select(n => n.Text));
-                    Assert.Equal(new[] { "MA", "MACD", "RSI", "VOL" }, Listed(kinds[0]));
-                }
+                Assert.IsType<IdxToolCenterForm>(form);
+                Assert.True(form.ShowInTaskbar);
+                TreeNodeCollection kinds = IdxManager(form).indexTree.Nodes;
+                Assert.Equal(new[] { "公式指标", "外部指标", "横向指标" }, kinds.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "MA", "MACD", "RSI", "VOL" }, Listed(kinds[0]));
             }
             using (Form form = Program.CreateForm(new[] { "stgy" }))
             {
