@@ -112,6 +112,22 @@ namespace Tests.Editor
         }
 
         [Fact]
+        public void CopyDeleteAndCutTakeASelectionAcrossLineBreaks()
+        {
+            editor.LoadString("A:1;\nB:2;\nC:3;");
+            area.Select(0, 7);
+            MenuItem("复制").PerformClick();
+            Assert.Equal("A:1;\nB:", Clipboard.GetText());
+            MenuItem("删除").PerformClick();
+            Assert.Equal("2;\nC:3;", editor.Text);
+
+            MenuItem("全选").PerformClick();
+            MenuItem("剪切").PerformClick();
+            Assert.Equal("2;\nC:3;", Clipboard.GetText());
+            Assert.Equal("", editor.Text);
+        }
+
+        [Fact]
         public void TheContextMenuEnablesItemsBySelectionAndUndoHistory()
         {
             RightClick();

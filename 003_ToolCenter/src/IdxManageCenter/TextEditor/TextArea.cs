@@ -55,6 +55,13 @@ namespace ToolCenter.IdxManageCenter.TextEditor
 
         public Caret Caret { get; private set; }
 
+        /// <summary>The selection's length in document characters (Mono's box counts each line break in it as two).</summary>
+        public override int SelectionLength
+        {
+            get { return SelectedText.Length; }
+            set { base.SelectionLength = value; }
+        }
+
         /// <summary>Inserts text at the caret in place of the selection and puts the caret after it.</summary>
         public void InsertString(string text)
         {
