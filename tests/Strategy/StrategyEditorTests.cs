@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
@@ -77,15 +78,24 @@ namespace Tests.StrategyEditor
             Press(uc, "AddConditionButton");
             Fill(uc, 1, "cond1IndxInput1", "VOL", "cond1OpSelect1", 0, "cond1IndxInput2", "1000");
             Press(uc, "AddConditionButton");
+            List<string> refused = null;
             WhenShown<WinnerLoserNodeForm>(dialog =>
             {
                 TextBox[] boxes = dialog.Controls.OfType<TextBox>().ToArray();
-                boxes[1].Text = "5";
-                boxes[2].Text = "3";
-                boxes[3].Text = "10";
-                dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+                Button ok = dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "确定");
+                boxes[1].Text = "5%";
+                refused = Messages(() => ok.PerformClick());
+                // The numbers are typed again in the dialog that stayed open.
+                WhenShown<WinnerLoserNodeForm>(again =>
+                {
+                    boxes[1].Text = "5";
+                    boxes[2].Text = "3";
+                    boxes[3].Text = "10";
+                    ok.PerformClick();
+                });
             });
             DoubleClick(uc, tree.Nodes[2]);
+            Assert.Equal(new[] { "请输入合法的数字" }, refused);
             Press(uc, "saveButton");
 
             Assert.True(form.IsDisposed);

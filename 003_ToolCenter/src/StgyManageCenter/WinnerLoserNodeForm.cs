@@ -41,7 +41,9 @@ namespace ToolCenter.StgyManageCenter
             winnerTextBox = AddRow(1, "盈利位: 买入价上", point == null ? "0" : point.WinnerValue.ToString(), "%");
             loserTextBox = AddRow(2, "止损位: 买入价下", point == null ? "0" : point.LoserValue.ToString(), "%");
             daysTextBox = AddRow(3, "最长持股时间:", point == null ? "0" : point.Days.ToString(), "天");
-            CommonResource.AddDialogButtons(this, new EventHandler(OkButton_Click));
+            // 确定 closes from its handler once the numbers parse: Mono closes after a button's
+            // DialogResult even when the handler sets None.
+            CommonResource.AddDialogButtons(this, new EventHandler(OkButton_Click)).DialogResult = DialogResult.None;
         }
 
         private TextBox AddRow(int row, string caption, string value, string unit)
@@ -72,7 +74,6 @@ namespace ToolCenter.StgyManageCenter
                 || !float.TryParse(loserTextBox.Text, out loser) || !int.TryParse(daysTextBox.Text, out days))
             {
                 MessageBox.Show("请输入合法的数字");
-                DialogResult = DialogResult.None;
                 return;
             }
             SellerPoint point = new SellerPoint();
@@ -83,6 +84,7 @@ namespace ToolCenter.StgyManageCenter
             {
                 ConfirmSettings(buyDirection.SelectedIndex == 0 ? buy : -buy, point);
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }
