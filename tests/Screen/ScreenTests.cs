@@ -55,7 +55,8 @@ namespace Tests.Screen
         [Fact]
         public void ConfirmedDisplaySettingsAreSavedInTheStrategyAndShownAgain()
         {
-            DisplayAtrributeUC uc = Open("放量上涨", m => m.displayUC).displayUC;
+            StgyTabsManage manager = Open("放量上涨", m => m.displayUC);
+            DisplayAtrributeUC uc = manager.displayUC;
             Find<RadioButton>(uc, "radioButton5").Checked = true;
             Find<ComboBox>(uc, "comboBox1").SelectedIndex = 1;
             Find<Button>(uc, "iconButton9").PerformClick();
@@ -75,11 +76,15 @@ namespace Tests.Screen
             Assert.False(saved.ShowComment);
             Assert.True(saved.ShowIcon);
             Assert.Equal(StrategyShowPos.Right, Stored("均线金叉").ShowType);
+            // Another strategy shows its own ticks.
+            manager.stgyTree.SelectedNode = Node(manager.stgyTree, "均线金叉");
+            Assert.True(Find<CheckBox>(uc, "checkBox1").Checked);
 
             uc = Open("放量上涨", m => m.displayUC).displayUC;
             Assert.True(Find<RadioButton>(uc, "radioButton5").Checked);
             Assert.Equal(1, Find<ComboBox>(uc, "comboBox1").SelectedIndex);
             Assert.True(Find<RadioButton>(uc, "radioButton2").Checked);
+            Assert.False(Find<CheckBox>(uc, "checkBox1").Checked);
             Assert.Equal(Color.Blue.ToArgb(), Find<ColorComboBox>(uc, "colorComboBox1").SelectedColor.ToArgb());
             // Icon 9 is a dot: the preview shows it in the saved colour.
             Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Find<PictureBox>(uc, "pictureBox1").Image).GetPixel(8, 8).ToArgb());

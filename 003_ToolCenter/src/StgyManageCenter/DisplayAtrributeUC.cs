@@ -219,6 +219,8 @@ namespace ToolCenter.StgyManageCenter
             this.commentColor = sty.CommentColor;
             ///图标颜色
             this.colorComboBox1.SelectedColor = sty.IconColor;
+            this.checkBox1.Checked = sty.ShowComment;
+            this.showIconCheckBox.Checked = sty.ShowIcon;
             ///显示位置
             this.showpos = sty.ShowType;
             switch (sty.ShowType)
