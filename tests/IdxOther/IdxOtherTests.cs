@@ -149,6 +149,8 @@ namespace Tests.IdxOther
             {
                 Button(centre, "calcButton").PerformClick();
                 Assert.Equal("停止", Button(centre, "closeButton").Text);
+                Assert.Equal(new[] { "在计算过程中不允许关闭窗口" }, Messages(centre.Close));
+                Assert.True(centre.Visible);
                 Button(centre, "closeButton").PerformClick();
                 Assert.True(Ui.PumpUntil(() => Idle(centre)));
                 Assert.Equal("无结果值", LastTime(centre, "SLOW"));

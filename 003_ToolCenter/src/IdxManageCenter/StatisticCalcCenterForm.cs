@@ -26,6 +26,7 @@ namespace ToolCenter.IdxManageCenter
         {
             InitializeComponent();
             this.Load += new EventHandler(ToolCenter.Common.CommonResource.ApplyFormIcon);
+            this.FormClosing += new FormClosingEventHandler(StatisticCalcCenterForm_FormClosing);
 
             SelectedHIDXes = new List<string>();
             indexMgr = IManagementFactory.GetInstance().GetHorizontalIndexManager();
@@ -228,6 +229,16 @@ namespace ToolCenter.IdxManageCenter
             if (per > 99.8)
                 per = 100;
             progressBar1.Value = (int)per;
+        }
+
+        private void StatisticCalcCenterForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // A running calculation reports to this window when it ends.
+            if (!canCancel)
+            {
+                MessageBox.Show("在计算过程中不允许关闭窗口");
+                e.Cancel = true;
+            }
         }
 
         private void StatisticCalcCenterForm_FormClosed(object sender, FormClosedEventArgs e)
