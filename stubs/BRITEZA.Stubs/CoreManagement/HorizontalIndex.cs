@@ -62,6 +62,12 @@ namespace BRITEZA.CoreManagement
             {
                 results[result.Name] = result;
             }
+            // A deleted indicator's results go with it, so a new one of the same name starts without them.
+            indexes.IndexDeleted += name =>
+            {
+                if (results.Remove(name))
+                    SaveHorizontalIndex();
+            };
         }
 
         IEnumerable<IndexInfo> Horizontal()
@@ -147,11 +153,11 @@ namespace BRITEZA.CoreManagement
 
     public partial class Management
     {
-        HorizontalIndexManager horizontal;
+        readonly HorizontalIndexManager horizontal;
 
         public IHorizontalIndexManager GetHorizontalIndexManager()
         {
-            return horizontal ?? (horizontal = new HorizontalIndexManager(indexes));
+            return horizontal;
         }
     }
 }

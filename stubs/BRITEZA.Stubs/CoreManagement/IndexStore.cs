@@ -1,5 +1,6 @@
 // Stand-in for the maker's indicator store (BRITEZA.CoreManagement): formula indicators kept by
 // upper-cased name in Indexes.xml under the data folder.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using BRITEZA.IndexCenterCore;
@@ -110,9 +111,13 @@ namespace BRITEZA.CoreManagement
             };
         }
 
+        /// <summary>Raised with the name of each indicator deleted from the store.</summary>
+        public event Action<string> IndexDeleted;
+
         public void DeleteIndexInfo(string name)
         {
-            table.Remove(Key(name));
+            if (table.Remove(Key(name)))
+                IndexDeleted?.Invoke(name);
         }
 
         public bool SaveIndexes()

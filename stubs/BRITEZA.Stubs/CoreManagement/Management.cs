@@ -43,6 +43,7 @@ namespace BRITEZA.CoreManagement
         public Management()
         {
             groups = new GroupManager(indexes);
+            horizontal = new HorizontalIndexManager(indexes);
         }
 
         public SimpleIndexManager GetSimpleIndexManager() { return indexes; }
