@@ -214,7 +214,8 @@ namespace BRITEZA.IndexCenterCore
                 bool output = Is(":");
                 if (!output && !Is(":="))
                 {
-                    throw Unexpected(": 或 :=");
+                    // A bracket after the name, as in ABS(CLOSE);, is the missing ':' too.
+                    throw Current.kind == TokenType.Symbol ? Fault(Current, "缺少 : 或 :=，遇到 " + Current.val) : Unexpected(": 或 :=");
                 }
                 pos++;
                 Expr e = ParseOr();
