@@ -14,12 +14,17 @@ namespace ZJFlowExample
         [STAThread]
         static int Main(string[] args)
         {
-            if (args.Length != 8)
+            long[] n = new long[8];
+            bool valid = args.Length == 8;
+            for (int i = 0; valid && i < 8; i++)
+            {
+                valid = long.TryParse(args[i], out n[i]);
+            }
+            if (!valid)
             {
                 Console.Error.WriteLine("usage: ZJFlowExample Btdds Bdds Bzds Bxds Stdds Sdds Szds Sxds");
                 return 1;
             }
-            long[] n = Array.ConvertAll(args, long.Parse);
             ZJFlowItem item = new ZJFlowItem
             {
                 Btdds = n[0], Bdds = n[1], Bzds = n[2], Bxds = n[3],
