@@ -61,6 +61,13 @@ namespace Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>Presses the key in the control as the keyboard does: the control takes the focus and raises PreviewKeyDown.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            control.Focus();
+            typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new PreviewKeyDownEventArgs(key) });
+        }
+
         /// <summary>Runs the action once on the first visible open form of type T (a modal dialog's loop is idle).</summary>
         public static void WhenShown<T>(Action<T> action, Func<T, bool> which = null) where T : Form
         {

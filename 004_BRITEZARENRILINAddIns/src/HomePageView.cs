@@ -88,7 +88,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
         private void webBrowser_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (this.webBrowser.Document.Focused)
+            if (this.webBrowser.Document == null || this.webBrowser.Document.Focused)
             {
                 if (this.addInContainer != null)
                     this.addInContainer.AnswerKey(e.KeyValue);

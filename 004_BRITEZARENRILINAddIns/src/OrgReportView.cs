@@ -22,7 +22,7 @@ namespace BRITEZA.RENRILIN.AddIns
             {
                 if (webBrowser.Focused)
                 {
-                    string strIsInputing = webBrowser.Document.GetElementById("hid_inputing").GetAttribute("value");
+                    string strIsInputing = webBrowser.Document?.GetElementById("hid_inputing").GetAttribute("value");
                     if (strIsInputing == "inputing")
                     {
                         return;

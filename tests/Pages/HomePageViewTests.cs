@@ -46,5 +46,19 @@ namespace Tests.Pages
                 Assert.Equal(new[] { "http://info.example/news/1.html" }, info);
             }
         }
+
+        [Fact]
+        public void AKeyInAPageWithoutItsDocumentGoesToTheHost()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                // Mono's browser loads no page, so neither page has a document.
+                Ui.Press(Part<HomePageView>(host, "首页").Controls.OfType<WebBrowser>().Single(), Keys.A);
+                Assert.Equal("按键：A", host.StatusStrip.Items[0].Text);
+                Ui.Press(Load<OrgReportView>(host, "机构内参").Controls.OfType<WebBrowser>().Single(), Keys.B);
+                Assert.Equal("按键：B", host.StatusStrip.Items[0].Text);
+            }
+        }
     }
 }
