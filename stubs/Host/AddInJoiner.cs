@@ -36,7 +36,7 @@ namespace BRITEZA.Host
                     property.SetValue(target, service, null);
                 string value = property.IsDefined(typeof(AddInParameterAttribute), true) ? VersionUtility.GetObject<string>(type.Name + "." + property.Name) : null;
                 if (value != null)
-                    property.SetValue(target, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(value), null);
+                    property.SetValue(target, FromText(property.PropertyType, value), null);
             }
             joined.Add(target);
             foreach (object other in joined)
@@ -45,6 +45,14 @@ namespace BRITEZA.Host
                 if (other != target)
                     Wire(other, target);
             }
+        }
+
+        /// <summary>A parameter's value from its setting; a StockCode is written as SZ000858.</summary>
+        static object FromText(Type type, string value)
+        {
+            if (type == typeof(StockCode))
+                return new StockCode((ExchangeType)Enum.Parse(typeof(ExchangeType), value.Substring(0, 2)), value.Substring(2));
+            return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(value);
         }
 
         /// <summary>Adds each subscriber method to each publisher event of the same topic (compared exactly).</summary>

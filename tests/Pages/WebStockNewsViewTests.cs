@@ -46,5 +46,19 @@ namespace Tests.Pages
                 }, addresses);
             }
         }
+
+        [Fact]
+        public void TheStockCodeSettingOpensThePartOnThatStock()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                var addresses = Navigations(Load<WebStockNewsView>(host, "个股新闻").Controls.OfType<WebBrowser>().Single());
+                // Shown again, the part asks for the news of its stock: SH600519 in Host.exe.config.
+                host.LoadDocument("首页");
+                host.LoadDocument("个股新闻");
+                Assert.Equal(new[] { "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock=600519" }, addresses);
+            }
+        }
     }
 }
