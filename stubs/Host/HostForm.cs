@@ -7,12 +7,14 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BRITEZA.CoreManagement.CommonDataSource;
 using BRITEZA.RENRILIN.AddIn;
 using BRITEZA.RENRILIN.AddIn.DLL;
 using BRITEZA.RENRILIN.AddIn.WinForms;
 using BRITEZA.RENRILIN.Client.Common;
 using BRITEZA.RENRILIN.Entity;
 using BRITEZA.RENRILIN.Remoting;
+using Quote = BRITEZA.IndexCenterCore.Common;
 
 namespace BRITEZA.Host
 {
@@ -27,6 +29,7 @@ namespace BRITEZA.Host
         readonly Style style = new Style();
         readonly List<Type> parts;
         readonly ToolStripStatusLabel status = new ToolStripStatusLabel();
+        string typed = string.Empty;
 
         public ToolStrip ToolStrip { get; private set; }
         public TabControl Documents { get; private set; }
@@ -36,6 +39,10 @@ namespace BRITEZA.Host
         public IRemoting Remoting { get { return remoting; } }
 
         public event EventHandler<DataEventArgs<string>> DocumentChanged;
+
+        /// <summary>The stock whose code was typed, as the terminal's keyboard wizard publishes it.</summary>
+        [LinkageEventPublication("设置证券代码")]
+        public event EventHandler<DataEventArgs<StockCode>> StockSet;
 
         public HostForm()
         {
@@ -57,6 +64,7 @@ namespace BRITEZA.Host
             joiner.AddService(typeof(IBusiness), new HostBusiness(remoting));
             joiner.AddService(typeof(AddInController), controller);
             joiner.AddService(typeof(Style), style);
+            joiner.Join(this);
 
             List<Type> types = AddInAssemblies.TypesOf(AppDomain.CurrentDomain.BaseDirectory, AddInFiles).Where(t => !t.IsAbstract).ToList();
             parts = types.Where(t => typeof(Control).IsAssignableFrom(t) && t.IsDefined(typeof(AddInPartAttribute), false)).ToList();
@@ -133,10 +141,22 @@ namespace BRITEZA.Host
                 DocumentChanged(this, new DataEventArgs<string>(ActiveDocumentName));
         }
 
-        /// <summary>A key an add-in did not use: the terminal's keyboard wizard is not rebuilt, so it is shown.</summary>
+        /// <summary>
+        /// A key an add-in did not use is shown. As the terminal's keyboard wizard, the last digits
+        /// typed that make up the code of a sample stock set that stock.
+        /// </summary>
         public void AnswerKey(int keyValue)
         {
             status.Text = "按键：" + (Keys)keyValue;
+            typed = char.IsDigit((char)keyValue) ? typed + (char)keyValue : string.Empty;
+            Quote.StockInfo stock = DataSource.GetStocks(null).FirstOrDefault(s => typed.EndsWith(s.StockCode));
+            if (stock == null)
+                return;
+            typed = string.Empty;
+            var code = new StockCode(stock.MarketType == Quote.MarketType.SZ ? ExchangeType.SZ : ExchangeType.SH, stock.StockCode);
+            status.Text = "设置证券代码：" + code.Exchange + code.StockId + " " + DataSource.GetStockNameByStockCode(stock);
+            if (StockSet != null)
+                StockSet(this, new DataEventArgs<StockCode>(code));
         }
 
         /// <summary>Re-applies the style's colours to the toolbar and the status bar, then repaints.</summary>

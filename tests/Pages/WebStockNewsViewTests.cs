@@ -10,7 +10,7 @@ using static Tests.Pages.PageSupport;
 
 namespace Tests.Pages
 {
-    /// <summary>The 个股新闻 part follows the stock code a quote view publishes on the linkage topic.</summary>
+    /// <summary>The 个股新闻 part opens on the stock of its setting and follows the stock code published on the linkage topic.</summary>
     public class WebStockNewsViewTests
     {
         /// <summary>Stands for the terminal's quote views, which publish the chosen stock.</summary>
@@ -44,6 +44,21 @@ namespace Tests.Pages
                     "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock=000002",
                     "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock="
                 }, addresses);
+            }
+        }
+
+        [Fact]
+        public void DigitsTypedInThePartMoveItToThatStock()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                WebBrowser browser = Load<WebStockNewsView>(host, "个股新闻").Controls.OfType<WebBrowser>().Single();
+                var addresses = Navigations(browser);
+                foreach (char digit in "000858")
+                    Ui.Press(browser, (Keys)digit);
+                Assert.Equal("设置证券代码：SZ000858 五粮液", host.StatusStrip.Items[0].Text);
+                Assert.Equal(new[] { "http://stock-news.example/SecuritiesInformation/stocknews.aspx?stock=000858" }, addresses);
             }
         }
 
