@@ -70,7 +70,8 @@ namespace BRITEZA.Host
             parts = types.Where(t => typeof(Control).IsAssignableFrom(t) && t.IsDefined(typeof(AddInPartAttribute), false)).ToList();
             foreach (Type type in types.Where(t => typeof(ToolStripItem).IsAssignableFrom(t) && t.IsDefined(typeof(AddInToolStripItemAttribute), false)))
                 CreateToolStripItem(type);
-            // The terminal lays its parts out itself; here each one opens as a document from this list.
+            // The terminal lays its parts out itself; here each one opens from this list: a part of
+            // category Tools docks above the documents, any other as a document.
             var documents = new ToolStripDropDownButton("文档");
             foreach (string name in parts.Select(t => t.GetCustomAttribute<AddInPartAttribute>().Name))
                 documents.DropDownItems.Add(name, null, (sender, e) => LoadDocument(name));
@@ -99,25 +100,32 @@ namespace BRITEZA.Host
         /// <summary>
         /// Opens the document "Name arguments": the [AddInPart] of that name, or for a name no part
         /// carries (the terminal's own views) a tab that shows the document. An open one is selected.
+        /// A part of category Tools docks once above the document tabs, as the terminal docks it.
         /// </summary>
         public void LoadDocument(string document)
         {
             if (string.IsNullOrEmpty(document))
                 return;
             string name = document.Split(' ')[0];
+            Type part = parts.FirstOrDefault(t => t.GetCustomAttribute<AddInPartAttribute>().Name == name);
+            if (part != null && part.GetCustomAttribute<AddInPartAttribute>().Category == "Tools")
+            {
+                if (!Controls.ContainsKey(name))
+                {
+                    AddInPanel panel = Open(part, name);
+                    panel.Dock = DockStyle.Top;
+                    Controls.Add(panel);
+                    // Docked after the toolbar, before the document tabs fill the rest.
+                    Controls.SetChildIndex(panel, Controls.GetChildIndex(Documents) + 1);
+                }
+                return;
+            }
             TabPage page = Documents.TabPages.Cast<TabPage>().FirstOrDefault(p => p.Name == name);
             if (page == null)
             {
                 page = new TabPage(name) { Name = name };
-                Type part = parts.FirstOrDefault(t => t.GetCustomAttribute<AddInPartAttribute>().Name == name);
                 if (part != null)
-                {
-                    var control = (Control)Activator.CreateInstance(part);
-                    joiner.Join(control);
-                    var panel = new AddInPanel(control);
-                    controller.WorkItem.Items[name] = panel;
-                    page.Controls.Add(panel);
-                }
+                    page.Controls.Add(Open(part, name));
                 else
                     page.Controls.Add(new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14) });
                 Documents.TabPages.Add(page);
@@ -126,6 +134,17 @@ namespace BRITEZA.Host
                 page.Controls[0].Text = document;
             Documents.SelectedTab = page;
             AnnounceActiveDocument();
+        }
+
+        /// <summary>The part joined in its panel of that name, kept by the controller's work item; it keeps its own height.</summary>
+        AddInPanel Open(Type part, string name)
+        {
+            var control = (Control)Activator.CreateInstance(part);
+            joiner.Join(control);
+            int height = control.Height;
+            var panel = new AddInPanel(control) { Name = name, Height = height };
+            controller.WorkItem.Items[name] = panel;
+            return panel;
         }
 
         public string ActiveDocumentName

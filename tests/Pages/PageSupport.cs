@@ -12,10 +12,10 @@ namespace Tests.Pages
 {
     static class PageSupport
     {
-        /// <summary>The part shown in the host's open document of that name.</summary>
+        /// <summary>The part shown in the host's open document of that name, or docked above the documents.</summary>
         public static T Part<T>(HostForm host, string name)
         {
-            return (T)host.Documents.TabPages[name].Controls.OfType<AddInPanel>().Single().Contents[0].AddPart;
+            return (T)host.Controls.Find(name, true).OfType<AddInPanel>().Single().Contents[0].AddPart;
         }
 
         /// <summary>Loads the host's document of that name; returns the part it shows.</summary>

@@ -20,9 +20,13 @@ namespace BRITEZA.RENRILIN.AddIn
         public AddInPartAttribute(string name, string category, string company, string version, string description)
         {
             Name = name;
+            Category = category;
         }
 
         public string Name { get; private set; }
+
+        /// <summary>Parts of category Tools dock above the documents.</summary>
+        public string Category { get; private set; }
     }
 
     /// <summary>A property the host sets from its configuration (key "TypeName.Property").</summary>
