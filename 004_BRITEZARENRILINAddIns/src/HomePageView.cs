@@ -299,7 +299,7 @@ namespace BRITEZA.RENRILIN.AddIns
         [EventSubscription("topic://btnArena_Click")]
         public void btnArenaclick(object sender, EventArgs e)
         {
-            var url = string.Format("http://203.0.113.25:8080/freeversion/login.shtml?userId={0}&sysId={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
+            var url = string.Format(VersionUtility.GetObject<string>("Server") + "/freeversion/login.shtml?userId={0}&sysId={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
            Size size =  new Size(575, 615);
            if (arenaView == null || arenaView.IsDisposed)
            {

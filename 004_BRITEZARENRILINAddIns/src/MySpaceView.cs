@@ -408,7 +408,7 @@ namespace BRITEZA.RENRILIN.AddIns
         }
         private void btnArena_Click(object sender, EventArgs e)
         {
-            string url = string.Format("http://203.0.113.25:8080/freeversion/login.shtml?userId={0}&sysId={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
+            string url = string.Format(VersionUtility.GetObject<string>("Server") + "/freeversion/login.shtml?userId={0}&sysId={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
             Size size = new Size(575, 615);
             // Only one arena window exists at a time. A closed window is disposed, so it is
             // recreated; otherwise the open one is brought forward.

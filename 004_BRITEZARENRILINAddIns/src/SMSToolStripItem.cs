@@ -50,7 +50,7 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             base.OnClick(e);
             // Remoting must already be injected.
-            string url = string.Format("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId={0}&&SysID={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
+            string url = string.Format(BRITEZA.RENRILIN.Entity.VersionUtility.GetObject<string>("Server") + "/briteza.freeversion/quickwin_login.shtml?userId={0}&&SysID={1}", remoting.Identity.UserID, UserAgentManager.LoadAgentID());
             Size newSize = new Size(615, 325);
             // A closed form is disposed and cannot be shown again, so a new popup is created then;
             // otherwise the open one is brought forward.

@@ -210,7 +210,7 @@ namespace BRITEZA.RENRILIN.AddIns
         /// </summary>
         private void btnGameArena_Click(object sender, EventArgs e)
         {
-            string url = string.Format("http://203.0.113.25:8080/briteza.freeversion/login.shtml?userId={0}&sysId={1}",
+            string url = string.Format(VersionUtility.GetObject<string>("Server") + "/briteza.freeversion/login.shtml?userId={0}&sysId={1}",
                                         remoting.Identity.UserID, UserAgentManager.LoadAgentID());
             Size size = new Size(575, 615);
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BRITEZA.Host;
 using BRITEZA.RENRILIN.AddIns;
+using BRITEZA.RENRILIN.Entity;
 using Xunit;
 
 namespace Tests.Toolbar
@@ -27,7 +28,7 @@ namespace Tests.Toolbar
                 Assert.Equal(new Size(615, 325), view.Size);
                 Assert.Equal(new Point(host.Width - 615, host.Height - 325), view.Location);
                 // Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.
-                Assert.Equal("http://203.0.113.25:8080/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Ui.Private<string>(view, "url"));
+                Assert.Equal(VersionUtility.GetObject<string>("Server") + "/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Ui.Private<string>(view, "url"));
 
                 // An open popup is brought forward; a closed one is made anew, here through the topic.
                 Assert.Same(view, Ui.ClickItem<SMSToolStripItem, WebBrowserView>(host));
