@@ -41,41 +41,44 @@ public class PieGragh:UserControl
         btotal = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
         stotal = item.Stdds + item.Sdds + item.Szds + item.Sxds  ;
         total = btotal + stotal;
+        // With no trades at all there is no share to show, and the sweeps would be 0 / 0.
+        if (total == 0)
+            return;
 
         // -90 starts at twelve o'clock and sweeps run clockwise. Sell slices go from extra-large
         // to small, then buy slices from small to extra-large, so the two small slices meet and
         // the sweeps sum to 360. For example, sell 100 of a 400 total fills the first 90 degrees.
         float value, start = -90;
         value = 360 * item.Stdds /total;
-        g.FillPie(new SolidBrush(ZJFlow.scolors[3]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.scolors[3])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value =360 * item.Sdds /total;
-        g.FillPie(new SolidBrush(ZJFlow.scolors[2]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.scolors[2])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value = 360 * item.Szds /total;
-        g.FillPie(new SolidBrush(ZJFlow.scolors[1]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.scolors[1])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value =360 * item.Sxds /total;
-        g.FillPie(new SolidBrush(ZJFlow.scolors[0]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.scolors[0])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value = 360 * item.Bxds /total;
-        g.FillPie(new SolidBrush(ZJFlow.bcolors[0]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.bcolors[0])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value =360 * item.Bzds /total;
-        g.FillPie(new SolidBrush(ZJFlow.bcolors[1]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.bcolors[1])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value = 360 * item.Bdds /total;
-        g.FillPie(new SolidBrush(ZJFlow.bcolors[2]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.bcolors[2])) g.FillPie(brush, pierect, start, value);
         start += value;
 
         value =360 * item.Btdds /total;
-        g.FillPie(new SolidBrush(ZJFlow.bcolors[3]), pierect, start, value);
+        using (SolidBrush brush = new SolidBrush(ZJFlow.bcolors[3])) g.FillPie(brush, pierect, start, value);
 
     }
     void RestRect()
@@ -112,10 +115,10 @@ public class PieGragh:UserControl
     void DrawInfo(Graphics g)
     {
         System.Drawing.Color infocolor = Color.FromArgb(128, Color.Yellow);
-        g.DrawRectangle(new Pen(Color.Maroon), inforect);
-        g.FillRectangle(new SolidBrush(infocolor), inforect);
+        g.DrawRectangle(Pens.Maroon, inforect);
+        using (SolidBrush brush = new SolidBrush(infocolor)) g.FillRectangle(brush, inforect);
         string info = "本栏目使用交易所免费level1数据，\n\n若想获得更精确资金进出情况，\n\n请使用“资金动向”功能，\n\n或拨打电话010-55512345";
-        g.DrawString(info, infofont, new SolidBrush(Color.Black), new Point(inforect.X,inforect.Y+5));
+        g.DrawString(info, infofont, Brushes.Black, new Point(inforect.X,inforect.Y+5));
     }
 
     protected override void OnMouseEnter(EventArgs e)
@@ -139,7 +142,7 @@ public class PieGragh:UserControl
         if(drawinfo)
             DrawInfo(e.Graphics);
         // Drawn last, over both the pie and the note.
-        e.Graphics.DrawLine(new Pen(Color.Maroon), new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
+        e.Graphics.DrawLine(Pens.Maroon, new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
     }
     protected override void OnResize(EventArgs e)
     {
@@ -169,6 +172,8 @@ public class PieGragh:UserControl
         {
             components.Dispose();
         }
+        if( disposing )
+            infofont.Dispose();
         base.Dispose( disposing );
     }
     #region Component Designer generated code

@@ -54,7 +54,7 @@ public class ZXGragh:UserControl
         GraphicsPath ellipsePath = new GraphicsPath();
         g.SmoothingMode = SmoothingMode.AntiAlias;
         ellipsePath.AddRectangle(ellipseRect);
-        g.FillPath(new SolidBrush(Color.Violet), ellipsePath);
+        g.FillPath(Brushes.Violet, ellipsePath);
         FillCylinderShadow(g, ellipsePath, 0.5F, BeginColor, EndColor);
         ellipsePath.Dispose();
         g.EndContainer(EllipseDistGraphic);
@@ -149,18 +149,18 @@ public class ZXGragh:UserControl
     {
         // One measurement centres both labels under their bars.
         SizeF s = g.MeasureString("买入", this.Font);
-        g.DrawString("买入", this.Font, new SolidBrush(Color.White), new PointF(brect.X + (brect.Width - s.Width) / 2, brect.Bottom + 5));
-        g.DrawString("卖出", this.Font, new SolidBrush(Color.White), new PointF(srect.X + (srect.Width - s.Width) / 2, srect.Bottom + 5));
+        g.DrawString("买入", this.Font, Brushes.White, new PointF(brect.X + (brect.Width - s.Width) / 2, brect.Bottom + 5));
+        g.DrawString("卖出", this.Font, Brushes.White, new PointF(srect.X + (srect.Width - s.Width) / 2, srect.Bottom + 5));
         // Height - 1 is the last visible pixel row.
-        g.DrawLine(new Pen(Color.Maroon), new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
+        g.DrawLine(Pens.Maroon, new Point(0, this.Height - 1), new Point(this.Width, this.Height - 1));
     }
     void DrawInfo(Graphics g)
     {
         System.Drawing.Color infocolor = Color.FromArgb(128, Color.Yellow);
-        g.DrawRectangle(new Pen(Color.Maroon), inforect);
-        g.FillRectangle(new SolidBrush(infocolor), inforect);
+        g.DrawRectangle(Pens.Maroon, inforect);
+        using (SolidBrush brush = new SolidBrush(infocolor)) g.FillRectangle(brush, inforect);
         string info = "本栏目使用交易所免费level1数据，\n\n若想获得更精确资金进出情况，\n\n请使用“资金动向”功能，\n\n或拨打电话010-55512345";
-        g.DrawString(info, infofont, new SolidBrush(Color.Black), new Point(inforect.X,inforect.Y+5));
+        g.DrawString(info, infofont, Brushes.Black, new Point(inforect.X,inforect.Y+5));
     }
     protected override void OnPaint(PaintEventArgs e)
     {
@@ -240,6 +240,8 @@ public class ZXGragh:UserControl
       {
         components.Dispose();
       }
+      if( disposing )
+        infofont.Dispose();
       base.Dispose( disposing );
     }
 	#region 组件设计器生成的代码

@@ -44,6 +44,20 @@ namespace Tests.Charts
             }
         }
 
+        [Fact]
+        public void PieOfAnItemWithNoTradesDrawsLikeNoItem()
+        {
+            using (var pie = new PieGragh { Size = new Size(250, 238) })
+            using (var empty = Draw(pie))
+            {
+                pie.Item = new ZJFlowItem();
+                using (var bmp = Draw(pie))
+                    for (int x = 0; x < bmp.Width; x++)
+                        for (int y = 0; y < bmp.Height; y++)
+                            Assert.Equal(empty.GetPixel(x, y).ToArgb(), bmp.GetPixel(x, y).ToArgb());
+            }
+        }
+
         static int BarHeight(Bitmap bmp, int x, int bottom)
         {
             int y = bottom - 1;
