@@ -10,10 +10,10 @@ namespace BRITEZA.RENRILIN.AddIns.Debug {
         public DebugConsoleView() {
             InitializeComponent();
 
-            var outputListener = new OutputTraceListener(this);
+            outputListener = new OutputTraceListener(this);
 
-            // The listener holds this form in the global Trace.Listeners collection, and nothing
-            // here removes it.
+            // The listener holds this form in the global Trace.Listeners collection until Dispose
+            // removes it.
             Trace.Listeners.Add(outputListener);
         }
 
@@ -25,6 +25,8 @@ namespace BRITEZA.RENRILIN.AddIns.Debug {
         }
 
         protected override void Dispose(bool disposing) {
+            if (disposing)
+                Trace.Listeners.Remove(outputListener);
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);
@@ -51,6 +53,8 @@ namespace BRITEZA.RENRILIN.AddIns.Debug {
         }
 
         private System.Windows.Forms.RichTextBox txtConsole;
+
+        private OutputTraceListener outputListener;
 
         /// <summary>
         ///     Required designer variable.
