@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using BRITEZA.CoreManagement;
 using BRITEZA.IndexCenterCore.Common;
+using ToolCenter.SignalDistributing;
 using ToolCenter.StgyManageCenter;
 using Xunit;
 using static Tests.Ui;
@@ -199,6 +202,54 @@ namespace Tests.Backtest
             string[] lines = File.ReadAllLines(file);
             Assert.Equal("股票代码 | 买入日期 | 买入价格 | 卖出日期 | 卖出价格", lines[0]);
             Assert.Equal(Private<EvaluationResult>(Uc, "result").EvaluationStockList.Count, lines.Length - 1);
+        }
+
+        [Fact]
+        public void MovingTheMouseOrCursorOverTheChartBeforeARunFailsNot()
+        {
+            typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Private<PictureBox>(Uc, "Picture"), new object[] { new MouseEventArgs(MouseButtons.None, 0, 50, 50, 0) });
+            SignalDistributingGraph graph = Private<SignalDistributingGraph>(Uc, "SignalGraph");
+            graph.MoveLeft(Keys.Left, false);
+            graph.MoveLeft(Keys.Left, false);
+            graph.MoveRight(Keys.Right, false);
+        }
+
+        [Fact]
+        public void TheSignalChartDrawsAVeryWidePriceRange()
+        {
+            using (Bitmap picture = new Bitmap(800, 600))
+            using (Graphics g = Graphics.FromImage(picture))
+            {
+                SignalDistributingGraph graph = new SignalDistributingGraph(g) { StartHisDate = 202501010000, EndHisDate = 202512310000, Area = new Rectangle(0, 0, 800, 600) };
+                graph.SetData();
+                graph.SetGuidData(new EvaluationResult { SignList = new List<EvaluationSignal>() });
+                float[] highs = Private<BaseKLine>(graph, "Data").HisData.HighData;
+                highs[highs.Length - 1] = 100000;
+                graph.Draw();
+            }
+        }
+
+        /// <summary>Draws the yield chart of the statistic on a white picture and tells whether it drew (filled it black).</summary>
+        private static bool DrawsYield(float[] best, float[] worst, float[] profit, float[] loss, float[] average)
+        {
+            using (Bitmap picture = new Bitmap(400, 300))
+            {
+                using (Graphics g = Graphics.FromImage(picture))
+                {
+                    g.Clear(Color.White);
+                    ProfitStatistic statistic = new ProfitStatistic { Count = new int[best.Length], ProportionOfBest = best, ProportionOfWorst = worst, AverageProfit = profit, AverageLoss = loss, AverageResult = average };
+                    new YieldGraph(g) { Area = new Rectangle(0, 0, 400, 300), Active = true, Data = statistic }.Draw();
+                }
+                return picture.GetPixel(395, 295).ToArgb() == Color.Black.ToArgb();
+            }
+        }
+
+        [Fact]
+        public void TheYieldChartDrawsOnePeriodAndAPeriodWithoutLoss()
+        {
+            Assert.True(DrawsYield(new[] { 60f }, new[] { 40f }, new[] { 3f }, new[] { -2f }, new[] { 1f }));
+            Assert.True(DrawsYield(new[] { 100f, 60f }, new[] { 0f, 40f }, new[] { 3f, 4f }, new[] { 0f, -2f }, new[] { 3f, 1.6f }));
         }
 
         private static string Xml(EvaluationResult result)

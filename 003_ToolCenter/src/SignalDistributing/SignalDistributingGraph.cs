@@ -134,14 +134,18 @@ namespace ToolCenter.SignalDistributing {
 		}
 		
 		void DrawTitle() {
-			DrawUtils.DrawString( g, TitleRect, "   "+Title , new Font("宋体", 10),Brushes.Cyan, Align.Left, Layer.Top );
+			Font font = new Font("宋体", 10);
+			Font small = new Font("宋体", 9);
+			DrawUtils.DrawString( g, TitleRect, "   "+Title , font,Brushes.Cyan, Align.Left, Layer.Top );
 			float height = TitleRect.Height;
-			SizeF size = g.MeasureString("宋体", new Font("宋体", 10));
+			SizeF size = g.MeasureString("宋体", font);
 			float top = (height - size.Height)*0.5f;
 			// Integer division drops the last four decimal digits of cursorDate before it is
 			// shown.
-			g.DrawString("交易日期:" + (cursorDate/10000).ToString(), new Font("宋体", 10), Brushes.Cyan , PriceRect.Right - 160, top);
-			g.DrawString("信号栏", new Font("宋体", 9), Brushes.Cyan , GuideTitleRect.Right - 40, GuideTitleRect.Top+2);
+			g.DrawString("交易日期:" + (cursorDate/10000).ToString(), font, Brushes.Cyan , PriceRect.Right - 160, top);
+			g.DrawString("信号栏", small, Brushes.Cyan , GuideTitleRect.Right - 40, GuideTitleRect.Top+2);
+			font.Dispose();
+			small.Dispose();
 
 		}
 		void DrawBorder() {
@@ -187,7 +191,7 @@ namespace ToolCenter.SignalDistributing {
 			// This first pass only counts the labels that would fit; lines within 5 pixels of the
 			// bottom are not counted.
 			k = 0;        
-			nMin = minPrice / stepfactor[i]  * stepfactor[i];
+			nMin = (int)(minPrice / stepfactor[i])  * stepfactor[i];
 			x1 = PriceRect.Bottom - (nMin - minPrice) / scale;
 			while(x1 > PriceRect.Top)
 			{
@@ -200,17 +204,17 @@ namespace ToolCenter.SignalDistributing {
 			}
 
 			// Fewer than 4 labels switches to the next finer step, more than 7 to the next coarser
-			// one.
+			// one where there is one.
 			j = i;
             if (k<4 && i > 0)
             {
 				j = i-1 ;
             }
-			else if( k>7 && i < steplist.Length)
+			else if( k>7 && i < steplist.Length - 1)
 			{
 				j = i+1;
 			}
-			nMin = minPrice / stepfactor[j]  * stepfactor[j];
+			nMin = (int)(minPrice / stepfactor[j])  * stepfactor[j];
 			float left = PriceRect.Left;
 			x2 = PriceRect.Right-2;
 			x3 = PriceRect.Right + 2;
@@ -241,6 +245,7 @@ namespace ToolCenter.SignalDistributing {
 			g.DrawString(GuideAxisValue[2].ToString(), font, Brushes.Red, x3, GuideRect.Top+2);
 			g.DrawString(GuideAxisValue[1].ToString(), font, Brushes.Red, x3, GuideRect.Top+GuideRect.Height/2-3);
 			g.DrawString(GuideAxisValue[0].ToString(), font, Brushes.Red, x3, GuideRect.Bottom-10);				   
+			font.Dispose();
 		}
 
 		/// <summary>
@@ -476,7 +481,7 @@ namespace ToolCenter.SignalDistributing {
 				{
 					int i;
 					i = this.GetCursorPos(e.X, e.Y);
-					if ( i > 0 ) 
+					if ( i >= 0 && i < KLineLen ) 
 					{
 						cursorPos = i;
 						cursorDragPos = cursorPos;
@@ -500,7 +505,8 @@ namespace ToolCenter.SignalDistributing {
 			cursorY = (float) e.Y;
 			this.cursorPos = this.GetCursorPos(cursorX, cursorY);
 			this.cursorPrice = this.GetCursorPrice(cursorX, cursorY);
-			this.cursorDate = Data[cursorPos].TradeDate;
+			if (cursorPos >= 0 && cursorPos < KLineLen)
+				this.cursorDate = Data[cursorPos].TradeDate;
 			needRedraw = true;
 
 		}
@@ -565,6 +571,7 @@ namespace ToolCenter.SignalDistributing {
         {
 			int startpos,endpos,overSize;
 			int step = this.GetCursorStep(IsCtrl);
+			if (KLineLen == 0) return;
 			if (this.ShowCursor) 
 			{				
 				this.cursorPos -= step;
@@ -609,6 +616,7 @@ namespace ToolCenter.SignalDistributing {
         {
             int startpos,endpos,overSize;
             int step = this.GetCursorStep(IsCtrl);
+            if (KLineLen == 0) return;
             if (this.ShowCursor)
             {
                 if (cursorPos != KLineLen - 1)
@@ -656,7 +664,6 @@ namespace ToolCenter.SignalDistributing {
             DrawUtils.FillRect(g, this.rect, Color.Black);
             this.DrawTitle();
             this.DrawBorder();
-            this.DrawCursor();
 
             // The window is always anchored at the last loaded bar and shifted by moveOffSet;
             // price and signal ranges are taken over the visible bars only.
@@ -682,6 +689,7 @@ namespace ToolCenter.SignalDistributing {
                 cursorPos = kLineEndPos;
             } else {
             }
+            this.DrawCursor();
         }
 	}
 }

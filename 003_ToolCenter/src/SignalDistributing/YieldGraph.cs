@@ -167,11 +167,12 @@ namespace ToolCenter.SignalDistributing
 
         /// <summary>
         /// A zero maximum would divide by zero when scaling bars and lines, so drawing stops
-        /// instead. Only maxima are checked, so a series of all negative values still passes.
+        /// instead. The lines scale by their shared absolute maximum, so only that one is checked
+        /// for them.
         /// </summary>
         private bool CheckCalcData()
         {
-            if (MaxAvgLoss == 0 || MaxAvgProfit == 0 || MaxProportionOfBest == 0 || MaxProportionOfWorst == 0)
+            if (MaxAvgAbsValue == 0 || MaxProportionOfBest == 0 || MaxProportionOfWorst == 0)
             {
                 return false;
             }
@@ -196,7 +197,9 @@ namespace ToolCenter.SignalDistributing
 
         private void DrawTitle()
         {
-            DrawUtils.DrawString(g, TitleRect, "        " + Title, new Font("宋体", 9), Brushes.Cyan, Align.LEFT, Layer.TOP);
+            Font font = new Font("宋体", 9);
+            DrawUtils.DrawString(g, TitleRect, "        " + Title, font, Brushes.Cyan, Align.LEFT, Layer.TOP);
+            font.Dispose();
             DrawUtils.HorzLine(g, 0, TitleRect.Bottom, TitleRect.Right, Color.Red, System.Drawing.Drawing2D.DashStyle.Solid, 1);
         }
 
@@ -218,7 +221,8 @@ namespace ToolCenter.SignalDistributing
             // Tick spacing is measured from the axis up to 30 pixels below the title, matching the
             // margin in AxisYHalfHeight.
             float span = (y - 30 - TitleRect.Bottom) / AxisValueCount;
-            g.DrawString("0", new Font("Verdana", 8), Brushes.White, x, y - 10);
+            Font font = new Font("Verdana", 8);
+            g.DrawString("0", font, Brushes.White, x, y - 10);
 
             for (int i = 0; i < AxisValueCount; i++)
             {
@@ -232,8 +236,9 @@ namespace ToolCenter.SignalDistributing
                 {
                     Ypos = y + (i + 1) * span + 10;
                 }
-                g.DrawString(Values[i].ToString("f2"), new Font("Verdana", 8), Brushes.White, x, Ypos);
+                g.DrawString(Values[i].ToString("f2"), font, Brushes.White, x, Ypos);
             }
+            font.Dispose();
         }
 
         private void DrawAxisValue()
@@ -332,17 +337,17 @@ namespace ToolCenter.SignalDistributing
                 x = x + width + singlewidth;
             }
 
-            // DrawLines needs at least two points, so a single period fails here.
-            g.DrawLines(pen, points);
+            // DrawLines needs at least two points, so a single period draws no line.
+            if (points.Length > 1)
+                g.DrawLines(pen, points);
         }
 
         private void DrawYieldAvgLine()
         {
             int i;
             float x, y, width, v1;
-            // This uses a 2 pixel gap while the bars and other lines use 5, so with more than one
-            // period the average line's points fall a little off the bar columns.
-            float singlewidth = 2;
+            // The same 5 pixel gap as the bars and other lines, so the points sit on the bar columns.
+            float singlewidth = 5;
             PointF[] points = new PointF[DataLength];
 
             x = AxisX;
@@ -371,7 +376,8 @@ namespace ToolCenter.SignalDistributing
                 x = x + width + singlewidth;
             }
 
-            g.DrawLines(Pens.Yellow, points);
+            if (points.Length > 1)
+                g.DrawLines(Pens.Yellow, points);
         }
 
         private void DrawYield()
