@@ -63,9 +63,15 @@ namespace  ToolCenter.SignalDistributing
             // while writing.
             Stream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write,
                 FileShare.None);
-            fs.Seek(0, SeekOrigin.Begin);
-            FMT.WriteObject(fs, obj);
-            fs.Close();
+            try
+            {
+                fs.Seek(0, SeekOrigin.Begin);
+                FMT.WriteObject(fs, obj);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
     }
 }
