@@ -165,6 +165,21 @@ namespace Tests.IdxEditor
                     Assert.Equal(password == "wrong", form.IsDisposed);
                 }
             }
+
+            // Edited and saved without the password retyped, it stays locked.
+            WhenShown<PwdForm>(pf =>
+            {
+                pf.Controls.OfType<TextBox>().Single().Text = "secret";
+                ((Button)pf.AcceptButton).PerformClick();
+            });
+            using (NewIdxForm form = new NewIdxForm(false, "LOCKED", false))
+            {
+                form.Show();
+                Find<FSTextEditorControl>(form, "fsTextEditorControl1").Text = "A:OPEN;";
+                Find<Button>(form, "Confirm").PerformClick();
+                Assert.True(form.IsDisposed);
+            }
+            Assert.True(Indexes.GetIndexInfo("LOCKED").HasPassword());
         }
 
         [Fact]

@@ -28,6 +28,7 @@ namespace ToolCenter.IdxManageCenter
         private bool edited = false;  //标识指标是否被编辑过
         private bool systemIdx = false;  //指标是否系统指标
         private bool passwordchanges = false;
+        private string storedPassword = "";  //编辑时原有的密码密文, 未重新输入密码时保留
 
         public bool Edited
         {
@@ -92,9 +93,9 @@ namespace ToolCenter.IdxManageCenter
             idxInfo.MainImageAddIn = mainImageAdd;
             idxInfo.NoCoordinateLine = NoCoordinateline.Checked;
             idxInfo.SystemIndex = systemIdx;
-            idxInfo.Password = "";  //不加密的情况
+            idxInfo.Password = storedPassword;  //未重新输入密码时保留原密码, 新建指标为空(不加密)
 
-            // The password stays empty unless Priority is set and the password box was typed into.
+            // The stored password stays unless Priority is set and the password box was typed into.
             if (ToolCenter.Common.Tag.Priority && passwordchanges)
             {
                 //根据用户输入的明文密码, 生产由日期+用户输入密文组成的明文字符串
@@ -147,10 +148,10 @@ namespace ToolCenter.IdxManageCenter
         private string checkValid()
         {
 
-            // Only an exactly empty name is rejected here; surrounding spaces are trimmed later in
-            // ComplieIdx.
+            // An empty name or one of spaces only is rejected here; surrounding spaces are trimmed
+            // later in ComplieIdx.
             string idxName = idxname_textbox.Text;
-            if (idxName == "")
+            if (idxName.Trim() == "")
             {
                 idxname_textbox.Focus();
                 return "名称不能为空";
@@ -323,6 +324,7 @@ namespace ToolCenter.IdxManageCenter
                     comment_content = info.Comment;
                     paras_comment = info.ParasDescription;
                     this.lastName = info.Name;
+                    this.storedPassword = info.Password ?? "";
                     this.forbidenDataTypelist = info.ForbidenType;
                     this.Axis_TextBox.Text = MergeFloatToString(info.Axises);
                     // Filling the fields can run the change handlers attached above. Only edited
@@ -408,6 +410,7 @@ namespace ToolCenter.IdxManageCenter
                 comment_content = editor.CommentContent;
             }
             idx_changed = true; 
+            edited = true;
         }
           
         private void MainImageAdd_CheckedChanged(object sender, EventArgs e)
