@@ -57,10 +57,16 @@ namespace Tests.Styles
         }
 
         [Fact]
-        public void TongXiangSavesBothRowsAndRefusesAnEmptyDefinition()
+        public void TongXiangSavesBothRowsRefusesAnEmptyDefinitionAndCancels()
         {
             IdxToolCenterForm centre = OpenCentre("同向双线");
             TongXiangUC uc = Find<TongXiangUC>(centre, "TongXiangUC");
+
+            // 取消 drops what was typed: the tab shows a fresh panel.
+            Find<TextBox>(uc, "IndexName0").Text = "RSI";
+            Find<Button>(uc, "BtnCancel").PerformClick();
+            Assert.NotSame(uc, Find<TongXiangUC>(centre, "TongXiangUC"));
+            uc = Find<TongXiangUC>(centre, "TongXiangUC");
 
             Func<string> message = AnswerMessage(DialogResult.OK);
             Find<Button>(uc, "BtnOK").PerformClick();
@@ -76,6 +82,10 @@ namespace Tests.Styles
             });
             Find<Button>(uc, "button1").PerformClick();
             Find<TextBox>(uc, "IndexName1").Text = "MA";
+            // A picker cancelled keeps the typed name.
+            WhenShown<FmSelectIndex>(picker => Find<Button>(picker, "BtnCancel").PerformClick());
+            Find<Button>(uc, "button2").PerformClick();
+            Assert.Equal("MA", Find<TextBox>(uc, "IndexName1").Text);
             Find<ColorComboBox>(uc, "PlusColor0").SelectedColor = Color.Red;
             Find<ColorComboBox>(uc, "MinusColor0").SelectedColor = Color.Lime;
             Find<ColorComboBox>(uc, "PlusColor1").SelectedColor = Color.Yellow;

@@ -15,7 +15,7 @@ namespace ToolCenter.IdxManageCenter
     {
         /// <summary>
         /// One picker is reused for both rows. A form closed after ShowDialog is hidden, not
-        /// disposed, so it can be shown again.
+        /// disposed, so it can be shown again; it is disposed with this control.
         /// </summary>
         private FmSelectIndex fmSelectIndex = new FmSelectIndex();
         public TongXiangUC()
@@ -104,10 +104,16 @@ namespace ToolCenter.IdxManageCenter
 
         private void SelectIndex(TextBox tb)
         {
-            fmSelectIndex.ShowDialog();
-            // The dialog result is not checked, so the box always takes SelectedIndexName after
-            // the picker closes.
-            tb.Text = fmSelectIndex.SelectedIndexName;
+            // Only a name taken with OK fills the box; cancelling the picker leaves the box as it was.
+            if (fmSelectIndex.ShowDialog() == DialogResult.OK)
+            {
+                tb.Text = fmSelectIndex.SelectedIndexName;
+            }
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            this.ParentForm.Close();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -127,6 +133,10 @@ namespace ToolCenter.IdxManageCenter
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                fmSelectIndex.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -237,6 +247,7 @@ namespace ToolCenter.IdxManageCenter
             this.BtnCancel.TabIndex = 20;
             this.BtnCancel.Text = "取消";
             this.BtnCancel.UseVisualStyleBackColor = true;
+            this.BtnCancel.Click += new EventHandler(this.BtnCancel_Click);
             // 
             // MinusColor1
             // 
