@@ -47,18 +47,21 @@ namespace ToolCenter.IdxManageCenter
         {
             InitializeComponent();
             // Every graph starts inactive, so nothing is drawn until a style button succeeds. The
-            // Graphics given here is replaced by the paint event's Graphics before each Draw.
-            LineGraph = new IndexLineGraph(pictureBox.CreateGraphics());
+            // Graphics given here is disposed at once; the paint event's Graphics replaces it
+            // before each Draw.
+            Graphics graphics = pictureBox.CreateGraphics();
+            LineGraph = new IndexLineGraph(graphics);
             LineGraph.Active = false;
 
-            KLineGraph = new IndexKLineGraph(pictureBox.CreateGraphics());
+            KLineGraph = new IndexKLineGraph(graphics);
             KLineGraph.Active = false;
 
-            DirectionHistogramGraph = new IndexDirectionHistogramGraph(pictureBox.CreateGraphics());
+            DirectionHistogramGraph = new IndexDirectionHistogramGraph(graphics);
             DirectionHistogramGraph.Active = false;
 
-            SingleDirectionGraph = new IndexSingleDirectionGraph(pictureBox.CreateGraphics());
+            SingleDirectionGraph = new IndexSingleDirectionGraph(graphics);
             SingleDirectionGraph.Active = false;
+            graphics.Dispose();
         }
 
         #region 事件处理
@@ -76,9 +79,9 @@ namespace ToolCenter.IdxManageCenter
         {
             SetLineProperty(IndexLineType.ltLine);
 
-            // The preview switches only when this check passes. Otherwise the previous graph stays
+            // The preview switches only when some line is set. Otherwise the previous graph stays
             // shown.
-            if (!IndexLinePropertyManager.Instance.LineParameter.Equals(null))
+            if (IndexLinePropertyManager.Instance.LineParameter.Count != 0)
             {
                 // The others are turned off first so the Paint order cannot pick a stale graph.
                 KLineGraph.Active = false;
@@ -97,7 +100,7 @@ namespace ToolCenter.IdxManageCenter
         {
             SetLineProperty(IndexLineType.ltHistogram);
 
-            if (!IndexLinePropertyManager.Instance.HistogramParameter.Equals(null))
+            if (IndexLinePropertyManager.Instance.HistogramParameter.Count != 0)
             {
                 LineGraph.Active = false;
                 SingleDirectionGraph.Active = false;
@@ -147,6 +150,7 @@ namespace ToolCenter.IdxManageCenter
             DefineCoordinateForm tmpForm = new DefineCoordinateForm();
 
             tmpForm.ShowDialog();
+            tmpForm.Dispose();
             // Repaints after the dialog closes so the preview reflects any coordinate changes.
             pictureBox.Invalidate();
         }
@@ -222,6 +226,10 @@ namespace ToolCenter.IdxManageCenter
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                selectStylesForm.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -97,8 +97,11 @@ namespace ToolCenter.IdxManageCenter
                 title = title + IndexLinePropertyManager.Instance.LineParameter[i].IndexName + ", ";
             }
 
-            // The font is created on every draw and never disposed.
-            g.DrawString("指标线形预览", new Font("宋体", 9), Brushes.Cyan, this.AxisX + 1, 10);
+            // The font is created on every draw and disposed after it.
+            using (Font font = new Font("宋体", 9))
+            {
+                g.DrawString("指标线形预览", font, Brushes.Cyan, this.AxisX + 1, 10);
+            }
             g.DrawLine(Pens.Cyan, this.topRect.Left, this.topRect.Bottom, this.topRect.Right, this.topRect.Bottom);
         }
 

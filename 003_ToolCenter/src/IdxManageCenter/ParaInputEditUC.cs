@@ -130,21 +130,21 @@ namespace ToolCenter.IdxManageCenter
             p.ParasName = name.Trim();
             float val = 0;
             
-            // TryParse leaves val at 0 on failure, so empty or unparseable text (for example
-            // "abc") becomes 0 rather than an error. Parsing uses the current culture.
-            float.TryParse(defval, out val);
+            // Empty or unparseable text (for example "abc") is an error rather than 0. Parsing
+            // uses the current culture.
+            bool parsed = float.TryParse(defval, out val);
             p.DefaultValue = val;
 
             val = 0;
-            float.TryParse(min, out val);
+            parsed &= float.TryParse(min, out val);
             p.MinValue = val;
 
             val = 0;
-            float.TryParse(max, out val);
+            parsed &= float.TryParse(max, out val);
             p.MaxValue = val;
 
-           
-            if (p.Validate(out msg) == false )
+            msg = "参数" + p.ParasName + "的缺省值、最小值和最大值须为数字";
+            if (!parsed || p.Validate(out msg) == false )
             {
                 // Only the first failure is kept. errmsg is not reset by this call or by
                 // GetParasDefition, so call ClearError before re-reading or an old message stays.

@@ -264,6 +264,8 @@ namespace ToolCenter.IdxManageCenter
         {
             InitializeComponent();
 
+            this.Load += new EventHandler(CommonResource.ApplyFormIcon);
+
             // No copy is made: the caller sees the same list after Confirm. A null oldList throws
             // in the foreach below.
             list = oldList;
