@@ -190,6 +190,20 @@ namespace Tests.Backtest
         }
 
         [Fact]
+        public void TheResultIsExportedBesideTheChosenFileInAFolderNamedWithTxt()
+        {
+            Start("RISING");
+            string chosen = Path.Combine(folder, "a.txt.d", "result.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(chosen));
+            using (new Answers(Answers.FileName(chosen), Answers.Ok))
+            {
+                Click("button5");
+            }
+
+            Assert.True(File.Exists(Path.ChangeExtension(chosen, ".dat")));
+        }
+
+        [Fact]
         public void TheTextExportWritesOneLinePerTrade()
         {
             Start("RISING");

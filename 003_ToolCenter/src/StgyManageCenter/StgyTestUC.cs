@@ -65,10 +65,13 @@ namespace ToolCenter.StgyManageCenter
         public StgyTestUC()
         {
             evaluation = new Evaluation();
-            Graph = new YieldGraph(this.CreateGraphics());
+            // Picture_Paint hands each graph the paint Graphics before it draws, so this one only
+            // stands in until then and is released at the end of the constructor.
+            Graphics graphics = this.CreateGraphics();
+            Graph = new YieldGraph(graphics);
             Graph.Area = this.ClientRectangle;
 
-            SignalGraph = new SignalDistributingGraph(this.CreateGraphics());
+            SignalGraph = new SignalDistributingGraph(graphics);
             InitializeComponent();
 
             // Picture exists only after InitializeComponent, so SignalGraph's area is set after
@@ -93,6 +96,7 @@ namespace ToolCenter.StgyManageCenter
             InitBackgroundWorker();
             InitControl();
             ShowSelectedRange();
+            graphics.Dispose();
         }
 
         private void InitControl() {
@@ -385,10 +389,16 @@ namespace ToolCenter.StgyManageCenter
         {
             if (sender != backgroundWorker) return; // a cancelled run's worker
 
-            result = (EvaluationResult)e.Result;
             startButton.Enabled = true;
 
             progressBar.Close();
+            // Reading Result rethrows an error of the evaluation, which is shown instead.
+            if (e.Error != null)
+            {
+                MessageBox.Show("评测失败: " + e.Error.Message);
+                return;
+            }
+            result = (EvaluationResult)e.Result;
             ShowResult();
         }
 
@@ -785,11 +795,9 @@ namespace ToolCenter.StgyManageCenter
             
             //数据结果文件
             string FileName;
-            // The file is written with a .dat extension cut at the first ".txt" in the name,
-            // matched without case. For example, "C:\r\a.txt" becomes "C:\r\a.dat". A name with no
-            // ".txt" gives -1 here and Substring throws.
-            int ptf = saveFileDialog1.FileName.ToLower().IndexOf(".txt", 1);
-            FileName = saveFileDialog1.FileName.Substring(0, ptf) + ".dat";
+            // The file is written beside the chosen one with its extension made .dat. For example,
+            // "C:\r\a.txt" becomes "C:\r\a.dat", and "C:\r\a" becomes "C:\r\a.dat".
+            FileName = Path.ChangeExtension(saveFileDialog1.FileName, ".dat");
             ObjectSerializer.Save<EvaluationResult>(result, FileName);
 
             MessageBox.Show("导出成功");
@@ -940,6 +948,8 @@ namespace ToolCenter.StgyManageCenter
             }
             catch (Exception)
             {
+                MessageBox.Show("导出失败");
+                return;
             }
             finally 
             {
