@@ -91,6 +91,19 @@ namespace Tests.Screen
         }
 
         [Fact]
+        public void AnIconColourPickedBeforeAnyIconTintsTheDefaultIcon()
+        {
+            StgyToolCenterForm form = new StgyToolCenterForm();
+            form.Show();
+            StgyTabsManage manager = form.Controls.OfType<StgyTabsManage>().Single();
+            manager.tabControl.SelectedTab = (TabPage)manager.displayUC.Parent;
+            Pick(Find<ColorComboBox>(manager.displayUC, "colorComboBox1"), Color.Blue);
+
+            Bitmap preview = (Bitmap)Find<PictureBox>(manager.displayUC, "pictureBox1").Image;
+            Assert.Contains(Enumerable.Range(0, preview.Width * preview.Height), i => preview.GetPixel(i % preview.Width, i / preview.Width).ToArgb() == Color.Blue.ToArgb());
+        }
+
+        [Fact]
         public void RestoringTheDefaultsAsksFirstThenSavesThem()
         {
             Strategy strategy = Stored("均线金叉");

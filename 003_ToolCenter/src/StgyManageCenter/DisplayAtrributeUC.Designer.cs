@@ -283,7 +283,7 @@ namespace ToolCenter.StgyManageCenter
             this.commentTextBox.Location = new System.Drawing.Point(18, 43);
             this.commentTextBox.Name = "commentTextBox";
             this.commentTextBox.ReadOnly = true;
-            this.commentTextBox.Enabled = false;
+            this.commentTextBox.Enabled = true;
             this.commentTextBox.Size = new System.Drawing.Size(190, 191);
             this.commentTextBox.TabIndex = 61;
             this.commentTextBox.Text = "";

@@ -44,7 +44,10 @@ namespace ToolCenter.StgyManageCenter
             defaultColor = Color.FromArgb(255, 45, 45);
             currentColor = defaultColor;
             InitIconButton();
-            pictureBox1.Image = iconButton1.Image;
+            // iconButton1 is the icon shown by default, so a colour picked before any icon is
+            // chosen tints it. The preview is a copy, so it can be disposed when replaced.
+            selectedImage = iconButton1.Image;
+            pictureBox1.Image = new Bitmap(selectedImage);
             colorComboBox1.SelectedColor = currentColor;
             colorComboBox1.Refresh();
             colorComboBox2.SelectedColor = Color.Gray;
@@ -85,7 +88,9 @@ namespace ToolCenter.StgyManageCenter
             // The designer tags icon buttons with ints 1 to 36. A non-int tag would throw on this
             // cast.
             iconID = iconButton.Tag == null ? 0 : (int)iconButton.Tag;
+            Image preview = pictureBox1.Image;
             pictureBox1.Image = DrawImage(iconButton.Image, currentColor, defaultColor);
+            preview.Dispose();
             // Keep the default-coloured button image, not the tinted preview, so a later colour
             // change tints from the key colour again.
             selectedImage = iconButton.Image;
@@ -279,7 +284,9 @@ namespace ToolCenter.StgyManageCenter
                     if (tag != null && (int)tag == iconID)
                     {
                         selectedImage = btn.Image;
+                        Image preview = pictureBox1.Image;
                         pictureBox1.Image = DrawImage(btn.Image, this.currentColor, this.defaultColor);
+                        preview.Dispose();
                         break;
                     }
                 }
@@ -306,7 +313,9 @@ namespace ToolCenter.StgyManageCenter
         private void colorComboBox1_ColorChanged(object sender, ToolCenter.Common.ColorChangeArgs e)
         {
             this.currentColor = e.color;
+            Image preview = this.pictureBox1.Image;
             this.pictureBox1.Image = DrawImage(selectedImage, currentColor, defaultColor);
+            preview.Dispose();
         }
 
         /// <summary>
@@ -374,7 +383,7 @@ namespace ToolCenter.StgyManageCenter
             // The box is cleared and refilled from the strategy so the whole comment is recoloured
             // from scratch.
             this.commentTextBox.Clear();
-            Strategy sty = this.styMgr.GetStrategyByName(styName);
+            Strategy sty = this.styMgr.GetStrategyByName((styName ?? "").ToUpper().Trim());
             if (sty != null)
             {
                 this.commentTextBox.Text = sty.Comment;
