@@ -446,6 +446,9 @@ namespace ToolCenter.StgyManageCenter
             if (!(editor_currentNode is StyTreeNode))
                 return;
             StyTreeNode n = (StyTreeNode)editor_currentNode;
+            // Only logic nodes take children.
+            if (!(n.StyNode is LogicNode))
+                return;
             StyTreeNode n1 = null;
 
             if (LogicAndRadioButton.Checked)
@@ -599,7 +602,7 @@ namespace ToolCenter.StgyManageCenter
 
             // The old entry is deleted before the new one is added, so a rename leaves a single
             // entry. If SaveStrategys returns false, the in-memory store already holds the new
-            // entry and the form stays open.
+            // entry and the form stays open, with lastName now naming that entry.
             adapter.GetStrategyManager().DeleteStrategy(lastName);
             adapter.GetStrategyManager().AddStrategy(strategy);
 
@@ -617,6 +620,7 @@ namespace ToolCenter.StgyManageCenter
             else
             {
                 // On failure the form stays open so the user can retry.
+                lastName = strategy.StrategyName;
                 MessageBox.Show("策略保存至磁盘失败");
             }
 
@@ -1519,6 +1523,7 @@ namespace ToolCenter.StgyManageCenter
                     // These stay at null and 0 until the exit dialog is confirmed again.
                     point = null;
                     buyPrice = 0;
+                    edited = true;
                 }
                 return;
             }
@@ -1541,8 +1546,7 @@ namespace ToolCenter.StgyManageCenter
                 MessageBox.Show("NULL");
                 return;
             }
-            // Setting edited here applies only to condition-tree deletions. Removing the exit
-            // summary above leaves edited unchanged.
+            // Removing the exit summary above sets edited as well.
             edited = true;
             // The node is removed from both the view and the model, so the two stay in step.
             // Removing a logic node drops its whole subtree.
@@ -1565,8 +1569,9 @@ namespace ToolCenter.StgyManageCenter
             // The comment changes only through Comment_Confirm. It reaches the store only when
             // Save is clicked.
             ce.ShowDialog();
-            // The dialog is closed after it returns.
+            // The dialog is closed and disposed after it returns.
             ce.Close();
+            ce.Dispose();
         }
 
         private void ce_Comment_Confirm(Object sender, EventArgs e)
@@ -1626,8 +1631,9 @@ namespace ToolCenter.StgyManageCenter
                 // The handler copies the confirmed values back into this panel.
                 client.ConfirmSettings += new WinnerLoserNodeForm.GetWinnerLoserNodeSettings(form_ConfirmSettings);
                 client.ShowDialog();
-                // The dialog is closed after it returns.
+                // The dialog is closed and disposed after it returns.
                 client.Close();
+                client.Dispose();
             }
         }
 
