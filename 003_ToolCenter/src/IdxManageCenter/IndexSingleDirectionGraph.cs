@@ -16,7 +16,7 @@ namespace ToolCenter.IdxManageCenter
     {
         protected override void CalcArea()
         {
-            TopRect = new RectangleF(rect.Left, rect.Top, rect.Width, rect.Top + topMargin);
+            TopRect = new RectangleF(rect.Left, rect.Top, rect.Width, topMargin);
             DataRect = new RectangleF(rect.Left, TopRect.Bottom + 1, rect.Width, rect.Height - TopRect.Height);
 
             AxisX = DataRect.Left + leftMargin;                                // 横轴 起点
@@ -33,7 +33,7 @@ namespace ToolCenter.IdxManageCenter
             DrawUtils.HorzLine(g, AxisX, AxisY, rect.Right, IndexLinePropertyManager.Instance.CoordinateParameter.AxisColor, DashStyle.Solid, IndexLinePropertyManager.Instance.CoordinateParameter.AxisLineWidth);
 
             // 画 竖轴
-            DrawUtils.VertLine(g, leftMargin, rect.Top, rect.Bottom, IndexLinePropertyManager.Instance.CoordinateParameter.AxisColor, DashStyle.Solid, IndexLinePropertyManager.Instance.CoordinateParameter.AxisLineWidth);
+            DrawUtils.VertLine(g, AxisX, rect.Top, rect.Bottom, IndexLinePropertyManager.Instance.CoordinateParameter.AxisColor, DashStyle.Solid, IndexLinePropertyManager.Instance.CoordinateParameter.AxisLineWidth);
         }
 
 
