@@ -25,6 +25,8 @@ namespace BRITEZA.RENRILIN.AddIns {
                     this.view.Icon = (addInContainer as System.Windows.Forms.Form).Icon;
                 }
                 this.view.FormClosing += (sender, eArgs) => {
+                    // Only the user's own close hides the window; the owner's or the application's closes it.
+                    if (eArgs.CloseReason != System.Windows.Forms.CloseReason.UserClosing) return;
                     eArgs.Cancel = true;
                     this.view.Hide();
                 };

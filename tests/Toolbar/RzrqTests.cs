@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using BRITEZA.Host;
@@ -40,6 +41,20 @@ namespace Tests.Toolbar
                 Assert.False(view.IsDisposed);
                 Assert.Same(view, Open(host));
                 Assert.True(view.Visible);
+            }
+        }
+
+        [Fact]
+        public void TheApplicationsExitIsNotCancelledByTheOpenedWindow()
+        {
+            using (var host = new HostForm())
+            {
+                host.Show();
+                RZRQView view = Open(host);
+                // Application.Exit asks each form so; Mono closes no owned form with its owner.
+                var e = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { e });
+                Assert.False(e.Cancel);
             }
         }
 
