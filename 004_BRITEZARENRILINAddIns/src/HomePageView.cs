@@ -38,11 +38,12 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             InitializeComponent();
             this.webBrowser.PreviewKeyDown += new PreviewKeyDownEventHandler(webBrowser_PreviewKeyDown);
-            // The document exists once a page has loaded.
+            // The document exists once a page has loaded; a browser that loads none has no document.
             this.webBrowser.DocumentCompleted += (sender, e) =>
             {
                 document = this.webBrowser.Document;
-                document.Click += new HtmlElementEventHandler(document_MouseDown);
+                if (document != null)
+                    document.Click += new HtmlElementEventHandler(document_MouseDown);
             };
         }
 
@@ -141,8 +142,10 @@ namespace BRITEZA.RENRILIN.AddIns
             WebRequest request = WebRequest.Create(url);
             try
             {
-                var response = (HttpWebResponse)request.GetResponse();
-                flag = true;
+                using (var response = (HttpWebResponse)request.GetResponse())
+                {
+                    flag = true;
+                }
             }
             catch
             {
@@ -171,7 +174,7 @@ namespace BRITEZA.RENRILIN.AddIns
             if (customUrl.StartsWith("http://jrjc/"))
             {
                 customUrl = customUrl.Replace("%20", " ");
-                if (customUrl.Contains("综合资讯"))
+                if (customUrl.Contains("综合资讯") && customUrl.Split(' ').Length > 1 && customUrl.Split(' ')[1].Length >= 6)
                 {
                     e.Cancel = true;
                     this.addInContainer.LoadDocument("综合资讯 " + customUrl.Split(' ')[1]);
@@ -189,7 +192,7 @@ namespace BRITEZA.RENRILIN.AddIns
                 }
                 string link = Path.GetFileName(customUrl);
                 var nvc = QueryString(link);
-                switch (nvc["CommandType"] == "" ? 2 : int.Parse(nvc["CommandType"]))
+                switch (string.IsNullOrEmpty(nvc["CommandType"]) ? 2 : int.Parse(nvc["CommandType"]))
                 {
                     case 2:
                         this.addInContainer.LoadDocument(nvc["CommandName"]);

@@ -54,7 +54,11 @@ namespace Tests.Pages
             {
                 host.Show();
                 // Mono's browser loads no page, so neither page has a document.
-                Ui.Press(Part<HomePageView>(host, "首页").Controls.OfType<WebBrowser>().Single(), Keys.A);
+                WebBrowser browser = Part<HomePageView>(host, "首页").Controls.OfType<WebBrowser>().Single();
+                // A page that completes without a document leaves the keys bound.
+                typeof(WebBrowser).GetMethod("OnDocumentCompleted", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(browser, new object[] { new WebBrowserDocumentCompletedEventArgs(new Uri("http://portal.example/index.html")) });
+                Ui.Press(browser, Keys.A);
                 Assert.Equal("按键：A", host.StatusStrip.Items[0].Text);
                 Ui.Press(Load<OrgReportView>(host, "机构内参").Controls.OfType<WebBrowser>().Single(), Keys.B);
                 Assert.Equal("按键：B", host.StatusStrip.Items[0].Text);
