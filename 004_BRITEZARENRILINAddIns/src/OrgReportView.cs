@@ -70,8 +70,9 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             string url = string.Empty;
             url = string.Format("http://research-portal.example/denglu.html?userid={0}&username={1}&tmp ={2}", 
-                remoting.Identity.UserID, remoting.Identity.UserName,new Random().Next(0,10000) );
+                Uri.EscapeDataString(remoting.Identity.UserID), Uri.EscapeDataString(remoting.Identity.UserName),new Random().Next(0,10000) );
 
+            webBrowser.DocumentCompleted-=new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted);
             webBrowser.DocumentCompleted+=new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted);
 
             webBrowser.Navigate(url);
@@ -114,7 +115,8 @@ namespace BRITEZA.RENRILIN.AddIns
 
             ClearCache();
             HtmlElement ele = (HtmlElement)sender;
-            currentFileName = webBrowser.Document.GetElementById(ele.Id).InnerText.Replace("机构内参", "大行情") + ".exe";
+            // The page names the file; only its name is kept, so it stays in the cache folder.
+            currentFileName = Path.GetFileName(webBrowser.Document.GetElementById(ele.Id).InnerText.Replace("机构内参", "大行情") + ".exe");
             TryOpen(currentFileName);
         }
 
@@ -203,7 +205,7 @@ namespace BRITEZA.RENRILIN.AddIns
                 List<string> currentLst = new List<string>();
                 for (int i = 0; i < 5; i++)
                 {
-                    string strFileName = webBrowser.Document.GetElementById("dhq" + i).InnerText.Replace("机构内参", "大行情") + ".exe";
+                    string strFileName = Path.GetFileName(webBrowser.Document.GetElementById("dhq" + i).InnerText.Replace("机构内参", "大行情") + ".exe");
                     currentLst.Add(fileFolder + strFileName);
                 }
 
