@@ -50,16 +50,18 @@ namespace BRITEZA.RENRILIN.AddIns
 
             // Keeps the drop-down text, the loaded style and the container in step when the
             // current style changes anywhere.
-            StyleConfig.CurrentStyleChanged += (sender, e) =>
+            EventHandler currentStyleChanged = (sender, e) =>
             {
                 tsStyle.Text = StyleConfig.GetCurrentStyleName();
                 style.LoadFromXML(StyleConfig.GetStyle(tsStyle.Text));
                 addInContainer.Refresh();
             };
-            StyleConfig.StyleListChanged += (sender, e) =>
+            StyleConfig.CurrentStyleChanged += currentStyleChanged;
+            EventHandler styleListChanged = (sender, e) =>
             {
                 InitStyleList();
             };
+            StyleConfig.StyleListChanged += styleListChanged;
 
             pnlImage.MouseEnter += (sender, e) =>
             {
@@ -92,6 +94,13 @@ namespace BRITEZA.RENRILIN.AddIns
             {
                 InitUserInfo();
              };
+            // The timer and the static style events would outlive the control; they go with it.
+            this.Disposed += (sender, e) =>
+            {
+                timer.Dispose();
+                StyleConfig.CurrentStyleChanged -= currentStyleChanged;
+                StyleConfig.StyleListChanged -= styleListChanged;
+            };
 
             // Only this one agent ID shows btnBRASARA in place of btnSimulate. The two buttons are
             // never visible together.
@@ -281,13 +290,17 @@ namespace BRITEZA.RENRILIN.AddIns
             btnMsg.Text = string.Format("({0})", msgCount);
             btnMsg.Image = msgCount > 0 ? Resources.msgFlash : Resources.msg;
 
+            // The picture shown so far is released once replaced (Resources.head is a new copy each time).
+            Image oldImage = pnlImage.BackgroundImage;
             if (File.Exists(headPic))
             {
                 lock (this)
                 {
+                    // The picture is copied, since an image read from a stream needs the stream open.
                     using (FileStream fs = File.Open(headPic, FileMode.Open))
+                    using (Image image = Image.FromStream(fs))
                     {
-                        pnlImage.BackgroundImage = Image.FromStream(fs);
+                        pnlImage.BackgroundImage = new Bitmap(image);
                     }
                 }
             }
@@ -295,6 +308,8 @@ namespace BRITEZA.RENRILIN.AddIns
             {
                 pnlImage.BackgroundImage = Resources.head;
             }
+            if (oldImage != null)
+                oldImage.Dispose();
 
             // The control only ever grows to fit its items, with 5 pixels of slack. A sum of 420
             // against a width of 400 makes it 420 wide, and it never shrinks back.
