@@ -138,6 +138,7 @@ namespace BRITEZA.RENRILIN.AddIns
             this.tssbNewPlate.DropDownItems.Add(tsmiNew);
             tsmiNew = new ToolStripMenuItem();
             tsmiNew.Text = "管理自定义板块";
+            this.tssbNewPlate.DropDownItems.Add(tsmiNew);
             ToolStripSeparator tsmiSperator = new ToolStripSeparator();
             this.tssbNewPlate.DropDownItems.Add(tsmiSperator);
             foreach (string name in UserDefineFactory.GetInstance().StockGroupNameList)

@@ -15,6 +15,8 @@ namespace BRITEZA.RENRILIN.AddIns
         private bool chk = false;
         // Setting Font invalidates again; on Mono that would re-enter OnInvalidated without end.
         private bool styling = false;
+        // The font this label made for its state, released when the next one replaces it.
+        private Font stateFont = null;
         public bool Checked
         {
             get { return chk; }
@@ -47,6 +49,9 @@ namespace BRITEZA.RENRILIN.AddIns
                 ForeColor =Color.FromArgb(255, Color.FromArgb(int.Parse("fbb102", System.Globalization.NumberStyles.HexNumber)));
                 Font = new Font(Font, FontStyle.Regular);
             }
+            if (stateFont != null)
+                stateFont.Dispose();
+            stateFont = Font;
             styling = false;
         }
 

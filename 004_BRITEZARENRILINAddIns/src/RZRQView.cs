@@ -53,6 +53,7 @@ namespace BRITEZA.RENRILIN.AddIns {
                 // The completed handler checks that this file exists before reporting success.
                 currentFilePath = path + fileName;
                 wc.DownloadFileAsync(new Uri(url), path + fileName);
+                dp.DownloadCanceled -= dp_DownloadCanceled;
                 dp.DownloadCanceled += dp_DownloadCanceled;
                 dp.Show();
             }
@@ -149,7 +150,8 @@ namespace BRITEZA.RENRILIN.AddIns {
         {
             // MainModule throws for processes whose modules cannot be read, so those count as no
             // match. The path must equal Path exactly, case included.
-            var process = System.Array.Find(Process.GetProcesses(), p => {
+            Process[] processes = Process.GetProcesses();
+            var process = System.Array.Find(processes, p => {
                 try
                 {
                     return p.MainModule.FileName == Path;
@@ -169,6 +171,7 @@ namespace BRITEZA.RENRILIN.AddIns {
             } else {
                 if (process.MainWindowHandle != IntPtr.Zero) SetForegroundWindow(process.MainWindowHandle);
             }
+            foreach (Process p in processes) p.Dispose();
         }
     }
 }

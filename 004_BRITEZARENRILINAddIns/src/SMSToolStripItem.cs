@@ -57,9 +57,9 @@ namespace BRITEZA.RENRILIN.AddIns
             if (null == smsView || smsView.IsDisposed)
             {
                 smsView = new WebBrowserView(url, newSize, "主力资金动向揭秘");
-                // Subtracting the popup size from the main window size puts it at the lower right:
-                // 1024x768 minus 615x325 gives (409, 443).
-                smsView.Show(new Point(Size.Subtract(Owner.TopLevelControl.Size, smsView.Size)), Owner.TopLevelControl);
+                // The main window's position plus its size less the popup's puts it at the lower right:
+                // a 1024x768 window at (0, 0) and a 615x325 popup give (409, 443).
+                smsView.Show(Owner.TopLevelControl.Location + Size.Subtract(Owner.TopLevelControl.Size, smsView.Size), Owner.TopLevelControl);
             }
             else
             {

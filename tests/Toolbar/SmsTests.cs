@@ -26,7 +26,7 @@ namespace Tests.Toolbar
                 Assert.Same(host, view.Owner);
                 Assert.Equal("主力资金动向揭秘", view.Text);
                 Assert.Equal(new Size(615, 325), view.Size);
-                Assert.Equal(new Point(host.Width - 615, host.Height - 325), view.Location);
+                Assert.Equal(new Point(host.Right - 615, host.Bottom - 325), view.Location);
                 // Mono's WebBrowser keeps no address, so the one the popup navigates to is read from it.
                 Assert.Equal(VersionUtility.GetObject<string>("Server") + "/briteza.freeversion/quickwin_login.shtml?userId=10086&&SysID=BRITEZA", Ui.Private<string>(view, "url"));
 
@@ -37,7 +37,7 @@ namespace Tests.Toolbar
                 item.OnClick(null, EventArgs.Empty);
                 WebBrowserView again = Application.OpenForms.OfType<WebBrowserView>().Single();
                 Assert.NotSame(view, again);
-                Assert.Equal(new Point(host.Width - 615, host.Height - 325), again.Location);
+                Assert.Equal(new Point(host.Right - 615, host.Bottom - 325), again.Location);
                 again.Close();
             }
         }
