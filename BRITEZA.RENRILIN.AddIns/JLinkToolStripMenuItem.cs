@@ -55,8 +55,7 @@ namespace BRITEZA.RENRILIN.AddIns
 					return;
 				}
 				// The SSO format string receives the link as {0} and the user ID as {1}.
-				string path = string.Format(VersionUtility.GetObject<string>("SSO"),link, remoting.Identity.UserID);
-				Browser.Open(path);
+				Browser.Open(string.Format(VersionUtility.GetObject<string>("SSO"),link, remoting.Identity.UserID));
 			}
 
 		}
