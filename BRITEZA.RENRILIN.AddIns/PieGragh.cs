@@ -29,7 +29,7 @@ public class PieGragh:UserControl
         this.DoubleBuffered = true;
        
         // Sized once here since the first paint can come before any resize.
-        RestRect();
+        ResetRect();
     }
     void DrawPie(Graphics g)
     {
@@ -81,7 +81,7 @@ public class PieGragh:UserControl
         using (SolidBrush brush = new SolidBrush(ZJFlow.bcolors[3])) g.FillPie(brush, pierect, start, value);
 
     }
-    void RestRect()
+    void ResetRect()
 
     {
         // The pie is a square on the shorter side less 10 px; the default 250 x 238 gives X 6, Y 5
@@ -147,7 +147,7 @@ public class PieGragh:UserControl
     protected override void OnResize(EventArgs e)
     {
         base.OnResize(e);
-        RestRect();
+        ResetRect();
         this.Invalidate();
 
     }

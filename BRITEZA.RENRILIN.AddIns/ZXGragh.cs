@@ -47,17 +47,15 @@ public class ZXGragh:UserControl
     /// </summary>
     public void DrawVertPipe(Graphics g, float x, float y, float w, float h, Color BeginColor, Color EndColor)
     {
-        GraphicsContainer EllipseDistGraphic = g.BeginContainer();
-        float ellipseX = x;
-        float ellipseY = y;
-        RectangleF ellipseRect = new RectangleF(ellipseX, ellipseY - h, w, h);
-        GraphicsPath ellipsePath = new GraphicsPath();
+        GraphicsContainer container = g.BeginContainer();
+        RectangleF pipeRect = new RectangleF(x, y - h, w, h);
+        GraphicsPath pipePath = new GraphicsPath();
         g.SmoothingMode = SmoothingMode.AntiAlias;
-        ellipsePath.AddRectangle(ellipseRect);
-        g.FillPath(Brushes.Violet, ellipsePath);
-        FillCylinderShadow(g, ellipsePath, 0.5F, BeginColor, EndColor);
-        ellipsePath.Dispose();
-        g.EndContainer(EllipseDistGraphic);
+        pipePath.AddRectangle(pipeRect);
+        g.FillPath(Brushes.Violet, pipePath);
+        FillCylinderShadow(g, pipePath, 0.5F, BeginColor, EndColor);
+        pipePath.Dispose();
+        g.EndContainer(container);
 
     }
     public void FillCylinderShadow(Graphics g, GraphicsPath gp, float focus, Color BeginColor, Color EndColor)
@@ -76,9 +74,6 @@ public class ZXGragh:UserControl
             return;
         // The ratios start at 1, so with equal totals both bars keep full scale.
         float totalbuy = 0, totalsell = 0, iratiob = 1, iratios = 1;
-        totalbuy = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
-        totalsell = item.Stdds + item.Sdds + item.Szds + item.Sxds;
-
         totalbuy = item.Btdds + item.Bdds + item.Bzds + item.Bxds;
         totalsell = item.Stdds + item.Sdds + item.Szds + item.Sxds;
         // Only the side with the smaller total is scaled, by smaller/larger. For example, buy 300
