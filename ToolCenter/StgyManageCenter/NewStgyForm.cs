@@ -12,19 +12,19 @@ namespace ToolCenter.StgyManageCenter
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-		CallBackFun al;
+		CallBackFun callBack;
 
 		public event CallBackFun cb
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				al += value;
+				callBack += value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				al -= value;
+				callBack -= value;
 			}
 		}
 
@@ -87,9 +87,9 @@ namespace ToolCenter.StgyManageCenter
             if (!editOrNew_OkOrNot)
                 return;
 
-            if (al != null)
+            if (callBack != null)
 			{
-				al(editOrNew_OkOrNot, strategyName);
+				callBack(editOrNew_OkOrNot, strategyName);
 			}
 			// 是否编辑的
 			if (isNewStrategy)
