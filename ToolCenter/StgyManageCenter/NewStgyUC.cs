@@ -166,7 +166,7 @@ namespace ToolCenter.StgyManageCenter
         /// <summary>
         /// This is set only through UpdatePriority and is copied into SystemStrategy on save.
         /// </summary>
-        private bool systemIdx;
+        private bool systemStrategy;
 
         /// <summary>
         /// 创建策略子节点树(买和卖）
@@ -226,13 +226,13 @@ namespace ToolCenter.StgyManageCenter
             // not loaded into the editor.
             if (!(editor_currentNode is StyTreeNode))
                 return;
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
 
             // Only logic nodes update the 且/或 selector. NodeToConditionEditor ignores them.
-            if (n.StyNode is LogicNode)
+            if (current.StyNode is LogicNode)
             {
-                LogicNode ln = n.StyNode as LogicNode;
-                switch (ln.NodeType)
+                LogicNode logic = current.StyNode as LogicNode;
+                switch (logic.NodeType)
                 {
                     case LogicNodeType.AndNode:
                         LogicAndRadioButton.Checked = true;
@@ -245,7 +245,7 @@ namespace ToolCenter.StgyManageCenter
                 }
             }
             // The leaf's stored values are loaded into its template.
-            NodeToConditionEditor(n.StyNode);
+            NodeToConditionEditor(current.StyNode);
         }
 
         /// <summary>
@@ -416,21 +416,21 @@ namespace ToolCenter.StgyManageCenter
                 return;
             if (!(editor_currentNode is StyTreeNode))
                 return;
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
 
-            if (!(n.StyNode is LogicNode))
+            if (!(current.StyNode is LogicNode))
                 return;
 
-            LogicNode ln = (LogicNode)n.StyNode;
+            LogicNode logic = (LogicNode)current.StyNode;
 
             if (LogicAndRadioButton.Checked)
-                ln.NodeType = LogicNodeType.AndNode;
+                logic.NodeType = LogicNodeType.AndNode;
             else if (LogicOrRadioButton.Checked)
-                ln.NodeType = LogicNodeType.OrNode;
+                logic.NodeType = LogicNodeType.OrNode;
 
             // The label is re-read from the model so that it follows the new type. If neither
             // radio is checked, the type is kept but edited is still set.
-            n.Text = n.StyNode.Text;
+            current.Text = current.StyNode.Text;
             edited = true;
             styTreeView.ExpandAll();
         }
@@ -445,29 +445,29 @@ namespace ToolCenter.StgyManageCenter
                 return;
             if (!(editor_currentNode is StyTreeNode))
                 return;
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
             // Only logic nodes take children.
-            if (!(n.StyNode is LogicNode))
+            if (!(current.StyNode is LogicNode))
                 return;
-            StyTreeNode n1 = null;
+            StyTreeNode child = null;
 
             if (LogicAndRadioButton.Checked)
             {
-                n1 = new StyTreeNode("且");
-                n1.StyNode = new LogicNode(LogicNodeType.AndNode);
+                child = new StyTreeNode("且");
+                child.StyNode = new LogicNode(LogicNodeType.AndNode);
             }
             else if (LogicOrRadioButton.Checked)
             {
-                n1 = new StyTreeNode("或");
-                n1.StyNode = new LogicNode(LogicNodeType.OrNode);
+                child = new StyTreeNode("或");
+                child.StyNode = new LogicNode(LogicNodeType.OrNode);
             }
             // With neither 且 nor 或 checked, nothing is added.
-            if (n1 == null)
+            if (child == null)
                 return;
 
             // The model and the view are both updated so that Save sees the new node.
-            n.StyNode.Children.Add(n1.StyNode);
-            n.Nodes.Add(n1);
+            current.StyNode.Children.Add(child.StyNode);
+            current.Nodes.Add(child);
             edited = true;
             styTreeView.ExpandAll();
         }
@@ -486,16 +486,16 @@ namespace ToolCenter.StgyManageCenter
             // even when the target is not a logic node.
             if (!CheckValid()) return;
 
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
             // Only logic nodes take children.
-            if (!(n.StyNode is LogicNode))
+            if (!(current.StyNode is LogicNode))
                 return;
 
             StyTreeNode child = new StyTreeNode();
             child.StyNode = GenerateCondtionNode(currentConditionSelected);
             child.Text = child.StyNode.Text;
-            n.Nodes.Add(child);
-            n.StyNode.Children.Add(child.StyNode);
+            current.Nodes.Add(child);
+            current.StyNode.Children.Add(child.StyNode);
             edited = true;
             styTreeView.ExpandAll();
         }
@@ -513,26 +513,26 @@ namespace ToolCenter.StgyManageCenter
             if (!CheckValid())
                 return;
 
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
             // Only leaves can be replaced this way. Logic nodes change through
             // ModifyLogicSymbalButton.
-            if (n.StyNode is LogicNode)
+            if (current.StyNode is LogicNode)
                 return;
 
             // A leaf is only ever created under a logic StyTreeNode, which is what this cast
             // expects.
-            StyTreeNode p = (StyTreeNode)n.Parent;
+            StyTreeNode parent = (StyTreeNode)current.Parent;
             // The node is removed from the parent's Children and the replacement is added at the
             // end of that list. The TreeNode itself stays where it was in the view, so only its
             // StyNode and Text change.
-            p.StyNode.Children.Remove(n.StyNode);
+            parent.StyNode.Children.Remove(current.StyNode);
 
             // The old leaf's model children are carried over onto the replacement node.
-            List<IStrategyNode> childList = n.StyNode.Children;
-            n.StyNode = GenerateCondtionNode(currentConditionSelected);
-            n.Text = n.StyNode.Text;
-            p.StyNode.Children.Add(n.StyNode);
-            n.StyNode.Children.AddRange(childList.ToArray());
+            List<IStrategyNode> childList = current.StyNode.Children;
+            current.StyNode = GenerateCondtionNode(currentConditionSelected);
+            current.Text = current.StyNode.Text;
+            parent.StyNode.Children.Add(current.StyNode);
+            current.StyNode.Children.AddRange(childList.ToArray());
             edited = true;
             styTreeView.ExpandAll();
         }
@@ -586,7 +586,7 @@ namespace ToolCenter.StgyManageCenter
             //处理指标显示
             GeneratePaintingOptions(strategy, stgy);  //处理绘图相关属性
             // The flag comes from UpdatePriority, not from the edited strategy.
-            strategy.SystemStrategy = systemIdx;
+            strategy.SystemStrategy = systemStrategy;
 
 
 
@@ -632,16 +632,16 @@ namespace ToolCenter.StgyManageCenter
             // closing sees a save rather than a click on the title-bar X. The walk stops at the
             // first Form ancestor. Without one, nothing closes, but the flag is still cleared.
             formClosedByTitle = false;
-            Control ctr = ctrl.Parent;
-            if (ctr != null)
+            Control parent = ctrl.Parent;
+            if (parent != null)
             {
-                if (ctr is Form)
+                if (parent is Form)
                 {
-                    ((Form)ctr).Close();
+                    ((Form)parent).Close();
                 }
                 else
                 {
-                    CloseParentForm(ctr);
+                    CloseParentForm(parent);
                 }
             }
         }
@@ -885,7 +885,7 @@ namespace ToolCenter.StgyManageCenter
         /// </summary>
         public void UpdatePriority(bool sys)
         {
-            systemIdx = sys;
+            systemStrategy = sys;
         }
 
         #endregion
@@ -1203,12 +1203,12 @@ namespace ToolCenter.StgyManageCenter
             int stockType = Stock4.SelectedIndex;
             int dataType = DataType4.SelectedIndex;
             int optype = cond4OpSelect1.SelectedIndex;
-            String idexcmb = cond4IndxInput1.Text;
-            String percent = cond4TextBox1.Text;
-            String percent2 = cond4TextBox2.Text;
+            String element = cond4IndxInput1.Text;
+            String firstPeriod = cond4TextBox1.Text;
+            String secondPeriod = cond4TextBox2.Text;
 
             // Unlike the other templates, this constructor takes the operator last.
-            Condition4Node ret = new Condition4Node(stockType, dataType, idexcmb, percent, percent2, optype);
+            Condition4Node ret = new Condition4Node(stockType, dataType, element, firstPeriod, secondPeriod, optype);
             // Built the same way as the other templates.
             StringBuilder sb = new StringBuilder();
             sb.Append(Stock4.Text);
@@ -1536,11 +1536,11 @@ namespace ToolCenter.StgyManageCenter
                 return;
             }
 
-            StyTreeNode n = (StyTreeNode)editor_currentNode;
+            StyTreeNode current = (StyTreeNode)editor_currentNode;
             // The cast is done before the null check. Casting null is allowed and the check
             // follows.
-            StyTreeNode p = (StyTreeNode)n.Parent;
-            if (n.Parent == null)
+            StyTreeNode parent = (StyTreeNode)current.Parent;
+            if (current.Parent == null)
             {
                 // A node without a parent cannot be removed here.
                 MessageBox.Show("NULL");
@@ -1550,8 +1550,8 @@ namespace ToolCenter.StgyManageCenter
             edited = true;
             // The node is removed from both the view and the model, so the two stay in step.
             // Removing a logic node drops its whole subtree.
-            p.Nodes.Remove(n);
-            p.StyNode.Children.Remove(n.StyNode);
+            parent.Nodes.Remove(current);
+            parent.StyNode.Children.Remove(current.StyNode);
             // The removal may move the selection. The current node is re-read from the view, and
             // it may be null.
             editor_currentNode = this.styTreeView.SelectedNode;
@@ -1618,22 +1618,22 @@ namespace ToolCenter.StgyManageCenter
             // Any other button does nothing.
             if (tag == 1 && e.Button == MouseButtons.Left)
             {
-                WinnerLoserNodeForm client = null;
+                WinnerLoserNodeForm form = null;
                 // Existing settings are passed in for editing. Otherwise the dialog starts from 0
                 // and null.
                 if (point != null)
-                    client = new WinnerLoserNodeForm(buyPrice, point);
+                    form = new WinnerLoserNodeForm(buyPrice, point);
                 else
-                    client = new WinnerLoserNodeForm(0, null);
+                    form = new WinnerLoserNodeForm(0, null);
 
                 // Expanding now shows the summary that form_ConfirmSettings adds.
                 e.Node.Expand();
                 // The handler copies the confirmed values back into this panel.
-                client.ConfirmSettings += new WinnerLoserNodeForm.GetWinnerLoserNodeSettings(form_ConfirmSettings);
-                client.ShowDialog();
+                form.ConfirmSettings += new WinnerLoserNodeForm.GetWinnerLoserNodeSettings(form_ConfirmSettings);
+                form.ShowDialog();
                 // The dialog is closed and disposed after it returns.
-                client.Close();
-                client.Dispose();
+                form.Close();
+                form.Dispose();
             }
         }
 
@@ -1659,26 +1659,26 @@ namespace ToolCenter.StgyManageCenter
         {
             // The header keeps at most one summary child, which is rebuilt on every confirmation.
             styTreeView.Nodes[2].Nodes.Clear();
-            StringBuilder s = new StringBuilder();
-            s.Append("买入价: 收盘价");
+            StringBuilder sb = new StringBuilder();
+            sb.Append("买入价: 收盘价");
             // Any value that is not positive, including 0, is shown as 下 with its absolute value.
             // For example, -2, profit 10, stop-loss 5 and 20 days give "买入价: 收盘价下2%;  盈利位:
             // 买入价上10%;  止损位: 买入价下5%;  最长持股时间: 20天".
-            s.Append(buyPoint > 0 ? "上" : "下");
+            sb.Append(buyPoint > 0 ? "上" : "下");
             // The sign already chose 上 or 下, so only the magnitude is shown.
-            float p = Math.Abs(buyPoint);
-            s.Append(p.ToString() + "%;  ");
+            float percent = Math.Abs(buyPoint);
+            sb.Append(percent.ToString() + "%;  ");
             // WinnerValue is shown as a rise above the buy price.
-            s.Append("盈利位: 买入价上" + node.WinnerValue.ToString() + "%;  ");
+            sb.Append("盈利位: 买入价上" + node.WinnerValue.ToString() + "%;  ");
             // LoserValue is shown as a drop below the buy price.
-            s.Append("止损位: 买入价下" + node.LoserValue.ToString() + "%;  ");
+            sb.Append("止损位: 买入价下" + node.LoserValue.ToString() + "%;  ");
             // Days is the maximum holding period.
-            s.Append("最长持股时间: " + node.Days.ToString() + "天");
-            TreeNode n = new TreeNode(s.ToString());
+            sb.Append("最长持股时间: " + node.Days.ToString() + "天");
+            TreeNode summary = new TreeNode(sb.ToString());
             // Tag 2 marks the summary as the only non-StyTreeNode that DeleteConditionButton_Click
             // may remove.
-            n.Tag = 2;
-            styTreeView.Nodes[2].Nodes.Add(n);
+            summary.Tag = 2;
+            styTreeView.Nodes[2].Nodes.Add(summary);
             // The exit header is expanded so the summary is visible.
             styTreeView.Nodes[2].Expand();
         }
