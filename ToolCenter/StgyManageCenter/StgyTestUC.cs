@@ -229,14 +229,12 @@ namespace ToolCenter.StgyManageCenter
             //使键盘按键与鼠标行为一致
             if (Picture.Focused)
             {
-                // Keys is a flags enum, and Space | MButton | LButton has the same value as
-                // Keys.Left, so this test matches Ctrl+Left. It calls MoveLeft with true, while a
-                // plain Left arrow calls it with false.
-                if (keyData == (Keys.Control | Keys.Space | Keys.MButton | Keys.LButton))
+                // Ctrl+Left calls MoveLeft with true, while a plain Left arrow calls it with false.
+                if (keyData == (Keys.Control | Keys.Left))
                 {
                     SignalGraph.MoveLeft(Keys.Left, true);
                 }
-                else if (keyData == (Keys.Control | Keys.Space | Keys.MButton | Keys.RButton | Keys.LButton))
+                else if (keyData == (Keys.Control | Keys.Right))
                 {
                     SignalGraph.MoveRight(Keys.Right, true);
                 }
