@@ -421,21 +421,18 @@ namespace ToolCenter.StgyManageCenter
                 return;
             }
 
-            string realName = strName;
             // A Label treats & as a mnemonic prefix, so it is doubled to show it literally. For
             // example, "A&B" becomes "A&&B" and is displayed as "A&B".
-            realName = realName.Replace("&", "&&");
-            LblName.Text = "评测名称:" + realName;
+            LblName.Text = "评测名称:" + strName.Replace("&", "&&");
 
-            String str2 = String.Format("评测策略: {0}\n 停止评测, 请按\"Esc\"键", strName);
-            if (MessageBox.Show(str2, "注意", MessageBoxButtons.OKCancel,
+            if (MessageBox.Show(String.Format("评测策略: {0}\n 停止评测, 请按\"Esc\"键", strName), "注意", MessageBoxButtons.OKCancel,
                  MessageBoxIcon.Asterisk) == DialogResult.Cancel)
             {
                 return;
             }
             
-            Strategy sta = styMgr.GetStrategyByName(strName);
-            if (sta.WinnerLoserSellerpoint == null)
+            Strategy strategy = styMgr.GetStrategyByName(strName);
+            if (strategy.WinnerLoserSellerpoint == null)
             {
                 MessageBox.Show("没有设置与买入相关的卖出条件, 无法评测");
                 return;
@@ -583,15 +580,15 @@ namespace ToolCenter.StgyManageCenter
             lvItem[q].SubItems.Add(result.EvaluationFeature.UnfinishedSignalNum.ToString());
             LVCharacter.Items.Add(lvItem[q++]);
 
-            float x = 0f;
+            float successRate = 0f;
             // This guard avoids dividing by zero and leaves the rate at 0. For example, 30
             // successes out of 120 signals gives 25%.
             if (result.EvaluationFeature.TotalSignalNum != 0)
             {
-                x = (float)result.EvaluationFeature.SuccessSignalNum / (float)result.EvaluationFeature.TotalSignalNum * 100;
+                successRate = (float)result.EvaluationFeature.SuccessSignalNum / (float)result.EvaluationFeature.TotalSignalNum * 100;
             }
             lvItem[q].SubItems[0].Text = "总成功率:";
-            lvItem[q].SubItems.Add(x.ToString() + "%");
+            lvItem[q].SubItems.Add(successRate.ToString() + "%");
             LVCharacter.Items.Add(lvItem[q++]);
 
             float gmaxyield = result.EvaluationFeature.MaxYield;
@@ -806,9 +803,7 @@ namespace ToolCenter.StgyManageCenter
         /// </summary>
         /// <param name="name"></param>
         public void SetLblName(string name) {
-            string str = name;
-            str = str.Replace("&", "&&");
-            LblName.Text = "评测名称:" + str;
+            LblName.Text = "评测名称:" + name.Replace("&", "&&");
         }
         
         /// <summary>
