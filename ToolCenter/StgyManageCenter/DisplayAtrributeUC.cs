@@ -342,18 +342,18 @@ namespace ToolCenter.StgyManageCenter
         /// </summary>
         private Image DrawImage(Image image, Color color, Color lastColor)
         {
-            Bitmap b = new Bitmap(image);
-            for (int j = 0; j < b.Width; j++)
+            Bitmap bitmap = new Bitmap(image);
+            for (int j = 0; j < bitmap.Width; j++)
             {
-                for (int i = 0; i < b.Height; i++)
+                for (int i = 0; i < bitmap.Height; i++)
                 {
-                    if (b.GetPixel(j, i).Equals(lastColor))
+                    if (bitmap.GetPixel(j, i).Equals(lastColor))
                     {
-                        b.SetPixel(j, i, color);
+                        bitmap.SetPixel(j, i, color);
                     }
                 }
             }
-            return b;
+            return bitmap;
         }
 
         private void RecoverToDefButton_Click(object sender, EventArgs e)
