@@ -270,7 +270,7 @@ namespace ToolCenter.SignalDistributing {
 				return;
 			}
 
-			float gy,temp;
+			float gy,change;
 			Color cc = new Color();
 			RectangleF cr = new RectangleF();
 			float range = maxVolume;
@@ -290,10 +290,10 @@ namespace ToolCenter.SignalDistributing {
 				right = left + candleWidth;
 
 				// generate candle color
-				temp = Data[i].Close - Data[i].Open;
-				if (temp > 0) {
+				change = Data[i].Close - Data[i].Open;
+				if (change > 0) {
 					up = true;
-				} else if (temp < 0) {
+				} else if (change < 0) {
 					up = false;
 				} else {
 					// A flat bar takes its color from the previous close; the first bar counts as
@@ -380,7 +380,7 @@ namespace ToolCenter.SignalDistributing {
 		/// An 801-pixel-wide area with spaceWidth 16 fits (800 * 8) / 16 = 400 bars.
 		/// </summary>
 		int GetKLineDrawNum() {
-			int num = 1;
+			int count = 1;
 			int width;//space width
 			int drawNum;
 			// get space width
@@ -390,20 +390,20 @@ namespace ToolCenter.SignalDistributing {
 			NeedData = false;
 			if (  KLineLen < 2 ) {
 				NeedData = true;
-				num = KLineLen;
-				return num;
+				count = KLineLen;
+				return count;
 			}
 			else
 			{
 			  long dt = Data[KLineLen-2].TradeDate;			
 			  NeedData = true;
 				if ( KLineLen < drawNum ) {
-					num = KLineLen;
+					count = KLineLen;
 				} else {
-					num = drawNum;
+					count = drawNum;
 				}
 			}
-			return num;
+			return count;
 		}
 		
 		/// <summary>
@@ -450,15 +450,15 @@ namespace ToolCenter.SignalDistributing {
 		void SetCursorDate() {
 			int i, pos;
 			pos = 0;
-			int s = Data.Length;
-            if (s == 0)
+			int length = Data.Length;
+            if (length == 0)
             {
                 return;
             }
-            long d = Data[0].TradeDate;
-            long e = Data[s-1].TradeDate;
-			if ((cursorDate >= d) && (cursorDate <= e)) {
-				for (i = 0; i < s; i ++) {
+            long firstDate = Data[0].TradeDate;
+            long lastDate = Data[length-1].TradeDate;
+			if ((cursorDate >= firstDate) && (cursorDate <= lastDate)) {
+				for (i = 0; i < length; i ++) {
 				        if ( Data[i].TradeDate >= cursorDate ) {
                            pos = i;
 					       break;
