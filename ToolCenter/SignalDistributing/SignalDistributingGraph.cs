@@ -359,15 +359,13 @@ namespace ToolCenter.SignalDistributing {
 					}
 					g.DrawLine(pen, x, open, x, low);
 					if (gy > 0) {
-						float mp = left + (right - left)/2;
 						cr = new RectangleF(left,gy,right-left,GuideRect.Bottom-gy);
 						DrawUtils.FillRect(g, cr, System.Drawing.Color.FromArgb(255, 255, 200));
 					}
 				} else {
 					g.DrawLine(pen, x, high, x, low);
 					if (gy > 0) {
-						float mp = left;
-						DrawUtils.VertLine(g, mp, gy, GuideRect.Bottom, Color.FromArgb(251, 242, 138), System.Drawing.Drawing2D.DashStyle.Dot, 1);
+						DrawUtils.VertLine(g, left, gy, GuideRect.Bottom, Color.FromArgb(251, 242, 138), System.Drawing.Drawing2D.DashStyle.Dot, 1);
 					}
 				}
 				pen.Dispose();
@@ -501,8 +499,8 @@ namespace ToolCenter.SignalDistributing {
 		}
 		public void MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) 
 		{
-			cursorX = (float) e.X;
-			cursorY = (float) e.Y;
+			cursorX = e.X;
+			cursorY = e.Y;
 			this.cursorPos = this.GetCursorPos(cursorX, cursorY);
 			this.cursorPrice = this.GetCursorPrice(cursorX, cursorY);
 			if (cursorPos >= 0 && cursorPos < KLineLen)
