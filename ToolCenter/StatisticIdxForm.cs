@@ -7,21 +7,21 @@ namespace ToolCenter
 {
     public class StatisticIdxForm : System.Windows.Forms.Form
     {
-        private CallBackFun ap;
+        private CallBackFun callBack;
         private string idxName;
 
         /// <summary>
-        /// Handlers are kept in ap so FormClosed can invoke them directly.
+        /// Handlers are kept in callBack so FormClosed can invoke them directly.
         /// </summary>
         public event CallBackFun cb
         {
             add
             {
-                ap = (CallBackFun)Delegate.Combine(ap, value);
+                callBack = (CallBackFun)Delegate.Combine(callBack, value);
             }
             remove
             {
-                ap = (CallBackFun)Delegate.Remove(ap, value);
+                callBack = (CallBackFun)Delegate.Remove(callBack, value);
             }
         }
 
@@ -67,7 +67,7 @@ namespace ToolCenter
 
         private void StatisticIdxForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            if (this.ap == null)
+            if (this.callBack == null)
             {
                 return;
             }
@@ -75,7 +75,7 @@ namespace ToolCenter
             // they receive the last saved name.
             if (idxRankUC1.EditOrNew_OkOrNot)
             {
-                this.ap(BRITEZA.IndexCenterCore.Common.IndexType.HengxiangZhibiao, idxName);
+                this.callBack(BRITEZA.IndexCenterCore.Common.IndexType.HengxiangZhibiao, idxName);
             }
         }
 
