@@ -164,10 +164,10 @@ namespace ToolCenter.SignalDistributing {
 		/// </summary>
 		void DrawCoordinate() {			
 			Font font = new Font("Verdana", 9);
-			int   i,j,k;
+			int   i,j,labelCount;
 			float    nMin,nRange,scale;
 			float    value,step;
-			float x1,x2,x3;
+			float y,right,labelX;
 			nRange = maxPrice-minPrice;
 			step = nRange / kLineGridNum;
 			//local 'i' to display the suitable step to the vertical axis
@@ -190,46 +190,46 @@ namespace ToolCenter.SignalDistributing {
 			step = steplist[i];
 			// This first pass only counts the labels that would fit; lines within 5 pixels of the
 			// bottom are not counted.
-			k = 0;        
+			labelCount = 0;        
 			nMin = (int)(minPrice / stepfactor[i])  * stepfactor[i];
-			x1 = PriceRect.Bottom - (nMin - minPrice) / scale;
-			while(x1 > PriceRect.Top)
+			y = PriceRect.Bottom - (nMin - minPrice) / scale;
+			while(y > PriceRect.Top)
 			{
-				if(x1 < PriceRect.Bottom - 5)
+				if(y < PriceRect.Bottom - 5)
 				{
-					k++;
+					labelCount++;
 				}
 				nMin = nMin + step;				
-				x1 = PriceRect.Bottom - (nMin - minPrice) / scale;
+				y = PriceRect.Bottom - (nMin - minPrice) / scale;
 			}
 
 			// Fewer than 4 labels switches to the next finer step, more than 7 to the next coarser
 			// one where there is one.
 			j = i;
-            if (k<4 && i > 0)
+            if (labelCount<4 && i > 0)
             {
 				j = i-1 ;
             }
-			else if( k>7 && i < steplist.Length - 1)
+			else if( labelCount>7 && i < steplist.Length - 1)
 			{
 				j = i+1;
 			}
 			nMin = (int)(minPrice / stepfactor[j])  * stepfactor[j];
 			float left = PriceRect.Left;
-			x2 = PriceRect.Right-2;
-			x3 = PriceRect.Right + 2;
+			right = PriceRect.Right-2;
+			labelX = PriceRect.Right + 2;
 			step = steplist[j];
 			//draw the row in the big size(chg the method to list)
-			x1 = PriceRect.Bottom - (nMin - minPrice) / scale;
-			while(x1 > PriceRect.Top)
+			y = PriceRect.Bottom - (nMin - minPrice) / scale;
+			while(y > PriceRect.Top)
 			{
-				if(x1 < PriceRect.Bottom - 5)
+				if(y < PriceRect.Bottom - 5)
 				{
-					DrawUtils.DotHorzLine(g, left, x1, x2, System.Drawing.Color.FromArgb(125, 12, 12), 3);
-					DrawUtils.DrawTwoPartsFloat0_Left(g, nMin, x3, x1-6, System.Drawing.Color.Red,true, true);
+					DrawUtils.DotHorzLine(g, left, y, right, System.Drawing.Color.FromArgb(125, 12, 12), 3);
+					DrawUtils.DrawTwoPartsFloat0_Left(g, nMin, labelX, y-6, System.Drawing.Color.Red,true, true);
 				}
 				nMin = nMin + step;				
-				x1 = PriceRect.Bottom - (nMin - minPrice) / scale;
+				y = PriceRect.Bottom - (nMin - minPrice) / scale;
 			}
 			//display the guid data scale
 			
@@ -242,9 +242,9 @@ namespace ToolCenter.SignalDistributing {
 				GuideAxisValue[2] = Data.MaxGuidValue;
 			}
 			
-			g.DrawString(GuideAxisValue[2].ToString(), font, Brushes.Red, x3, GuideRect.Top+2);
-			g.DrawString(GuideAxisValue[1].ToString(), font, Brushes.Red, x3, GuideRect.Top+GuideRect.Height/2-3);
-			g.DrawString(GuideAxisValue[0].ToString(), font, Brushes.Red, x3, GuideRect.Bottom-10);				   
+			g.DrawString(GuideAxisValue[2].ToString(), font, Brushes.Red, labelX, GuideRect.Top+2);
+			g.DrawString(GuideAxisValue[1].ToString(), font, Brushes.Red, labelX, GuideRect.Top+GuideRect.Height/2-3);
+			g.DrawString(GuideAxisValue[0].ToString(), font, Brushes.Red, labelX, GuideRect.Bottom-10);				   
 			font.Dispose();
 		}
 
@@ -538,13 +538,13 @@ namespace ToolCenter.SignalDistributing {
 		/// 13.
 		/// </summary>
 		int GetCursorStep(bool IsCtrl) {
-			int i;
-			i = 1;
+			int step;
+			step = 1;
 			if (IsCtrl) {
-				i += kLineDrawNum/10;
+				step += kLineDrawNum/10;
 			} else {
 			}
-			return i;
+			return step;
 		}
 		
 		/// <summary>
