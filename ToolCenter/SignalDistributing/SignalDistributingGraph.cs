@@ -107,7 +107,6 @@ namespace ToolCenter.SignalDistributing {
 		/// labels.
 		/// </summary>
 		void CalcDrawArea() {
-			float	bottom = rect.Bottom;
 			TitleRect = new RectangleF(0,0,rect.Width,TitleHeight);
 			PriceRect = new RectangleF(0, rect.Top + TitleHeight, rect.Width-60,PAP*(rect.Height - TitleHeight));
 			GuideTitleRect = new RectangleF(0,PriceRect.Bottom+1,rect.Width-60,20);			
@@ -278,7 +277,6 @@ namespace ToolCenter.SignalDistributing {
 			// Signal bars use the same mapping with range = maxVolume: the top is at Top + gy7 *
 			// (range - Guid) / range, so the maximum reaches the top of the area.
 			float tempy7 = gy7*range;
-			float bottom1 = GuideRect.Bottom;
 			// Price p maps to Top + (rng7 - py7 * p) / maxmin = Top + py7 * (maxPrice - p) /
 			// maxmin. With Top 25, height 300 and prices 100 to 110, a high of 105 lands at 25 +
 			// 300 * 5 / 10 = 175.
