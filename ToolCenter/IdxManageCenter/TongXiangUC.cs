@@ -34,8 +34,8 @@ namespace ToolCenter.IdxManageCenter
 
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            // If the type is neither one-way nor two-way, no list changes, the flag stays true and
+            bool complete = true;
+            // If the type is neither one-way nor two-way, no list changes, complete stays true and
             // the panel closes.
             if (indexLineType == ToolCenter.Common.IndexLineType.ltSingleDirection)
             {
@@ -64,7 +64,7 @@ namespace ToolCenter.IdxManageCenter
 
                 // The list was already cleared above, so when both boxes are empty this type ends
                 // with no saved entries, even though the panel stays open.
-                flag = IndexLinePropertyManager.Instance.SingleDirectionParameter.Count != 0 ? true : false;
+                complete = IndexLinePropertyManager.Instance.SingleDirectionParameter.Count != 0;
             }
             else if (indexLineType == ToolCenter.Common.IndexLineType.ltDoubleDirection)
             {
@@ -88,10 +88,10 @@ namespace ToolCenter.IdxManageCenter
                     IndexLinePropertyManager.Instance.DoubleDirectionParameter.Add(item);
                 }
 
-                flag = IndexLinePropertyManager.Instance.DoubleDirectionParameter.Count != 0 ? true : false;
+                complete = IndexLinePropertyManager.Instance.DoubleDirectionParameter.Count != 0;
             }
 
-            if (!flag)
+            if (!complete)
             {
                 MessageBox.Show("参数定义不完整");
             }
