@@ -155,7 +155,7 @@ namespace ToolCenter.IdxManageCenter
             for (i = 1.0; i < 2880.0; ++i)
             {
                 // Computed every degree but only used on multiples of 30.
-                y4 = Math.Sin(i / 180.0 * 3.1415926535897931) * 15.0;
+                y4 = Math.Sin(i / 180.0 * Math.PI) * 15.0;
                 if (i % 30.0 == 0.0)
                 {
                     float lineCenter = this.lineRect.Top + (idx+1) * avgAxisHeight;
@@ -204,7 +204,7 @@ namespace ToolCenter.IdxManageCenter
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y1 = (float)(Math.Sin(H / 180.0 * 3.1415926535897931) * 50.0);
+                y1 = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
                 if (H % 8.0 == 0.0)
                 {
                     
@@ -246,7 +246,7 @@ namespace ToolCenter.IdxManageCenter
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y1 = (float)(Math.Sin(H / 180.0 * 3.1415926535897931) * 50.0);
+                y1 = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
                 
                 if (H % 8.0 == 0.0)
                 {
@@ -290,7 +290,7 @@ namespace ToolCenter.IdxManageCenter
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y4 = Math.Sin(H / 180.0 * 3.1415926535897931) * 15.0;
+                y4 = Math.Sin(H / 180.0 * Math.PI) * 15.0;
                 if (H % 30.0 == 0.0)
                 {
                     float lineCenter = this.lineRect.Top + (idx + 1) * avgAxisHeight;
