@@ -32,7 +32,7 @@ namespace ToolCenter.IdxManageCenter
 			if (imglist == null) {
 				imglist = new ImageList();
                 imglist.ColorDepth = ColorDepth.Depth32Bit ;
-                imglist.Images.Add((Image)ResourceService.GetBitmap("Icons.16x16.Method"));
+                imglist.Images.Add(ResourceService.GetBitmap("Icons.16x16.Method"));
 			}
 		}
 

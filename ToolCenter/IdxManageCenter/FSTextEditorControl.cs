@@ -65,21 +65,21 @@ namespace ToolCenter.IdxManageCenter
 
         private void InitContextMenu()
         {
-            copyItem = new ToolStripMenuItem("复制", (Image)ResourceService.GetBitmap("Icons.16x16.CopyIcon"));
+            copyItem = new ToolStripMenuItem("复制", ResourceService.GetBitmap("Icons.16x16.CopyIcon"));
             copyItem.Click += new EventHandler(copyItem_Click);
 
 
-            cutItem = new ToolStripMenuItem("剪切", (Image)ResourceService.GetBitmap("Icons.16x16.CutIcon"));
+            cutItem = new ToolStripMenuItem("剪切", ResourceService.GetBitmap("Icons.16x16.CutIcon"));
             cutItem.Click += new EventHandler(cutItem_Click);
 
 
-            pasteItem = new ToolStripMenuItem("粘贴", (Image)ResourceService.GetBitmap("Icons.16x16.PasteIcon"));
+            pasteItem = new ToolStripMenuItem("粘贴", ResourceService.GetBitmap("Icons.16x16.PasteIcon"));
             pasteItem.Click += new EventHandler(pasteItem_Click);
 
-            deleteItem = new ToolStripMenuItem("删除", (Image)ResourceService.GetBitmap("Icons.16x16.DeleteIcon"));
+            deleteItem = new ToolStripMenuItem("删除", ResourceService.GetBitmap("Icons.16x16.DeleteIcon"));
             deleteItem.Click += new EventHandler(deleteItem_Click);
 
-            undoItem = new ToolStripMenuItem("撤销", (Image)ResourceService.GetBitmap("Icons.16x16.UndoIcon"));
+            undoItem = new ToolStripMenuItem("撤销", ResourceService.GetBitmap("Icons.16x16.UndoIcon"));
             undoItem.Click += new EventHandler(undoItem_Click);
 
             selectAllItem = new ToolStripMenuItem("全选");

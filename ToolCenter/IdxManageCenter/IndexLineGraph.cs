@@ -145,7 +145,7 @@ namespace ToolCenter.IdxManageCenter
             double k;
             double y2;
             double y4;
-            k = (double)this.AxisX;
+            k = this.AxisX;
             y2 = 0.0;
             y4 = 0.0;
             x0 = this.AxisX;
@@ -171,17 +171,17 @@ namespace ToolCenter.IdxManageCenter
                     if (y0 >= lineCenter && y >= lineCenter) 
                     {
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].MinusColor;
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                     }
                     else 
                     {
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor;
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                     }
 
                     pen.DashStyle = style;
                     g.DrawLine(pen, (float)k, y0, (float)((i / 1.8) + 10.0) + x0, y);
-                    k = (double)x0 + i / 1.8 + 10.0;
+                    k = x0 + i / 1.8 + 10.0;
                     y2 = y4;
                 }
             }
@@ -209,19 +209,19 @@ namespace ToolCenter.IdxManageCenter
                 {
                     
                     x = (float)((H / 1.8) + 10.0) + x0;
-                    y = (float)y1 + lineCenter;
+                    y = y1 + lineCenter;
 
                     // A point exactly on the centre counts as below and gets MinusColor; DrawCross
                     // uses strict > so such points get PlusColor there.
                     if (y >= lineCenter) 
                     {
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].MinusColor;
                     }
                     else 
                     {
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor;
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                     }
 
                     DrawUtils.DrawRound(g, pen, x, y, 4f, false);
@@ -251,16 +251,16 @@ namespace ToolCenter.IdxManageCenter
                 if (H % 8.0 == 0.0)
                 {
                     x = (float)((H / 1.8) + 10.0) + x0;
-                    y = (float)y1 + lineCenter;
+                    y = y1 + lineCenter;
 
                     if (y > lineCenter) 
                     {
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].MinusColor;
                     }
                     else 
                     {
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor;
                     }
 
@@ -283,7 +283,7 @@ namespace ToolCenter.IdxManageCenter
             double x1;
             double y2;
             double y4;
-            x1 = (double)this.AxisX;
+            x1 = this.AxisX;
             y2 = 0.0;
             y4 = 0.0;
             x0 = this.AxisX;
@@ -300,16 +300,16 @@ namespace ToolCenter.IdxManageCenter
 
                     if (y0 >= lineCenter && y >= lineCenter)
                     {
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].MinusColor;
                     }
                     else 
                     {
-                        pen.Width = (float)IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
+                        pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor;
                     }
                     DrawUtils.DotLine(g, pen, (float)x1, y0, (float)((H / 1.8) + 10.0) + x0, y, l1, l2);
-                    x1 = (double)x0 + H / 1.8 + 10.0;
+                    x1 = x0 + H / 1.8 + 10.0;
                     y2 = y4;
                 }
             }
