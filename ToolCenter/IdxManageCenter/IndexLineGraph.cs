@@ -142,12 +142,12 @@ namespace ToolCenter.IdxManageCenter
             float y;
             float x0;
             double i;
-            double k;
-            double y2;
-            double y4;
-            k = this.AxisX;
-            y2 = 0.0;
-            y4 = 0.0;
+            double lastX;
+            double lastOffset;
+            double offset;
+            lastX = this.AxisX;
+            lastOffset = 0.0;
+            offset = 0.0;
             x0 = this.AxisX;
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             // i runs in degrees; x = AxisX + i/1.8 + 10, so the last sample (2850) lands about
@@ -155,15 +155,15 @@ namespace ToolCenter.IdxManageCenter
             for (i = 1.0; i < 2880.0; ++i)
             {
                 // Computed every degree but only used on multiples of 30.
-                y4 = Math.Sin(i / 180.0 * Math.PI) * 15.0;
+                offset = Math.Sin(i / 180.0 * Math.PI) * 15.0;
                 if (i % 30.0 == 0.0)
                 {
                     float lineCenter = this.lineRect.Top + (idx+1) * avgAxisHeight;
 
-                    // y2 holds the previous sample's offset and k its x, so each segment joins the
-                    // last point to the new one. The first segment starts at AxisX with offset 0.
-                    y0 = (float)(y2) + lineCenter;
-                    y = (float)y4 + lineCenter;
+                    // lastOffset holds the previous sample's offset and lastX its x, so each segment
+                    // joins the last point to the new one. The first segment starts at AxisX with offset 0.
+                    y0 = (float)(lastOffset) + lineCenter;
+                    y = (float)offset + lineCenter;
 
                     // Screen y grows downward, so a segment entirely at or below the centre is a
                     // falling stretch and gets MinusColor. Any segment that touches the upper half
@@ -180,9 +180,9 @@ namespace ToolCenter.IdxManageCenter
                     }
 
                     pen.DashStyle = style;
-                    g.DrawLine(pen, (float)k, y0, (float)((i / 1.8) + 10.0) + x0, y);
-                    k = x0 + i / 1.8 + 10.0;
-                    y2 = y4;
+                    g.DrawLine(pen, (float)lastX, y0, (float)((i / 1.8) + 10.0) + x0, y);
+                    lastX = x0 + i / 1.8 + 10.0;
+                    lastOffset = offset;
                 }
             }
             pen.Dispose();
@@ -197,19 +197,19 @@ namespace ToolCenter.IdxManageCenter
             float x;
             float y;
             float x0 = this.AxisX;
-            float y1;
+            float offset;
             double H;
 
             float lineCenter = this.lineRect.Top + (idx + 1) * avgAxisHeight;  
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y1 = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
+                offset = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
                 if (H % 8.0 == 0.0)
                 {
                     
                     x = (float)((H / 1.8) + 10.0) + x0;
-                    y = y1 + lineCenter;
+                    y = offset + lineCenter;
 
                     // A point exactly on the centre counts as below and gets MinusColor; DrawCross
                     // uses strict > so such points get PlusColor there.
@@ -239,19 +239,19 @@ namespace ToolCenter.IdxManageCenter
             float y;
 
             float x0 = this.AxisX;
-            float y1;
+            float offset;
             double H;
 
             float lineCenter = this.lineRect.Top + (idx + 1) * avgAxisHeight;  
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y1 = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
+                offset = (float)(Math.Sin(H / 180.0 * Math.PI) * 50.0);
                 
                 if (H % 8.0 == 0.0)
                 {
                     x = (float)((H / 1.8) + 10.0) + x0;
-                    y = y1 + lineCenter;
+                    y = offset + lineCenter;
 
                     if (y > lineCenter) 
                     {
@@ -280,23 +280,23 @@ namespace ToolCenter.IdxManageCenter
             float y;
             float x0;
             double H;
-            double x1;
-            double y2;
-            double y4;
-            x1 = this.AxisX;
-            y2 = 0.0;
-            y4 = 0.0;
+            double lastX;
+            double lastOffset;
+            double offset;
+            lastX = this.AxisX;
+            lastOffset = 0.0;
+            offset = 0.0;
             x0 = this.AxisX;
             Pen pen = new Pen(IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor, 1f);
             for (H = 1.0; H < 2880.0; ++H)
             {
-                y4 = Math.Sin(H / 180.0 * Math.PI) * 15.0;
+                offset = Math.Sin(H / 180.0 * Math.PI) * 15.0;
                 if (H % 30.0 == 0.0)
                 {
                     float lineCenter = this.lineRect.Top + (idx + 1) * avgAxisHeight;
 
-                    y0 = (float)(y2) + lineCenter;
-                    y = (float)y4 + lineCenter;
+                    y0 = (float)(lastOffset) + lineCenter;
+                    y = (float)offset + lineCenter;
 
                     if (y0 >= lineCenter && y >= lineCenter)
                     {
@@ -308,9 +308,9 @@ namespace ToolCenter.IdxManageCenter
                         pen.Width = IndexLinePropertyManager.Instance.LineParameter[idx].LineWidth;
                         pen.Color = IndexLinePropertyManager.Instance.LineParameter[idx].PlusColor;
                     }
-                    DrawUtils.DotLine(g, pen, (float)x1, y0, (float)((H / 1.8) + 10.0) + x0, y, l1, l2);
-                    x1 = x0 + H / 1.8 + 10.0;
-                    y2 = y4;
+                    DrawUtils.DotLine(g, pen, (float)lastX, y0, (float)((H / 1.8) + 10.0) + x0, y, l1, l2);
+                    lastX = x0 + H / 1.8 + 10.0;
+                    lastOffset = offset;
                 }
             }
             pen.Dispose();

@@ -37,7 +37,7 @@ namespace ToolCenter.IdxManageCenter
         }
 
 
-        public IndexSingleDirectionGraph(Graphics Graphics) : base(Graphics)
+        public IndexSingleDirectionGraph(Graphics graphics) : base(graphics)
         {
 
         }
