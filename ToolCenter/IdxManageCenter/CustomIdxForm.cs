@@ -8,16 +8,16 @@ namespace ToolCenter.IdxManageCenter
 {
     public partial class CustomIdxForm : Form
     {
-        CallBackFun bu;
+        CallBackFun callback;
         public event CallBackFun cb
         {
             add
             {
-                bu += value;
+                callback += value;
             }
             remove
             {
-                bu -= value;
+                callback -= value;
             }
         }
 
@@ -64,12 +64,12 @@ namespace ToolCenter.IdxManageCenter
 
         private void CustomIdxForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (bu == null)
+            if (callback == null)
                 return;
             // Fires only after the control reports a successful edit or creation, passing the
             // latest saved name or else the constructor's name.
             if (this.idxOutsideUC1.EditOrNew_OkOrNot)
-                bu(IndexType.Custom, idxname);
+                callback(IndexType.Custom, idxname);
         }
 
     }

@@ -37,15 +37,15 @@ namespace ToolCenter.IdxManageCenter
 
         private List<DATA_TYPE> forbidenDataTypelist = null;
 
-        private event EventHandler ad;
+        private event EventHandler applyToImageHandlers;
 
         /// <summary>
-        /// Handlers are kept in the private ad and raised only from ApplyToImage_Click.
+        /// Handlers are kept in the private applyToImageHandlers and raised only from ApplyToImage_Click.
         /// </summary>
         public event EventHandler ApplyToImageEvent
         {
-            add { ad += value; }
-            remove { ad -= value; }
+            add { applyToImageHandlers += value; }
+            remove { applyToImageHandlers -= value; }
         }
 
         public IDXEditorUC()
@@ -487,9 +487,9 @@ namespace ToolCenter.IdxManageCenter
        
         private void ApplyToImage_Click(object sender, EventArgs e)
         {
-            if (ad != null)
+            if (applyToImageHandlers != null)
             {
-                ad(this, e);
+                applyToImageHandlers(this, e);
             }
         }
 

@@ -18,7 +18,7 @@ namespace ToolCenter.IdxManageCenter
     /// </summary>
     public class NewIdxForm : Form
     {
-        private CallBackFun av;
+        private CallBackFun callback;
         private bool editOrNew_OkOrNot;
         private string idxName;
         private bool isNewIdx;
@@ -34,12 +34,12 @@ namespace ToolCenter.IdxManageCenter
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                av += value;
+                callback += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                av -= value;
+                callback -= value;
             }
         }
 
@@ -167,10 +167,10 @@ namespace ToolCenter.IdxManageCenter
             {
                 // 我们认为重命名是一种特殊的更新
 
-                if (av != null)
+                if (callback != null)
                 {
                     // Runs for both new and edited indicators, always with the current name.
-                    av(IndexType.Formual, idxName);
+                    callback(IndexType.Formual, idxName);
                 }
                 if (!isNewIdx)
                 {
