@@ -209,9 +209,9 @@ namespace ToolCenter.IdxManageCenter
                 {
                     errorText.Text = "指标保存成功!";
                     //成功情况下返回到上一级编辑目录,设置增加状态由新增为编辑
-                    NewIdxForm p = (NewIdxForm)this.Parent;
-                    p.IdxName = idxname_textbox.Text.Trim();
-                    p.EditOrNew_OkOrNot = true;
+                    NewIdxForm parentForm = (NewIdxForm)this.Parent;
+                    parentForm.IdxName = idxname_textbox.Text.Trim();
+                    parentForm.EditOrNew_OkOrNot = true;
 
                     this.Clear();
 
@@ -249,20 +249,20 @@ namespace ToolCenter.IdxManageCenter
             formClosedByTitle = false;
             // The walk climbs the parent chain to the first Form. If none is found, nothing is
             // closed.
-            Control p = ctrl.Parent;
-            if (p == null)
+            Control parent = ctrl.Parent;
+            if (parent == null)
             {
                 return;
             }
             else
             {
-                if (p is Form)
+                if (parent is Form)
                 {
-                    ((Form)p).Close();
+                    ((Form)parent).Close();
                 }
                 else
                 {
-                    CloseParentForm(p);
+                    CloseParentForm(parent);
                 }
             }
         }
@@ -297,12 +297,12 @@ namespace ToolCenter.IdxManageCenter
 
             // The parent must be a NewIdxForm; any other host makes this cast throw when the
             // control loads.
-            NewIdxForm p = (NewIdxForm)this.Parent;
-            this.fsTextEditorControl1.OwnerForm = p;
-            if (!p.IsNewIdx)    //如果是编辑状态(指示新建状态false)
+            NewIdxForm parentForm = (NewIdxForm)this.Parent;
+            this.fsTextEditorControl1.OwnerForm = parentForm;
+            if (!parentForm.IsNewIdx)    //如果是编辑状态(指示新建状态false)
             {
                 IManagement indexComplier = IManagementFactory.GetInstance();
-                IndexInfo info = indexComplier.GetSimpleIndexManager().GetIndexInfo(p.IdxName);
+                IndexInfo info = indexComplier.GetSimpleIndexManager().GetIndexInfo(parentForm.IdxName);
                 if (info != null)
                 {
                     this.idxname_textbox.Text = info.Name;
@@ -397,11 +397,11 @@ namespace ToolCenter.IdxManageCenter
         private void CommentEditor_Comment_Confirm(object sender, EventArgs e)
         {
             CommentEditor editor = (CommentEditor)sender;
-            CommentEditorEventArgs p = e as CommentEditorEventArgs;
+            CommentEditorEventArgs args = e as CommentEditorEventArgs;
             
             // Both comment editors share this handler. Type 0 stores the parameter notes, and any
             // other value stores the usage notes.
-            if (p.CommentType == 0)
+            if (args.CommentType == 0)
             {
                 paras_comment = editor.CommentContent;
             }
@@ -445,14 +445,14 @@ namespace ToolCenter.IdxManageCenter
             string[] strList = s.Split(new char[] { ',' });
             for (int i = 0; i < strList.Length; i++)
             {
-                float oneInt = 0;
+                float value = 0;
                 if (i > 6)
                 {
                     break;
                 }
-                if (float.TryParse(strList[i], out oneInt))
+                if (float.TryParse(strList[i], out value))
                 {
-                    result.Add(oneInt);
+                    result.Add(value);
                 }
             }
             return result;
@@ -474,10 +474,9 @@ namespace ToolCenter.IdxManageCenter
             }
             foreach (float f in axies)
             {
-                float o = f;
                 // "R" formats each value so that SplitStringToFloat reads it back unchanged. For
                 // [20, 80.5] the trailing ", " is removed below, giving "20, 80.5".
-                sb.Append(o.ToString("R"));
+                sb.Append(f.ToString("R"));
                 sb.Append(", ");
             }
             sb.Remove(sb.Length - 2, 2);
@@ -578,8 +577,8 @@ namespace ToolCenter.IdxManageCenter
 
         private void form_insertFunction(object sender, EventArgs e)    //函数插入
         {
-            InsertFunction i = sender as InsertFunction;
-            this.fsTextEditorControl1.ActiveTextAreaControl.TextArea.InsertString(i.SelectedFunction);
+            InsertFunction form = sender as InsertFunction;
+            this.fsTextEditorControl1.ActiveTextAreaControl.TextArea.InsertString(form.SelectedFunction);
             this.fsTextEditorControl1.ActiveTextAreaControl.TextArea.Focus();
         }
         /// <summary>
@@ -597,8 +596,7 @@ namespace ToolCenter.IdxManageCenter
             CheckBox cb = sender as CheckBox;
             if (cb == null) return;
 
-            bool isOn = cb.Checked;
-            fsTextEditorControl1.CompletionWindow = isOn;
+            fsTextEditorControl1.CompletionWindow = cb.Checked;
         }
     }
 }
