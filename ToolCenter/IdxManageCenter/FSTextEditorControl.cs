@@ -138,37 +138,36 @@ namespace ToolCenter.IdxManageCenter
             deleteItem.Enabled = has;
 
             // Undo is enabled only when the undo stack holds at least one item.
-            bool d = Document.UndoStack.UndoItemCount != 0;
-            undoItem.Enabled = d;
+            undoItem.Enabled = Document.UndoStack.UndoItemCount != 0;
         }
 
         void TextArea_ToolTipRequest(object sender, TextEditor.ToolTipRequestEventArgs e)
         {
             if (!e.InDocument) return;
-            // The word under the mouse is the run of non-separator characters around column lo.
+            // The word under the mouse is the run of non-separator characters around its column.
             // Hovering any letter of "ma" between two separators gives "MA", because lookup is
             // upper-cased.
-            int lo = e.LogicalPosition.X;
+            int column = e.LogicalPosition.X;
 
             LineSegment ls = Document.GetLineSegment(e.LogicalPosition.Y);
             string lineStr = Document.GetText(ls);
 
             //如果越界，返回
-            if (lo >= lineStr.Length) return;
+            if (column >= lineStr.Length) return;
 
-            if (IsSeperator(lineStr[lo])) return;   //如果是分隔符,返回
+            if (IsSeperator(lineStr[column])) return;   //如果是分隔符,返回
 
             //向左右方向查找确定词
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            sb.Append(lineStr[lo]);
+            sb.Append(lineStr[column]);
 
-            for (int i = lo - 1; i >= 0; i--)
+            for (int i = column - 1; i >= 0; i--)
             {
                 char c = lineStr[i];
                 if (IsSeperator(c)) break;        //如果是分隔符退出查找
                 sb.Insert(0, c);
             }
-            for (int i = lo + 1; i < lineStr.Length; i++)
+            for (int i = column + 1; i < lineStr.Length; i++)
             {
                 char c = lineStr[i];
                 if (IsSeperator(c)) break;       //如果是分隔符退出查找

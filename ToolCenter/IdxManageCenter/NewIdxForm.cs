@@ -174,21 +174,21 @@ namespace ToolCenter.IdxManageCenter
                 }
                 if (!isNewIdx)
                 {
-                    IGroupManager gm = IManagementFactory.GetInstance().GetGroupManager();
-                    IGroup g = gm.CurrentGroup;
-                    if (g == null)
+                    IGroupManager groupManager = IManagementFactory.GetInstance().GetGroupManager();
+                    IGroup group = groupManager.CurrentGroup;
+                    if (group == null)
                     {
                         // Falls back to the index group when no group is current.
-                        g = gm.GetGroup(GroupType.Index);
+                        group = groupManager.GetGroup(GroupType.Index);
                     }
                     // Looked up by the name the dialog opened with, because idxName may have been
                     // renamed by the editor. If no node matches, the group is neither changed nor
                     // saved.
-                    IGroupNode gn = g.Find(oldIdxName);
-                    if (gn != null)
+                    IGroupNode node = group.Find(oldIdxName);
+                    if (node != null)
                     {
-                        gn.Name = idxName;
-                        g.Save(GroupType.Index);
+                        node.Name = idxName;
+                        group.Save(GroupType.Index);
                     }
                     // Sent with both the old and new names even when the group had no matching
                     // node, so listeners learn of a rename.

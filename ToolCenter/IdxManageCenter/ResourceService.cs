@@ -32,8 +32,8 @@ namespace ToolCenter.IdxManageCenter
         {
             foreach (ResourceManager manager in images)
             {
-                Bitmap b = manager.GetObject(name) as Bitmap;
-                if (b != null) return b;
+                Bitmap bitmap = manager.GetObject(name) as Bitmap;
+                if (bitmap != null) return bitmap;
             }
             return ALRATO.FSRes.ResourceManager.GetObject(name) as Bitmap;
         }
