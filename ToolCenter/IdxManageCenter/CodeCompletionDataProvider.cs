@@ -60,11 +60,9 @@ namespace ToolCenter.IdxManageCenter
                 // Image index 0 is the method icon, the only image in the shared list.
                 completionData.Add(new CodeCompletionData(func.Key, 0));
 
-                string unParted = func.Value;
-
                // Split always returns at least one element, so parts[0] exists even when the value
                // has no ';'.
-               string[] parts= unParted.Split(new char[]{';'});
+               string[] parts= func.Value.Split(new char[]{';'});
 
                 // The text before the first ';' is a comma-separated alias list. Empty entries are
                 // dropped, so "A,,B" adds two aliases and an empty first part adds none.

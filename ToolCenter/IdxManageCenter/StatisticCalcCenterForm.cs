@@ -177,16 +177,11 @@ namespace ToolCenter.IdxManageCenter
                 idxHasDone++;
             }
 
+            // Compute runs on a worker thread, so resetting the controls is marshalled to the
+            // UI thread through Invoke.
+            if (this.progressBar1.InvokeRequired)
             {
-                AfterExecute myDelegate;
-
-                // Compute runs on a worker thread, so resetting the controls is marshalled to the
-                // UI thread through Invoke.
-                if (this.progressBar1.InvokeRequired)
-                {
-                    myDelegate = new AfterExecute(AfterExecuteAction);
-                    this.Invoke(myDelegate);
-                }
+                this.Invoke(new AfterExecute(AfterExecuteAction));
             }
         }
         /// <summary>
