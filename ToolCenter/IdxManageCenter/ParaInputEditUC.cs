@@ -94,26 +94,26 @@ namespace ToolCenter.IdxManageCenter
         /// </summary>
         public System.Collections.Generic.List<Paras_Def> GetParasDefition()
         {
-            List<Paras_Def> pL=new List<Paras_Def>();
-            Paras_Def p;
-            p = GetSinglePara(this.paraName_textbox1.Text, this.defval_textBox1.Text,
+            List<Paras_Def> paraList=new List<Paras_Def>();
+            Paras_Def para;
+            para = GetSinglePara(this.paraName_textbox1.Text, this.defval_textBox1.Text,
                 this.min_textBox1.Text, this.max_textBox1.Text);
-            if (p != null)
-                pL.Add(p);
-            p = GetSinglePara(this.paraName_textbox2.Text, this.defval_textBox2.Text,
+            if (para != null)
+                paraList.Add(para);
+            para = GetSinglePara(this.paraName_textbox2.Text, this.defval_textBox2.Text,
                 this.min_textBox2.Text, this.max_textBox2.Text);
-            if (p != null)
-                pL.Add(p);
-            p = GetSinglePara(this.paraName_textbox3.Text, this.defval_textBox3.Text,
+            if (para != null)
+                paraList.Add(para);
+            para = GetSinglePara(this.paraName_textbox3.Text, this.defval_textBox3.Text,
                 this.min_textBox3.Text, this.max_textBox3.Text);
-            if (p != null)
-                pL.Add(p);
-            p = GetSinglePara(this.paraName_textbox4.Text, this.defval_textBox4.Text,
+            if (para != null)
+                paraList.Add(para);
+            para = GetSinglePara(this.paraName_textbox4.Text, this.defval_textBox4.Text,
                 this.min_textBox4.Text, this.max_textBox4.Text);
-            if (p != null)
-                pL.Add(p);
+            if (para != null)
+                paraList.Add(para);
 
-            return pL;
+            return paraList;
         }
 
         private Paras_Def GetSinglePara(string name, string defval, string min, string max)
@@ -122,29 +122,29 @@ namespace ToolCenter.IdxManageCenter
             // trimmed to "" before validation.
             if (name == "")
                 return null;
-            Paras_Def p = new Paras_Def();
+            Paras_Def para = new Paras_Def();
 
             string msg;
             
             
-            p.ParasName = name.Trim();
+            para.ParasName = name.Trim();
             float val = 0;
             
             // Empty or unparseable text (for example "abc") is an error rather than 0. Parsing
             // uses the current culture.
             bool parsed = float.TryParse(defval, out val);
-            p.DefaultValue = val;
+            para.DefaultValue = val;
 
             val = 0;
             parsed &= float.TryParse(min, out val);
-            p.MinValue = val;
+            para.MinValue = val;
 
             val = 0;
             parsed &= float.TryParse(max, out val);
-            p.MaxValue = val;
+            para.MaxValue = val;
 
-            msg = "参数" + p.ParasName + "的缺省值、最小值和最大值须为数字";
-            if (!parsed || p.Validate(out msg) == false )
+            msg = "参数" + para.ParasName + "的缺省值、最小值和最大值须为数字";
+            if (!parsed || para.Validate(out msg) == false )
             {
                 // Only the first failure is kept. errmsg is not reset by this call or by
                 // GetParasDefition, so call ClearError before re-reading or an old message stays.
@@ -152,40 +152,40 @@ namespace ToolCenter.IdxManageCenter
                     errmsg = msg;
                 return null;
             }
-            return p;
+            return para;
         }
 
 
         /// <summary>
         /// index is 0-based (0 to 3), unlike SetNum. Any other value is ignored.
         /// </summary>
-        public void SetSinglePara(Paras_Def p, int index)
+        public void SetSinglePara(Paras_Def para, int index)
         {
             switch( index )
             {
                 case 0:
-                    this.paraName_textbox1.Text = p.ParasName;
-                    this.defval_textBox1.Text = p.DefaultValue.ToString();
-                    this.min_textBox1.Text = p.MinValue.ToString();
-                    this.max_textBox1.Text = p.MaxValue.ToString();
+                    this.paraName_textbox1.Text = para.ParasName;
+                    this.defval_textBox1.Text = para.DefaultValue.ToString();
+                    this.min_textBox1.Text = para.MinValue.ToString();
+                    this.max_textBox1.Text = para.MaxValue.ToString();
                     break;
                 case 1:
-                    this.paraName_textbox2.Text = p.ParasName;
-                    this.defval_textBox2.Text = p.DefaultValue.ToString();
-                    this.min_textBox2.Text = p.MinValue.ToString();
-                    this.max_textBox2.Text = p.MaxValue.ToString();
+                    this.paraName_textbox2.Text = para.ParasName;
+                    this.defval_textBox2.Text = para.DefaultValue.ToString();
+                    this.min_textBox2.Text = para.MinValue.ToString();
+                    this.max_textBox2.Text = para.MaxValue.ToString();
                     break;
                 case 2:
-                    this.paraName_textbox3.Text = p.ParasName;
-                    this.defval_textBox3.Text = p.DefaultValue.ToString();
-                    this.min_textBox3.Text = p.MinValue.ToString();
-                    this.max_textBox3.Text = p.MaxValue.ToString();
+                    this.paraName_textbox3.Text = para.ParasName;
+                    this.defval_textBox3.Text = para.DefaultValue.ToString();
+                    this.min_textBox3.Text = para.MinValue.ToString();
+                    this.max_textBox3.Text = para.MaxValue.ToString();
                     break;
                 case 3:
-                    this.paraName_textbox4.Text = p.ParasName;
-                    this.defval_textBox4.Text = p.DefaultValue.ToString();
-                    this.min_textBox4.Text = p.MinValue.ToString();
-                    this.max_textBox4.Text = p.MaxValue.ToString();
+                    this.paraName_textbox4.Text = para.ParasName;
+                    this.defval_textBox4.Text = para.DefaultValue.ToString();
+                    this.min_textBox4.Text = para.MinValue.ToString();
+                    this.max_textBox4.Text = para.MaxValue.ToString();
                     break; 
             }
         }
