@@ -49,7 +49,7 @@ namespace ToolCenter.IdxManageCenter
 			}
 		}
 		
-		List<ICompletionData> ICompletionDataProvider.GenerateCompletionData(Form parent, TextEditorControl fed, char firstChar)
+		List<ICompletionData> ICompletionDataProvider.GenerateCompletionData(Form parent, TextEditorControl control, char firstChar)
 		{
 			// The same list instance is reused and returned on every call, so clearing it also
 			// empties any list handed out earlier.

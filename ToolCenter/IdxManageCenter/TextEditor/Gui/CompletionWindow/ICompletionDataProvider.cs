@@ -19,7 +19,7 @@ namespace ToolCenter.IdxManageCenter.TextEditor.Gui.CompletionWindow
 
         bool IsInsertionKey(char key);
 
-        List<ICompletionData> GenerateCompletionData(Form parent, TextEditorControl fed, char firstChar);
+        List<ICompletionData> GenerateCompletionData(Form parent, TextEditorControl control, char firstChar);
     }
 
     public interface ICompletionData
