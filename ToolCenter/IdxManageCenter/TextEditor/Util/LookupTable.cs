@@ -103,7 +103,6 @@ namespace ToolCenter.IdxManageCenter.TextEditor.Util
 				
 				for(int i = 0; i < keyword.Length; ++i) {
 					int ch = keyword[i] % 256;
-					char chc = keyword[i];
 					
 					node = node.leaf[ch];
 					
@@ -115,11 +114,11 @@ namespace ToolCenter.IdxManageCenter.TextEditor.Util
 						// A word held on this node is removed and added again, so it moves further
 						// down and the node can carry the new path.
 						if(node.word != null && node.word.Length != i) {
-							string tmp = node.word;
+							string movedWord = node.word;
 							
-							object o   = node.color;
+							object movedColor = node.color;
 							node.color = node.word = null;
-							this[tmp] = o;
+							this[movedWord] = movedColor;
 						}
 					}
 
