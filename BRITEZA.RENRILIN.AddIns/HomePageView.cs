@@ -138,20 +138,20 @@ namespace BRITEZA.RENRILIN.AddIns
 
         private bool DoesUrlExists(string url)
         {
-            bool flag = false;
+            bool exists = false;
             WebRequest request = WebRequest.Create(url);
             try
             {
                 using (var response = (HttpWebResponse)request.GetResponse())
                 {
-                    flag = true;
+                    exists = true;
                 }
             }
             catch
             {
-                flag = false;
+                exists = false;
             }
-            return flag;
+            return exists;
         }
 
         private void btn_Click(object sender, EventArgs e)
