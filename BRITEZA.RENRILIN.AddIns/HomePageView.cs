@@ -8,7 +8,6 @@ using BRITEZA.RENRILIN.AddIn.WinForms;
 using BRITEZA.RENRILIN.Client.Common;
 using BRITEZA.RENRILIN.Entity;
 using BRITEZA.RENRILIN.IoC;
-using BRITEZA.RENRILIN.MVC.Collections;
 using BRITEZA.RENRILIN.MVC.EventBroker;
 using BRITEZA.RENRILIN.Remoting;
 using System.Net;
@@ -178,8 +177,8 @@ namespace BRITEZA.RENRILIN.AddIns
                 {
                     e.Cancel = true;
                     this.addInContainer.LoadDocument("综合资讯 " + customUrl.Split(' ')[1]);
-                    AddInPanel panel = ((ManagedObjectCollection<object>) this.addInController.WorkItem.Items).Get<AddInPanel>("综合资讯");
-                    IAddInContent content = panel.Contents[0] as IAddInContent;
+                    AddInPanel panel = this.addInController.WorkItem.Items.Get<AddInPanel>("综合资讯");
+                    IAddInContent content = panel.Contents[0];
                     (content.AddPart as WebStockInfoView).SetUrl(customUrl.Split(' ')[1].Substring(6));
                     return;
                 }
