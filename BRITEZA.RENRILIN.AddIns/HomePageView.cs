@@ -42,12 +42,12 @@ namespace BRITEZA.RENRILIN.AddIns
             {
                 document = this.webBrowser.Document;
                 if (document != null)
-                    document.Click += new HtmlElementEventHandler(document_MouseDown);
+                    document.Click += new HtmlElementEventHandler(document_Click);
             };
         }
 
         //焦点事件的处理
-        void document_MouseDown(object sender, HtmlElementEventArgs e)
+        void document_Click(object sender, HtmlElementEventArgs e)
         {
             try
             {
