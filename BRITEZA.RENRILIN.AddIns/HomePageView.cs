@@ -236,8 +236,7 @@ namespace BRITEZA.RENRILIN.AddIns
             //如果点击的是OEM版的首页，在页面中打开   
             else
             {
-                OEM OEMBll = BRITEZA.RENRILIN.Entity.ProductInfo.GetOEM();
-                if (url_home.Equals(OEMBll.HomePage))
+                if (url_home.Equals(BRITEZA.RENRILIN.Entity.ProductInfo.GetOEM().HomePage))
                 {
                     e.Cancel = false;
                     return;
