@@ -86,16 +86,16 @@ namespace BRITEZA.RENRILIN.AddIns
                 webBrowser.Document.GetElementById("hid_registerurl").SetAttribute("value", UserAgentManager.LoadAgentID("PKP_Registerurl"));
                 webBrowser.Document.GetElementById("hid_agentid").SetAttribute("value", UserAgentManager.LoadAgentID("AgentID"));
 
-                webBrowser.Document.GetElementById("dhq0").Click -= Form1_Click; 
-                webBrowser.Document.GetElementById("dhq0").Click += Form1_Click; 
-                webBrowser.Document.GetElementById("dhq1").Click -= Form1_Click; 
-                webBrowser.Document.GetElementById("dhq1").Click += Form1_Click; 
-                webBrowser.Document.GetElementById("dhq2").Click -= Form1_Click; 
-                webBrowser.Document.GetElementById("dhq2").Click += Form1_Click; 
-                webBrowser.Document.GetElementById("dhq3").Click -= Form1_Click;
-                webBrowser.Document.GetElementById("dhq3").Click += Form1_Click;
-                webBrowser.Document.GetElementById("dhq4").Click -= Form1_Click;
-                webBrowser.Document.GetElementById("dhq4").Click += Form1_Click;
+                webBrowser.Document.GetElementById("dhq0").Click -= dhq_Click; 
+                webBrowser.Document.GetElementById("dhq0").Click += dhq_Click; 
+                webBrowser.Document.GetElementById("dhq1").Click -= dhq_Click; 
+                webBrowser.Document.GetElementById("dhq1").Click += dhq_Click; 
+                webBrowser.Document.GetElementById("dhq2").Click -= dhq_Click; 
+                webBrowser.Document.GetElementById("dhq2").Click += dhq_Click; 
+                webBrowser.Document.GetElementById("dhq3").Click -= dhq_Click;
+                webBrowser.Document.GetElementById("dhq3").Click += dhq_Click;
+                webBrowser.Document.GetElementById("dhq4").Click -= dhq_Click;
+                webBrowser.Document.GetElementById("dhq4").Click += dhq_Click;
             }
         }
 
@@ -104,7 +104,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
         }
 
-        void Form1_Click(object sender, HtmlElementEventArgs e)
+        void dhq_Click(object sender, HtmlElementEventArgs e)
         {
             //判断是否取消  在此方法中作 是 为了业务逻辑简单
             string strIsCancel = webBrowser.Document.GetElementById("hid_activate_cancel").GetAttribute("value");
