@@ -33,7 +33,7 @@ namespace BRITEZA.RENRILIN.AddIns
             };
         }
 
-        private exeFileDownloadHelper hp; 
+        private exeFileDownloadHelper downloadHelper; 
         private string currentFileName; //当前处理文件
 
         private IAddInContainer addInContainer;
@@ -126,18 +126,18 @@ namespace BRITEZA.RENRILIN.AddIns
             {
                 string url = OrgReportConfig.DHQUrl + fileName;
 
-                if (hp == null)
+                if (downloadHelper == null)
                 {
-                    hp = new exeFileDownloadHelper();
-                    hp.DownLoadCompleted+=new EventHandler<DataEventArgs<string>>(hp_DownLoadCompleted);
+                    downloadHelper = new exeFileDownloadHelper();
+                    downloadHelper.DownLoadCompleted+=new EventHandler<DataEventArgs<string>>(downloadHelper_DownLoadCompleted);
                 }
 
-                if (!hp.IsBusy)
+                if (!downloadHelper.IsBusy)
                 {
                     //开始下载
                     try
                     {
-                        hp.Download(url, fileName);
+                        downloadHelper.Download(url, fileName);
                     }
                     catch (Exception ex)
                     {
@@ -158,7 +158,7 @@ namespace BRITEZA.RENRILIN.AddIns
             }
         }
 
-        void hp_DownLoadCompleted(object sender, DataEventArgs<string> e)
+        void downloadHelper_DownLoadCompleted(object sender, DataEventArgs<string> e)
         {
             switch (e.Data)
             {
