@@ -267,8 +267,7 @@ namespace BRITEZA.RENRILIN.AddIns
                     using (Process pro = new Process())
                     {
                         pro.StartInfo = new ProcessStartInfo(fileName);
-                        bool b = pro.Start();
-                        if (b)
+                        if (pro.Start())
                             return true;
                         count--;
                     }
