@@ -40,7 +40,7 @@ namespace BRITEZA.RENRILIN.AddIns
         public WebChannelView()
         {
             InitializeComponent();
-            this.SetBtnEnable();
+            this.HideButtons();
         }
 
         private WebBrowser browser = null;
@@ -94,10 +94,10 @@ namespace BRITEZA.RENRILIN.AddIns
         }
 
         /// <summary>
-        /// Despite its name, this hides three buttons; their click handlers stay wired. It must run
+        /// This hides three buttons; their click handlers stay wired. It must run
         /// after InitializeComponent, which creates them.
         /// </summary>
-        private void SetBtnEnable()
+        private void HideButtons()
         {
             btnServiceCenter.Visible = false;
             btnInstructions.Visible = false;
