@@ -341,9 +341,9 @@ namespace BRITEZA.RENRILIN.AddIns
 
         private void ToWeb(string url)
         {
-            string _url = ReturnURL(url);
+            string ssoUrl = ReturnURL(url);
 
-            if (string.IsNullOrEmpty(_url))
+            if (string.IsNullOrEmpty(ssoUrl))
             {
                 Register.Registe(remoting);
                 return;
@@ -353,14 +353,14 @@ namespace BRITEZA.RENRILIN.AddIns
             // template.
             addInContainer.LoadDocument(string.Format(
                 VersionUtility.GetObject<string>("Web"),
-                Uri.EscapeDataString(_url)));
+                Uri.EscapeDataString(ssoUrl)));
         }
 
         private void ToWebPopup(string url)
         {
-            string _url = ReturnURL(url);
+            string ssoUrl = ReturnURL(url);
 
-            if (string.IsNullOrEmpty(_url))
+            if (string.IsNullOrEmpty(ssoUrl))
             {
                 Register.Registe(remoting);
                 return;
