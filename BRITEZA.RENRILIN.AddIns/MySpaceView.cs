@@ -441,7 +441,7 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             addInContainer.LoadDocument("机构内参");
         }
-        private void tsStyle_SelectedIndexChanged(object sender, EventArgs e)
+        private void styleItem_Click(object sender, EventArgs e)
         {
             ToolStripItem item = sender as ToolStripItem;
             string styleName = item.Text;
@@ -467,7 +467,7 @@ namespace BRITEZA.RENRILIN.AddIns
             foreach (string st in styles)
             {
                 item = tsStyle.DropDownItems.Add(st);
-                item.Click += new System.EventHandler(this.tsStyle_SelectedIndexChanged);
+                item.Click += new System.EventHandler(this.styleItem_Click);
             }
             tsStyle.Text = StyleConfig.GetCurrentStyleName();
         }
