@@ -313,10 +313,10 @@ namespace BRITEZA.RENRILIN.AddIns
 
             // The control only ever grows to fit its items, with 5 pixels of slack. A sum of 420
             // against a width of 400 makes it 420 wide, and it never shrinks back.
-            int w = lblUserName.Width + btnUserInfo.Width + btnMsg.Width + pnlImage.Width + btnFriends.Width + 5;
-            if (w > this.Width)
+            int neededWidth = lblUserName.Width + btnUserInfo.Width + btnMsg.Width + pnlImage.Width + btnFriends.Width + 5;
+            if (neededWidth > this.Width)
             {
-                this.Width = w;
+                this.Width = neededWidth;
             }
         }
 
