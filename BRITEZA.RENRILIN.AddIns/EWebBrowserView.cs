@@ -8,7 +8,7 @@ namespace BRITEZA.RENRILIN.AddIns
     {
         EWebBrowserComponent ebc;
         string url;
-        Point p = Point.Empty;
+        Point startLocation = Point.Empty;
 
         public EWebBrowserView(string url, Size size,string title)
         {
@@ -33,9 +33,9 @@ namespace BRITEZA.RENRILIN.AddIns
         {
             base.OnLoad(e);
 
-            if (!p.IsEmpty)
+            if (!startLocation.IsEmpty)
             {
-                this.Location = p;
+                this.Location = startLocation;
             }
 
             ebc.Navigate(url);
@@ -43,7 +43,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
         public void Show(Point location, IWin32Window owner)
         {
-            p = location;
+            startLocation = location;
             Show(owner);
         }
     }

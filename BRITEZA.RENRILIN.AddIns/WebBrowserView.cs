@@ -50,7 +50,7 @@ namespace BRITEZA.RENRILIN.AddIns
 
         private System.ComponentModel.IContainer components = null;
 
-        private Point p = Point.Empty;
+        private Point startLocation = Point.Empty;
         private string url;
 
         /// <summary>
@@ -77,10 +77,10 @@ namespace BRITEZA.RENRILIN.AddIns
             webBrowser.Height = this.Height - webBrowser.Top - 3;
             // Point.Empty means no location was given, so the window cannot be placed exactly at
             // (0, 0).
-            if (!p.IsEmpty)
+            if (!startLocation.IsEmpty)
             {
                 this.StartPosition = FormStartPosition.Manual;
-                base.Location = p;
+                base.Location = startLocation;
             }
 
             webBrowser.Navigate(url);
@@ -115,7 +115,7 @@ namespace BRITEZA.RENRILIN.AddIns
         /// </summary>
         public void Show(Point location, IWin32Window owner)
         {
-            this.p = location;
+            this.startLocation = location;
             this.Show(owner);
         }
        
