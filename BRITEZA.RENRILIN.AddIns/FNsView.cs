@@ -191,8 +191,7 @@ namespace BRITEZA.RENRILIN.AddIns
                             foreach (string name in UserDefineFactory.GetInstance().StockGroupNameList)
                             {
                                 btnNew1 = new ToolStripMenuItem();
-                                ToolStripMenuItem btn = btnNew1;
-                                btn.Click += (obj, arg) =>
+                                btnNew1.Click += (obj, arg) =>
                                 {
                                     ToolStripMenuItem tsmi = obj as ToolStripMenuItem;
                                     if (null != tsmi)
