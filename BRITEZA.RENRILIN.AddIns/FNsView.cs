@@ -301,18 +301,18 @@ namespace BRITEZA.RENRILIN.AddIns
         /// <param name="e"></param>
         private void ts_Click(object sender, EventArgs e)
         {
-            ToolStripItem tssbSender = sender as ToolStripItem;
+            ToolStripItem tsiSender = sender as ToolStripItem;
             // A known menu text wins. Otherwise the Tag must hold a StockGroup id convertible to
             // int. An item with neither a known text nor a Tag loads nothing.
-            if (sender != null && QuoteCategoryConst.Category.ContainsKey(tssbSender.Text))
+            if (sender != null && QuoteCategoryConst.Category.ContainsKey(tsiSender.Text))
             {
                 //点击静态的菜单项
-                addInContainer.LoadDocument(QuoteCategoryConst.Category[tssbSender.Text]);
+                addInContainer.LoadDocument(QuoteCategoryConst.Category[tsiSender.Text]);
             }
-            else if (sender != null && null != tssbSender.Tag)
+            else if (sender != null && null != tsiSender.Tag)
             {
                 //点击动态的菜单项
-                addInContainer.LoadDocument(string.Format("报价 0.Category=StockGroup-{0}-0;0.ItemFunctionId=分时", Convert.ToInt32(tssbSender.Tag)));
+                addInContainer.LoadDocument(string.Format("报价 0.Category=StockGroup-{0}-0;0.ItemFunctionId=分时", Convert.ToInt32(tsiSender.Tag)));
             }
         }
 
