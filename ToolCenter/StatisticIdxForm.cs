@@ -17,11 +17,11 @@ namespace ToolCenter
         {
             add
             {
-                callBack = (CallBackFun)Delegate.Combine(callBack, value);
+                callBack += value;
             }
             remove
             {
-                callBack = (CallBackFun)Delegate.Remove(callBack, value);
+                callBack -= value;
             }
         }
 

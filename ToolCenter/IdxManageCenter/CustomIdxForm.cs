@@ -8,16 +8,16 @@ namespace ToolCenter.IdxManageCenter
 {
     public partial class CustomIdxForm : Form
     {
-        CallBackFun callback;
+        CallBackFun callBack;
         public event CallBackFun cb
         {
             add
             {
-                callback += value;
+                callBack += value;
             }
             remove
             {
-                callback -= value;
+                callBack -= value;
             }
         }
 
@@ -64,12 +64,12 @@ namespace ToolCenter.IdxManageCenter
 
         private void CustomIdxForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (callback == null)
+            if (callBack == null)
                 return;
             // Fires only after the control reports a successful edit or creation, passing the
             // latest saved name or else the constructor's name.
             if (this.idxOutsideUC1.EditOrNew_OkOrNot)
-                callback(IndexType.Custom, idxname);
+                callBack(IndexType.Custom, idxname);
         }
 
     }

@@ -18,7 +18,7 @@ namespace ToolCenter.IdxManageCenter
     /// </summary>
     public class NewIdxForm : Form
     {
-        private CallBackFun callback;
+        private CallBackFun callBack;
         private bool editOrNew_OkOrNot;
         private string idxName;
         private bool isNewIdx;
@@ -34,12 +34,12 @@ namespace ToolCenter.IdxManageCenter
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                callback += value;
+                callBack += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                callback -= value;
+                callBack -= value;
             }
         }
 
@@ -167,10 +167,10 @@ namespace ToolCenter.IdxManageCenter
             {
                 // 我们认为重命名是一种特殊的更新
 
-                if (callback != null)
+                if (callBack != null)
                 {
                     // Runs for both new and edited indicators, always with the current name.
-                    callback(IndexType.Formual, idxName);
+                    callBack(IndexType.Formual, idxName);
                 }
                 if (!isNewIdx)
                 {
